@@ -289,7 +289,6 @@ namespace Accountancey
             this.buttonItem13.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem13.Name = "buttonItem13";
             resources.ApplyResources(this.buttonItem13, "buttonItem13");
-            this.buttonItem13.Click += new System.EventHandler(this.buttonItem13_Click);
             // 
             // buttonItem1
             // 
@@ -298,7 +297,6 @@ namespace Accountancey
             this.buttonItem1.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem1.Name = "buttonItem1";
             resources.ApplyResources(this.buttonItem1, "buttonItem1");
-            this.buttonItem1.Click += new System.EventHandler(this.buttonItem1_Click);
             // 
             // buttonItem2
             // 
@@ -307,7 +305,6 @@ namespace Accountancey
             this.buttonItem2.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem2.Name = "buttonItem2";
             resources.ApplyResources(this.buttonItem2, "buttonItem2");
-            this.buttonItem2.Click += new System.EventHandler(this.buttonItem2_Click);
             // 
             // buttonItem17
             // 
@@ -316,7 +313,6 @@ namespace Accountancey
             this.buttonItem17.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem17.Name = "buttonItem17";
             resources.ApplyResources(this.buttonItem17, "buttonItem17");
-            this.buttonItem17.Click += new System.EventHandler(this.buttonItem17_Click);
             // 
             // buttonItem3
             // 
@@ -325,7 +321,6 @@ namespace Accountancey
             this.buttonItem3.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem3.Name = "buttonItem3";
             resources.ApplyResources(this.buttonItem3, "buttonItem3");
-            this.buttonItem3.Click += new System.EventHandler(this.buttonItem3_Click);
             // 
             // buttonItem4
             // 
@@ -334,7 +329,6 @@ namespace Accountancey
             this.buttonItem4.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem4.Name = "buttonItem4";
             resources.ApplyResources(this.buttonItem4, "buttonItem4");
-            this.buttonItem4.Click += new System.EventHandler(this.buttonItem4_Click);
             // 
             // buttonItem15
             // 
@@ -343,7 +337,6 @@ namespace Accountancey
             this.buttonItem15.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem15.Name = "buttonItem15";
             resources.ApplyResources(this.buttonItem15, "buttonItem15");
-            this.buttonItem15.Click += new System.EventHandler(this.buttonItem15_Click);
             // 
             // buttonItem11
             // 
@@ -352,7 +345,6 @@ namespace Accountancey
             this.buttonItem11.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem11.Name = "buttonItem11";
             resources.ApplyResources(this.buttonItem11, "buttonItem11");
-            this.buttonItem11.Click += new System.EventHandler(this.buttonItem11_Click);
             // 
             // controlContainerItem1
             // 
@@ -371,21 +363,18 @@ namespace Accountancey
             this.buttonItem14});
             this.ribbonBar1.Name = "ribbonBar1";
             this.ribbonBar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.ribbonBar1.Click += new System.EventHandler(this.ribbonBar1_Click);
             // 
             // buttonItem5
             // 
             this.buttonItem5.Image = global::Accountancey.Properties.Resources.User_icon;
             this.buttonItem5.Name = "buttonItem5";
             resources.ApplyResources(this.buttonItem5, "buttonItem5");
-            this.buttonItem5.Click += new System.EventHandler(this.buttonItem5_Click);
             // 
             // buttonItem7
             // 
             this.buttonItem7.Image = global::Accountancey.Properties.Resources.box_1_icon;
             this.buttonItem7.Name = "buttonItem7";
             resources.ApplyResources(this.buttonItem7, "buttonItem7");
-            this.buttonItem7.Click += new System.EventHandler(this.buttonItem7_Click);
             // 
             // buttonItem14
             // 
@@ -394,14 +383,12 @@ namespace Accountancey
             this.buttonItem14.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem16});
             resources.ApplyResources(this.buttonItem14, "buttonItem14");
-            this.buttonItem14.Click += new System.EventHandler(this.buttonItem14_Click);
             // 
             // buttonItem16
             // 
             this.buttonItem16.Image = global::Accountancey.Properties.Resources.document_view;
             this.buttonItem16.Name = "buttonItem16";
             resources.ApplyResources(this.buttonItem16, "buttonItem16");
-            this.buttonItem16.Click += new System.EventHandler(this.buttonItem16_Click);
             // 
             // menuStrip1
             // 
@@ -437,7 +424,6 @@ namespace Accountancey
             this.toolStripMenuItem57});
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // toolStripMenuItem7
             // 
@@ -451,13 +437,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem17.Name = "toolStripMenuItem17";
             resources.ApplyResources(this.toolStripMenuItem17, "toolStripMenuItem17");
-            this.toolStripMenuItem17.Click += new System.EventHandler(this.toolStripMenuItem17_Click);
             // 
             // toolStripMenuItem96
             // 
             this.toolStripMenuItem96.Name = "toolStripMenuItem96";
             resources.ApplyResources(this.toolStripMenuItem96, "toolStripMenuItem96");
-            this.toolStripMenuItem96.Click += new System.EventHandler(this.toolStripMenuItem96_Click);
             // 
             // toolStripSeparator1
             // 
@@ -482,13 +466,11 @@ namespace Accountancey
             // 
             this.tsmAnbarha.Name = "tsmAnbarha";
             resources.ApplyResources(this.tsmAnbarha, "tsmAnbarha");
-            this.tsmAnbarha.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
             // 
             // toolStripMenuItem29
             // 
             this.toolStripMenuItem29.Name = "toolStripMenuItem29";
             resources.ApplyResources(this.toolStripMenuItem29, "toolStripMenuItem29");
-            this.toolStripMenuItem29.Click += new System.EventHandler(this.toolStripMenuItem29_Click_1);
             // 
             // toolStripSeparator4
             // 
@@ -499,19 +481,16 @@ namespace Accountancey
             // 
             this.tsmGroohKalaha.Name = "tsmGroohKalaha";
             resources.ApplyResources(this.tsmGroohKalaha, "tsmGroohKalaha");
-            this.tsmGroohKalaha.Click += new System.EventHandler(this.toolStripMenuItem18_Click);
             // 
             // tsmVahedHayeShomaresh
             // 
             this.tsmVahedHayeShomaresh.Name = "tsmVahedHayeShomaresh";
             resources.ApplyResources(this.tsmVahedHayeShomaresh, "tsmVahedHayeShomaresh");
-            this.tsmVahedHayeShomaresh.Click += new System.EventHandler(this.toolStripMenuItem19_Click);
             // 
             // tsmKalaha
             // 
             this.tsmKalaha.Name = "tsmKalaha";
             resources.ApplyResources(this.tsmKalaha, "tsmKalaha");
-            this.tsmKalaha.Click += new System.EventHandler(this.toolStripMenuItem20_Click);
             // 
             // toolStripSeparator22
             // 
@@ -522,7 +501,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem38.Name = "toolStripMenuItem38";
             resources.ApplyResources(this.toolStripMenuItem38, "toolStripMenuItem38");
-            this.toolStripMenuItem38.Click += new System.EventHandler(this.toolStripMenuItem38_Click);
             // 
             // toolStripSeparator2
             // 
@@ -533,7 +511,6 @@ namespace Accountancey
             // 
             this.tsmGrooHayeHazine.Name = "tsmGrooHayeHazine";
             resources.ApplyResources(this.tsmGrooHayeHazine, "tsmGrooHayeHazine");
-            this.tsmGrooHayeHazine.Click += new System.EventHandler(this.tsmGrooHayeHazine_Click);
             // 
             // toolStripSeparator18
             // 
@@ -544,7 +521,6 @@ namespace Accountancey
             // 
             this.tsmGroohayeDarAmad.Name = "tsmGroohayeDarAmad";
             resources.ApplyResources(this.tsmGroohayeDarAmad, "tsmGroohayeDarAmad");
-            this.tsmGroohayeDarAmad.Click += new System.EventHandler(this.tsmGroohayeDarAmad_Click);
             // 
             // toolStripSeparator37
             // 
@@ -564,19 +540,16 @@ namespace Accountancey
             // 
             this.tsmHazineKalaha.Name = "tsmHazineKalaha";
             resources.ApplyResources(this.tsmHazineKalaha, "tsmHazineKalaha");
-            this.tsmHazineKalaha.Click += new System.EventHandler(this.toolStripMenuItem25_Click);
             // 
             // tsmKhadamat
             // 
             this.tsmKhadamat.Name = "tsmKhadamat";
             resources.ApplyResources(this.tsmKhadamat, "tsmKhadamat");
-            this.tsmKhadamat.Click += new System.EventHandler(this.toolStripMenuItem48_Click_1);
             // 
             // tsmEzafateKaridVaForoosh
             // 
             this.tsmEzafateKaridVaForoosh.Name = "tsmEzafateKaridVaForoosh";
             resources.ApplyResources(this.tsmEzafateKaridVaForoosh, "tsmEzafateKaridVaForoosh");
-            this.tsmEzafateKaridVaForoosh.Click += new System.EventHandler(this.toolStripMenuItem27_Click);
             // 
             // tsmChekVaBank
             // 
@@ -592,7 +565,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem32.Name = "toolStripMenuItem32";
             resources.ApplyResources(this.toolStripMenuItem32, "toolStripMenuItem32");
-            this.toolStripMenuItem32.Click += new System.EventHandler(this.toolStripMenuItem32_Click);
             // 
             // toolStripSeparator11
             // 
@@ -603,13 +575,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem34.Name = "toolStripMenuItem34";
             resources.ApplyResources(this.toolStripMenuItem34, "toolStripMenuItem34");
-            this.toolStripMenuItem34.Click += new System.EventHandler(this.toolStripMenuItem34_Click);
             // 
             // toolStripMenuItem35
             // 
             this.toolStripMenuItem35.Name = "toolStripMenuItem35";
             resources.ApplyResources(this.toolStripMenuItem35, "toolStripMenuItem35");
-            this.toolStripMenuItem35.Click += new System.EventHandler(this.toolStripMenuItem35_Click);
             // 
             // toolStripSeparator20
             // 
@@ -620,7 +590,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem57.Name = "toolStripMenuItem57";
             resources.ApplyResources(this.toolStripMenuItem57, "toolStripMenuItem57");
-            this.toolStripMenuItem57.Click += new System.EventHandler(this.toolStripMenuItem57_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -645,7 +614,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem37.Name = "toolStripMenuItem37";
             resources.ApplyResources(this.toolStripMenuItem37, "toolStripMenuItem37");
-            this.toolStripMenuItem37.Click += new System.EventHandler(this.toolStripMenuItem37_Click);
             // 
             // toolStripSeparator43
             // 
@@ -656,7 +624,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem40.Name = "toolStripMenuItem40";
             resources.ApplyResources(this.toolStripMenuItem40, "toolStripMenuItem40");
-            this.toolStripMenuItem40.Click += new System.EventHandler(this.toolStripMenuItem40_Click);
             // 
             // toolStripSeparator13
             // 
@@ -667,19 +634,16 @@ namespace Accountancey
             // 
             this.toolStripMenuItem41.Name = "toolStripMenuItem41";
             resources.ApplyResources(this.toolStripMenuItem41, "toolStripMenuItem41");
-            this.toolStripMenuItem41.Click += new System.EventHandler(this.toolStripMenuItem41_Click);
             // 
             // toolStripMenuItem42
             // 
             this.toolStripMenuItem42.Name = "toolStripMenuItem42";
             resources.ApplyResources(this.toolStripMenuItem42, "toolStripMenuItem42");
-            this.toolStripMenuItem42.Click += new System.EventHandler(this.toolStripMenuItem42_Click);
             // 
             // toolStripMenuItem45
             // 
             this.toolStripMenuItem45.Name = "toolStripMenuItem45";
             resources.ApplyResources(this.toolStripMenuItem45, "toolStripMenuItem45");
-            this.toolStripMenuItem45.Click += new System.EventHandler(this.toolStripMenuItem45_Click_1);
             // 
             // toolStripSeparator29
             // 
@@ -690,19 +654,16 @@ namespace Accountancey
             // 
             this.toolStripMenuItem24.Name = "toolStripMenuItem24";
             resources.ApplyResources(this.toolStripMenuItem24, "toolStripMenuItem24");
-            this.toolStripMenuItem24.Click += new System.EventHandler(this.toolStripMenuItem207_Click);
             // 
             // toolStripMenuItem52
             // 
             this.toolStripMenuItem52.Name = "toolStripMenuItem52";
             resources.ApplyResources(this.toolStripMenuItem52, "toolStripMenuItem52");
-            this.toolStripMenuItem52.Click += new System.EventHandler(this.toolStripMenuItem52_Click_1);
             // 
             // toolStripMenuItem102
             // 
             this.toolStripMenuItem102.Name = "toolStripMenuItem102";
             resources.ApplyResources(this.toolStripMenuItem102, "toolStripMenuItem102");
-            this.toolStripMenuItem102.Click += new System.EventHandler(this.toolStripMenuItem208_Click);
             // 
             // toolStripSeparator15
             // 
@@ -713,7 +674,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem124.Name = "toolStripMenuItem124";
             resources.ApplyResources(this.toolStripMenuItem124, "toolStripMenuItem124");
-            this.toolStripMenuItem124.Click += new System.EventHandler(this.toolStripMenuItem124_Click);
             // 
             // toolStripMenuItem3
             // 
@@ -732,7 +692,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem60.Name = "toolStripMenuItem60";
             resources.ApplyResources(this.toolStripMenuItem60, "toolStripMenuItem60");
-            this.toolStripMenuItem60.Click += new System.EventHandler(this.toolStripMenuItem60_Click);
             // 
             // toolStripSeparator21
             // 
@@ -743,31 +702,26 @@ namespace Accountancey
             // 
             this.toolStripMenuItem61.Name = "toolStripMenuItem61";
             resources.ApplyResources(this.toolStripMenuItem61, "toolStripMenuItem61");
-            this.toolStripMenuItem61.Click += new System.EventHandler(this.toolStripMenuItem61_Click);
             // 
             // toolStripMenuItem120
             // 
             this.toolStripMenuItem120.Name = "toolStripMenuItem120";
             resources.ApplyResources(this.toolStripMenuItem120, "toolStripMenuItem120");
-            this.toolStripMenuItem120.Click += new System.EventHandler(this.toolStripMenuItem120_Click);
             // 
             // toolStripMenuItem121
             // 
             this.toolStripMenuItem121.Name = "toolStripMenuItem121";
             resources.ApplyResources(this.toolStripMenuItem121, "toolStripMenuItem121");
-            this.toolStripMenuItem121.Click += new System.EventHandler(this.toolStripMenuItem121_Click);
             // 
             // toolStripMenuItem122
             // 
             this.toolStripMenuItem122.Name = "toolStripMenuItem122";
             resources.ApplyResources(this.toolStripMenuItem122, "toolStripMenuItem122");
-            this.toolStripMenuItem122.Click += new System.EventHandler(this.toolStripMenuItem122_Click);
             // 
             // toolStripMenuItem123
             // 
             this.toolStripMenuItem123.Name = "toolStripMenuItem123";
             resources.ApplyResources(this.toolStripMenuItem123, "toolStripMenuItem123");
-            this.toolStripMenuItem123.Click += new System.EventHandler(this.toolStripMenuItem123_Click);
             // 
             // toolStripMenuItem4
             // 
@@ -786,13 +740,11 @@ namespace Accountancey
             this.toolStripMenuItem51});
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             resources.ApplyResources(this.toolStripMenuItem4, "toolStripMenuItem4");
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
             // 
             // ToolStripMenuItem91
             // 
             this.ToolStripMenuItem91.Name = "ToolStripMenuItem91";
             resources.ApplyResources(this.ToolStripMenuItem91, "ToolStripMenuItem91");
-            this.ToolStripMenuItem91.Click += new System.EventHandler(this.ToolStripMenuItem91_Click);
             // 
             // toolStripSeparator27
             // 
@@ -803,19 +755,16 @@ namespace Accountancey
             // 
             this.ToolStripMenuItem.Name = "ToolStripMenuItem";
             resources.ApplyResources(this.ToolStripMenuItem, "ToolStripMenuItem");
-            this.ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
             // 
             // ToolStripMenuItem92
             // 
             this.ToolStripMenuItem92.Name = "ToolStripMenuItem92";
             resources.ApplyResources(this.ToolStripMenuItem92, "ToolStripMenuItem92");
-            this.ToolStripMenuItem92.Click += new System.EventHandler(this.ToolStripMenuItem92_Click);
             // 
             // ToolStripMenuItem95
             // 
             this.ToolStripMenuItem95.Name = "ToolStripMenuItem95";
             resources.ApplyResources(this.ToolStripMenuItem95, "ToolStripMenuItem95");
-            this.ToolStripMenuItem95.Click += new System.EventHandler(this.ToolStripMenuItem95_Click);
             // 
             // toolStripSeparator25
             // 
@@ -826,7 +775,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem203.Name = "toolStripMenuItem203";
             resources.ApplyResources(this.toolStripMenuItem203, "toolStripMenuItem203");
-            this.toolStripMenuItem203.Click += new System.EventHandler(this.toolStripMenuItem203_Click);
             // 
             // toolStripSeparator54
             // 
@@ -837,25 +785,21 @@ namespace Accountancey
             // 
             this.toolStripMenuItem55.Name = "toolStripMenuItem55";
             resources.ApplyResources(this.toolStripMenuItem55, "toolStripMenuItem55");
-            this.toolStripMenuItem55.Click += new System.EventHandler(this.toolStripMenuItem55_Click);
             // 
             // toolStripMenuItem78
             // 
             this.toolStripMenuItem78.Name = "toolStripMenuItem78";
             resources.ApplyResources(this.toolStripMenuItem78, "toolStripMenuItem78");
-            this.toolStripMenuItem78.Click += new System.EventHandler(this.toolStripMenuItem78_Click_1);
             // 
             // toolStripMenuItem50
             // 
             this.toolStripMenuItem50.Name = "toolStripMenuItem50";
             resources.ApplyResources(this.toolStripMenuItem50, "toolStripMenuItem50");
-            this.toolStripMenuItem50.Click += new System.EventHandler(this.toolStripMenuItem50_Click_1);
             // 
             // toolStripMenuItem51
             // 
             this.toolStripMenuItem51.Name = "toolStripMenuItem51";
             resources.ApplyResources(this.toolStripMenuItem51, "toolStripMenuItem51");
-            this.toolStripMenuItem51.Click += new System.EventHandler(this.toolStripMenuItem51_Click_1);
             // 
             // toolStripMenuItem6
             // 
@@ -874,19 +818,16 @@ namespace Accountancey
             // 
             this.toolStripMenuItem100.Name = "toolStripMenuItem100";
             resources.ApplyResources(this.toolStripMenuItem100, "toolStripMenuItem100");
-            this.toolStripMenuItem100.Click += new System.EventHandler(this.toolStripMenuItem100_Click);
             // 
             // toolStripMenuItem87
             // 
             this.toolStripMenuItem87.Name = "toolStripMenuItem87";
             resources.ApplyResources(this.toolStripMenuItem87, "toolStripMenuItem87");
-            this.toolStripMenuItem87.Click += new System.EventHandler(this.toolStripMenuItem87_Click);
             // 
             // toolStripMenuItem202
             // 
             this.toolStripMenuItem202.Name = "toolStripMenuItem202";
             resources.ApplyResources(this.toolStripMenuItem202, "toolStripMenuItem202");
-            this.toolStripMenuItem202.Click += new System.EventHandler(this.toolStripMenuItem202_Click);
             // 
             // toolStripSeparator26
             // 
@@ -897,19 +838,16 @@ namespace Accountancey
             // 
             this.toolStripMenuItem103.Name = "toolStripMenuItem103";
             resources.ApplyResources(this.toolStripMenuItem103, "toolStripMenuItem103");
-            this.toolStripMenuItem103.Click += new System.EventHandler(this.toolStripMenuItem103_Click);
             // 
             // toolStripMenuItem199
             // 
             this.toolStripMenuItem199.Name = "toolStripMenuItem199";
             resources.ApplyResources(this.toolStripMenuItem199, "toolStripMenuItem199");
-            this.toolStripMenuItem199.Click += new System.EventHandler(this.toolStripMenuItem199_Click);
             // 
             // toolStripMenuItem200
             // 
             this.toolStripMenuItem200.Name = "toolStripMenuItem200";
             resources.ApplyResources(this.toolStripMenuItem200, "toolStripMenuItem200");
-            this.toolStripMenuItem200.Click += new System.EventHandler(this.toolStripMenuItem200_Click);
             // 
             // toolStripMenuItem5
             // 
@@ -929,49 +867,41 @@ namespace Accountancey
             // 
             this.toolStripMenuItem56.Name = "toolStripMenuItem56";
             resources.ApplyResources(this.toolStripMenuItem56, "toolStripMenuItem56");
-            this.toolStripMenuItem56.Click += new System.EventHandler(this.toolStripMenuItem56_Click_1);
             // 
             // toolStripMenuItem58
             // 
             this.toolStripMenuItem58.Name = "toolStripMenuItem58";
             resources.ApplyResources(this.toolStripMenuItem58, "toolStripMenuItem58");
-            this.toolStripMenuItem58.Click += new System.EventHandler(this.toolStripMenuItem58_Click_1);
             // 
             // toolStripMenuItem204
             // 
             this.toolStripMenuItem204.Name = "toolStripMenuItem204";
             resources.ApplyResources(this.toolStripMenuItem204, "toolStripMenuItem204");
-            this.toolStripMenuItem204.Click += new System.EventHandler(this.toolStripMenuItem204_Click);
             // 
             // toolStripMenuItem205
             // 
             this.toolStripMenuItem205.Name = "toolStripMenuItem205";
             resources.ApplyResources(this.toolStripMenuItem205, "toolStripMenuItem205");
-            this.toolStripMenuItem205.Click += new System.EventHandler(this.toolStripMenuItem205_Click);
             // 
             // toolStripMenuItem47
             // 
             this.toolStripMenuItem47.Name = "toolStripMenuItem47";
             resources.ApplyResources(this.toolStripMenuItem47, "toolStripMenuItem47");
-            this.toolStripMenuItem47.Click += new System.EventHandler(this.toolStripMenuItem47_Click_1);
             // 
             // toolStripMenuItem206
             // 
             this.toolStripMenuItem206.Name = "toolStripMenuItem206";
             resources.ApplyResources(this.toolStripMenuItem206, "toolStripMenuItem206");
-            this.toolStripMenuItem206.Click += new System.EventHandler(this.toolStripMenuItem206_Click_1);
             // 
             // toolStripMenuItem210
             // 
             this.toolStripMenuItem210.Name = "toolStripMenuItem210";
             resources.ApplyResources(this.toolStripMenuItem210, "toolStripMenuItem210");
-            this.toolStripMenuItem210.Click += new System.EventHandler(this.toolStripMenuItem210_Click);
             // 
             // toolStripMenuItem73
             // 
             this.toolStripMenuItem73.Name = "toolStripMenuItem73";
             resources.ApplyResources(this.toolStripMenuItem73, "toolStripMenuItem73");
-            this.toolStripMenuItem73.Click += new System.EventHandler(this.toolStripMenuItem73_Click_5);
             // 
             // toolStripMenuItem140
             // 
@@ -985,13 +915,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem143.Name = "toolStripMenuItem143";
             resources.ApplyResources(this.toolStripMenuItem143, "toolStripMenuItem143");
-            this.toolStripMenuItem143.Click += new System.EventHandler(this.toolStripMenuItem143_Click);
             // 
             // toolStripMenuItem142
             // 
             this.toolStripMenuItem142.Name = "toolStripMenuItem142";
             resources.ApplyResources(this.toolStripMenuItem142, "toolStripMenuItem142");
-            this.toolStripMenuItem142.Click += new System.EventHandler(this.toolStripMenuItem142_Click);
             // 
             // toolStripMenuItem46
             // 
@@ -1009,37 +937,31 @@ namespace Accountancey
             // 
             this.toolStripMenuItem75.Name = "toolStripMenuItem75";
             resources.ApplyResources(this.toolStripMenuItem75, "toolStripMenuItem75");
-            this.toolStripMenuItem75.Click += new System.EventHandler(this.toolStripMenuItem75_Click_1);
             // 
             // toolStripMenuItem76
             // 
             this.toolStripMenuItem76.Name = "toolStripMenuItem76";
             resources.ApplyResources(this.toolStripMenuItem76, "toolStripMenuItem76");
-            this.toolStripMenuItem76.Click += new System.EventHandler(this.toolStripMenuItem76_Click_2);
             // 
             // toolStripMenuItem68
             // 
             this.toolStripMenuItem68.Name = "toolStripMenuItem68";
             resources.ApplyResources(this.toolStripMenuItem68, "toolStripMenuItem68");
-            this.toolStripMenuItem68.Click += new System.EventHandler(this.toolStripMenuItem68_Click_1);
             // 
             // toolStripMenuItem69
             // 
             this.toolStripMenuItem69.Name = "toolStripMenuItem69";
             resources.ApplyResources(this.toolStripMenuItem69, "toolStripMenuItem69");
-            this.toolStripMenuItem69.Click += new System.EventHandler(this.toolStripMenuItem69_Click_1);
             // 
             // toolStripMenuItem71
             // 
             this.toolStripMenuItem71.Name = "toolStripMenuItem71";
             resources.ApplyResources(this.toolStripMenuItem71, "toolStripMenuItem71");
-            this.toolStripMenuItem71.Click += new System.EventHandler(this.toolStripMenuItem71_Click_1);
             // 
             // toolStripMenuItem70
             // 
             this.toolStripMenuItem70.Name = "toolStripMenuItem70";
             resources.ApplyResources(this.toolStripMenuItem70, "toolStripMenuItem70");
-            this.toolStripMenuItem70.Click += new System.EventHandler(this.toolStripMenuItem70_Click_1);
             // 
             // toolStripMenuItem13
             // 
@@ -1091,25 +1013,21 @@ namespace Accountancey
             // 
             this.toolStripMenuItem80.Name = "toolStripMenuItem80";
             resources.ApplyResources(this.toolStripMenuItem80, "toolStripMenuItem80");
-            this.toolStripMenuItem80.Click += new System.EventHandler(this.toolStripMenuItem80_Click_1);
             // 
             // toolStripMenuItem81
             // 
             this.toolStripMenuItem81.Name = "toolStripMenuItem81";
             resources.ApplyResources(this.toolStripMenuItem81, "toolStripMenuItem81");
-            this.toolStripMenuItem81.Click += new System.EventHandler(this.toolStripMenuItem81_Click_1);
             // 
             // toolStripMenuItem93
             // 
             this.toolStripMenuItem93.Name = "toolStripMenuItem93";
             resources.ApplyResources(this.toolStripMenuItem93, "toolStripMenuItem93");
-            this.toolStripMenuItem93.Click += new System.EventHandler(this.toolStripMenuItem93_Click_1);
             // 
             // toolStripMenuItem117
             // 
             this.toolStripMenuItem117.Name = "toolStripMenuItem117";
             resources.ApplyResources(this.toolStripMenuItem117, "toolStripMenuItem117");
-            this.toolStripMenuItem117.Click += new System.EventHandler(this.toolStripMenuItem117_Click_1);
             // 
             // mororHesabhaToolStripMenuItem
             // 
@@ -1125,7 +1043,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem28.Name = "toolStripMenuItem28";
             resources.ApplyResources(this.toolStripMenuItem28, "toolStripMenuItem28");
-            this.toolStripMenuItem28.Click += new System.EventHandler(this.toolStripMenuItem28_Click_2);
             // 
             // toolStripSeparator17
             // 
@@ -1136,13 +1053,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem43.Name = "toolStripMenuItem43";
             resources.ApplyResources(this.toolStripMenuItem43, "toolStripMenuItem43");
-            this.toolStripMenuItem43.Click += new System.EventHandler(this.toolStripMenuItem43_Click_1);
             // 
             // toolStripMenuItem64
             // 
             this.toolStripMenuItem64.Name = "toolStripMenuItem64";
             resources.ApplyResources(this.toolStripMenuItem64, "toolStripMenuItem64");
-            this.toolStripMenuItem64.Click += new System.EventHandler(this.toolStripMenuItem64_Click);
             // 
             // toolStripSeparator12
             // 
@@ -1158,31 +1073,26 @@ namespace Accountancey
             this.toolStripMenuItem36});
             this.toolStripMenuItem147.Name = "toolStripMenuItem147";
             resources.ApplyResources(this.toolStripMenuItem147, "toolStripMenuItem147");
-            this.toolStripMenuItem147.Click += new System.EventHandler(this.toolStripMenuItem147_Click);
             // 
             // toolStripMenuItem149
             // 
             this.toolStripMenuItem149.Name = "toolStripMenuItem149";
             resources.ApplyResources(this.toolStripMenuItem149, "toolStripMenuItem149");
-            this.toolStripMenuItem149.Click += new System.EventHandler(this.toolStripMenuItem149_Click);
             // 
             // toolStripMenuItem150
             // 
             this.toolStripMenuItem150.Name = "toolStripMenuItem150";
             resources.ApplyResources(this.toolStripMenuItem150, "toolStripMenuItem150");
-            this.toolStripMenuItem150.Click += new System.EventHandler(this.toolStripMenuItem150_Click);
             // 
             // toolStripMenuItem151
             // 
             this.toolStripMenuItem151.Name = "toolStripMenuItem151";
             resources.ApplyResources(this.toolStripMenuItem151, "toolStripMenuItem151");
-            this.toolStripMenuItem151.Click += new System.EventHandler(this.toolStripMenuItem151_Click);
             // 
             // toolStripMenuItem36
             // 
             this.toolStripMenuItem36.Name = "toolStripMenuItem36";
             resources.ApplyResources(this.toolStripMenuItem36, "toolStripMenuItem36");
-            this.toolStripMenuItem36.Click += new System.EventHandler(this.toolStripMenuItem36_Click);
             // 
             // toolStripSeparator5
             // 
@@ -1193,7 +1103,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem16.Name = "toolStripMenuItem16";
             resources.ApplyResources(this.toolStripMenuItem16, "toolStripMenuItem16");
-            this.toolStripMenuItem16.Click += new System.EventHandler(this.toolStripMenuItem16_Click_1);
             // 
             // toolStripSeparator3
             // 
@@ -1204,25 +1113,21 @@ namespace Accountancey
             // 
             this.toolStripMenuItem30.Name = "toolStripMenuItem30";
             resources.ApplyResources(this.toolStripMenuItem30, "toolStripMenuItem30");
-            this.toolStripMenuItem30.Click += new System.EventHandler(this.toolStripMenuItem30_Click);
             // 
             // toolStripMenuItem31
             // 
             this.toolStripMenuItem31.Name = "toolStripMenuItem31";
             resources.ApplyResources(this.toolStripMenuItem31, "toolStripMenuItem31");
-            this.toolStripMenuItem31.Click += new System.EventHandler(this.toolStripMenuItem31_Click);
             // 
             // toolStripMenuItem44
             // 
             this.toolStripMenuItem44.Name = "toolStripMenuItem44";
             resources.ApplyResources(this.toolStripMenuItem44, "toolStripMenuItem44");
-            this.toolStripMenuItem44.Click += new System.EventHandler(this.toolStripMenuItem44_Click_1);
             // 
             // toolStripMenuItem74
             // 
             this.toolStripMenuItem74.Name = "toolStripMenuItem74";
             resources.ApplyResources(this.toolStripMenuItem74, "toolStripMenuItem74");
-            this.toolStripMenuItem74.Click += new System.EventHandler(this.toolStripMenuItem74_Click_2);
             // 
             // toolStripSeparator9
             // 
@@ -1233,7 +1138,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem127.Name = "toolStripMenuItem127";
             resources.ApplyResources(this.toolStripMenuItem127, "toolStripMenuItem127");
-            this.toolStripMenuItem127.Click += new System.EventHandler(this.toolStripMenuItem127_Click);
             // 
             // toolStripSeparator24
             // 
@@ -1258,7 +1162,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem59.Name = "toolStripMenuItem59";
             resources.ApplyResources(this.toolStripMenuItem59, "toolStripMenuItem59");
-            this.toolStripMenuItem59.Click += new System.EventHandler(this.toolStripMenuItem59_Click_1);
             // 
             // toolStripSeparator23
             // 
@@ -1269,37 +1172,31 @@ namespace Accountancey
             // 
             this.toolStripMenuItem125.Name = "toolStripMenuItem125";
             resources.ApplyResources(this.toolStripMenuItem125, "toolStripMenuItem125");
-            this.toolStripMenuItem125.Click += new System.EventHandler(this.toolStripMenuItem125_Click_3);
             // 
             // toolStripMenuItem179
             // 
             this.toolStripMenuItem179.Name = "toolStripMenuItem179";
             resources.ApplyResources(this.toolStripMenuItem179, "toolStripMenuItem179");
-            this.toolStripMenuItem179.Click += new System.EventHandler(this.toolStripMenuItem179_Click_1);
             // 
             // toolStripMenuItem182
             // 
             this.toolStripMenuItem182.Name = "toolStripMenuItem182";
             resources.ApplyResources(this.toolStripMenuItem182, "toolStripMenuItem182");
-            this.toolStripMenuItem182.Click += new System.EventHandler(this.toolStripMenuItem182_Click_1);
             // 
             // toolStripMenuItem63
             // 
             this.toolStripMenuItem63.Name = "toolStripMenuItem63";
             resources.ApplyResources(this.toolStripMenuItem63, "toolStripMenuItem63");
-            this.toolStripMenuItem63.Click += new System.EventHandler(this.toolStripMenuItem63_Click_1);
             // 
             // toolStripMenuItem65
             // 
             this.toolStripMenuItem65.Name = "toolStripMenuItem65";
             resources.ApplyResources(this.toolStripMenuItem65, "toolStripMenuItem65");
-            this.toolStripMenuItem65.Click += new System.EventHandler(this.toolStripMenuItem65_Click_1);
             // 
             // toolStripMenuItem66
             // 
             this.toolStripMenuItem66.Name = "toolStripMenuItem66";
             resources.ApplyResources(this.toolStripMenuItem66, "toolStripMenuItem66");
-            this.toolStripMenuItem66.Click += new System.EventHandler(this.toolStripMenuItem66_Click_1);
             // 
             // toolStripSeparator38
             // 
@@ -1318,13 +1215,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem104.Name = "toolStripMenuItem104";
             resources.ApplyResources(this.toolStripMenuItem104, "toolStripMenuItem104");
-            this.toolStripMenuItem104.Click += new System.EventHandler(this.toolStripMenuItem104_Click);
             // 
             // toolStripMenuItem152
             // 
             this.toolStripMenuItem152.Name = "toolStripMenuItem152";
             resources.ApplyResources(this.toolStripMenuItem152, "toolStripMenuItem152");
-            this.toolStripMenuItem152.Click += new System.EventHandler(this.toolStripMenuItem152_Click);
             // 
             // toolStripMenuItem49
             // 
@@ -1337,7 +1232,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem67.Name = "toolStripMenuItem67";
             resources.ApplyResources(this.toolStripMenuItem67, "toolStripMenuItem67");
-            this.toolStripMenuItem67.Click += new System.EventHandler(this.toolStripMenuItem105_Click);
             // 
             // toolStripSeparator44
             // 
@@ -1358,25 +1252,21 @@ namespace Accountancey
             // 
             this.toolStripMenuItem26.Name = "toolStripMenuItem26";
             resources.ApplyResources(this.toolStripMenuItem26, "toolStripMenuItem26");
-            this.toolStripMenuItem26.Click += new System.EventHandler(this.toolStripMenuItem26_Click_1);
             // 
             // toolStripMenuItem39
             // 
             this.toolStripMenuItem39.Name = "toolStripMenuItem39";
             resources.ApplyResources(this.toolStripMenuItem39, "toolStripMenuItem39");
-            this.toolStripMenuItem39.Click += new System.EventHandler(this.toolStripMenuItem39_Click_1);
             // 
             // toolStripMenuItem72
             // 
             this.toolStripMenuItem72.Name = "toolStripMenuItem72";
             resources.ApplyResources(this.toolStripMenuItem72, "toolStripMenuItem72");
-            this.toolStripMenuItem72.Click += new System.EventHandler(this.toolStripMenuItem72_Click_1);
             // 
             // toolStripMenuItem33
             // 
             this.toolStripMenuItem33.Name = "toolStripMenuItem33";
             resources.ApplyResources(this.toolStripMenuItem33, "toolStripMenuItem33");
-            this.toolStripMenuItem33.Click += new System.EventHandler(this.toolStripMenuItem33_Click);
             // 
             // toolStripSeparator7
             // 
@@ -1397,25 +1287,21 @@ namespace Accountancey
             // 
             this.toolStripMenuItem153.Name = "toolStripMenuItem153";
             resources.ApplyResources(this.toolStripMenuItem153, "toolStripMenuItem153");
-            this.toolStripMenuItem153.Click += new System.EventHandler(this.toolStripMenuItem153_Click);
             // 
             // toolStripMenuItem154
             // 
             this.toolStripMenuItem154.Name = "toolStripMenuItem154";
             resources.ApplyResources(this.toolStripMenuItem154, "toolStripMenuItem154");
-            this.toolStripMenuItem154.Click += new System.EventHandler(this.toolStripMenuItem154_Click);
             // 
             // toolStripMenuItem187
             // 
             this.toolStripMenuItem187.Name = "toolStripMenuItem187";
             resources.ApplyResources(this.toolStripMenuItem187, "toolStripMenuItem187");
-            this.toolStripMenuItem187.Click += new System.EventHandler(this.toolStripMenuItem187_Click);
             // 
             // toolStripMenuItem188
             // 
             this.toolStripMenuItem188.Name = "toolStripMenuItem188";
             resources.ApplyResources(this.toolStripMenuItem188, "toolStripMenuItem188");
-            this.toolStripMenuItem188.Click += new System.EventHandler(this.toolStripMenuItem188_Click);
             // 
             // toolStripSeparator46
             // 
@@ -1426,7 +1312,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem98.Name = "toolStripMenuItem98";
             resources.ApplyResources(this.toolStripMenuItem98, "toolStripMenuItem98");
-            this.toolStripMenuItem98.Click += new System.EventHandler(this.toolStripMenuItem98_Click);
             // 
             // toolStripMenuItem8
             // 
@@ -1459,49 +1344,41 @@ namespace Accountancey
             // 
             this.toolStripMenuItem191.Name = "toolStripMenuItem191";
             resources.ApplyResources(this.toolStripMenuItem191, "toolStripMenuItem191");
-            this.toolStripMenuItem191.Click += new System.EventHandler(this.toolStripMenuItem191_Click);
             // 
             // toolStripMenuItem192
             // 
             this.toolStripMenuItem192.Name = "toolStripMenuItem192";
             resources.ApplyResources(this.toolStripMenuItem192, "toolStripMenuItem192");
-            this.toolStripMenuItem192.Click += new System.EventHandler(this.toolStripMenuItem192_Click);
             // 
             // toolStripMenuItem193
             // 
             this.toolStripMenuItem193.Name = "toolStripMenuItem193";
             resources.ApplyResources(this.toolStripMenuItem193, "toolStripMenuItem193");
-            this.toolStripMenuItem193.Click += new System.EventHandler(this.toolStripMenuItem193_Click);
             // 
             // toolStripMenuItem196
             // 
             this.toolStripMenuItem196.Name = "toolStripMenuItem196";
             resources.ApplyResources(this.toolStripMenuItem196, "toolStripMenuItem196");
-            this.toolStripMenuItem196.Click += new System.EventHandler(this.toolStripMenuItem196_Click);
             // 
             // toolStripMenuItem194
             // 
             this.toolStripMenuItem194.Name = "toolStripMenuItem194";
             resources.ApplyResources(this.toolStripMenuItem194, "toolStripMenuItem194");
-            this.toolStripMenuItem194.Click += new System.EventHandler(this.toolStripMenuItem194_Click);
             // 
             // toolStripMenuItem195
             // 
             this.toolStripMenuItem195.Name = "toolStripMenuItem195";
             resources.ApplyResources(this.toolStripMenuItem195, "toolStripMenuItem195");
-            this.toolStripMenuItem195.Click += new System.EventHandler(this.toolStripMenuItem195_Click);
             // 
             // toolStripMenuItem197
             // 
             this.toolStripMenuItem197.Name = "toolStripMenuItem197";
             resources.ApplyResources(this.toolStripMenuItem197, "toolStripMenuItem197");
-            this.toolStripMenuItem197.Click += new System.EventHandler(this.toolStripMenuItem197_Click);
             // 
             // toolStripMenuItem198
             // 
             this.toolStripMenuItem198.Name = "toolStripMenuItem198";
             resources.ApplyResources(this.toolStripMenuItem198, "toolStripMenuItem198");
-            this.toolStripMenuItem198.Click += new System.EventHandler(this.toolStripMenuItem198_Click);
             // 
             // toolStripMenuItem14
             // 
@@ -1531,19 +1408,16 @@ namespace Accountancey
             this.toolStripMenuItem23});
             this.toolStripMenuItem14.Name = "toolStripMenuItem14";
             resources.ApplyResources(this.toolStripMenuItem14, "toolStripMenuItem14");
-            this.toolStripMenuItem14.Click += new System.EventHandler(this.toolStripMenuItem14_Click);
             // 
             // toolStripMenuItem129
             // 
             this.toolStripMenuItem129.Name = "toolStripMenuItem129";
             resources.ApplyResources(this.toolStripMenuItem129, "toolStripMenuItem129");
-            this.toolStripMenuItem129.Click += new System.EventHandler(this.toolStripMenuItem129_Click);
             // 
             // toolStripMenuItem119
             // 
             this.toolStripMenuItem119.Name = "toolStripMenuItem119";
             resources.ApplyResources(this.toolStripMenuItem119, "toolStripMenuItem119");
-            this.toolStripMenuItem119.Click += new System.EventHandler(this.toolStripMenuItem119_Click_4);
             // 
             // toolStripSeparator42
             // 
@@ -1554,19 +1428,16 @@ namespace Accountancey
             // 
             this.toolStripMenuItem106.Name = "toolStripMenuItem106";
             resources.ApplyResources(this.toolStripMenuItem106, "toolStripMenuItem106");
-            this.toolStripMenuItem106.Click += new System.EventHandler(this.toolStripMenuItem106_Click);
             // 
             // toolStripMenuItem107
             // 
             this.toolStripMenuItem107.Name = "toolStripMenuItem107";
             resources.ApplyResources(this.toolStripMenuItem107, "toolStripMenuItem107");
-            this.toolStripMenuItem107.Click += new System.EventHandler(this.toolStripMenuItem107_Click);
             // 
             // toolStripMenuItem128
             // 
             this.toolStripMenuItem128.Name = "toolStripMenuItem128";
             resources.ApplyResources(this.toolStripMenuItem128, "toolStripMenuItem128");
-            this.toolStripMenuItem128.Click += new System.EventHandler(this.toolStripMenuItem128_Click);
             // 
             // toolStripSeparator49
             // 
@@ -1583,7 +1454,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem15.Name = "toolStripMenuItem15";
             resources.ApplyResources(this.toolStripMenuItem15, "toolStripMenuItem15");
-            this.toolStripMenuItem15.Click += new System.EventHandler(this.toolStripMenuItem15_Click_2);
             // 
             // toolStripSeparator30
             // 
@@ -1594,7 +1464,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem186.Name = "toolStripMenuItem186";
             resources.ApplyResources(this.toolStripMenuItem186, "toolStripMenuItem186");
-            this.toolStripMenuItem186.Click += new System.EventHandler(this.toolStripMenuItem186_Click);
             // 
             // toolStripSeparator52
             // 
@@ -1605,7 +1474,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem108.Name = "toolStripMenuItem108";
             resources.ApplyResources(this.toolStripMenuItem108, "toolStripMenuItem108");
-            this.toolStripMenuItem108.Click += new System.EventHandler(this.toolStripMenuItem108_Click);
             // 
             // toolStripSeparator31
             // 
@@ -1616,13 +1484,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem111.Name = "toolStripMenuItem111";
             resources.ApplyResources(this.toolStripMenuItem111, "toolStripMenuItem111");
-            this.toolStripMenuItem111.Click += new System.EventHandler(this.toolStripMenuItem111_Click);
             // 
             // toolStripMenuItem112
             // 
             this.toolStripMenuItem112.Name = "toolStripMenuItem112";
             resources.ApplyResources(this.toolStripMenuItem112, "toolStripMenuItem112");
-            this.toolStripMenuItem112.Click += new System.EventHandler(this.toolStripMenuItem112_Click);
             // 
             // toolStripSeparator6
             // 
@@ -1633,13 +1499,11 @@ namespace Accountancey
             // 
             this.toolStripMenuItem126.Name = "toolStripMenuItem126";
             resources.ApplyResources(this.toolStripMenuItem126, "toolStripMenuItem126");
-            this.toolStripMenuItem126.Click += new System.EventHandler(this.toolStripMenuItem126_Click);
             // 
             // toolStripMenuItem62
             // 
             this.toolStripMenuItem62.Name = "toolStripMenuItem62";
             resources.ApplyResources(this.toolStripMenuItem62, "toolStripMenuItem62");
-            this.toolStripMenuItem62.Click += new System.EventHandler(this.toolStripMenuItem62_Click_1);
             // 
             // toolStripSeparator39
             // 
@@ -1650,7 +1514,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem77.Name = "toolStripMenuItem77";
             resources.ApplyResources(this.toolStripMenuItem77, "toolStripMenuItem77");
-            this.toolStripMenuItem77.Click += new System.EventHandler(this.toolStripMenuItem77_Click_1);
             // 
             // toolStripSeparator10
             // 
@@ -1661,7 +1524,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem23.Name = "toolStripMenuItem23";
             resources.ApplyResources(this.toolStripMenuItem23, "toolStripMenuItem23");
-            this.toolStripMenuItem23.Click += new System.EventHandler(this.toolStripMenuItem23_Click_1);
             // 
             // buttonItem9
             // 
@@ -1743,7 +1605,6 @@ namespace Accountancey
             // 
             this.toolStripMenuItem97.Name = "toolStripMenuItem97";
             resources.ApplyResources(this.toolStripMenuItem97, "toolStripMenuItem97");
-            this.toolStripMenuItem97.Click += new System.EventHandler(this.toolStripMenuItem97_Click_2);
             // 
             // openFileDialog1
             // 
@@ -1754,12 +1615,10 @@ namespace Accountancey
             // 
             this.timer2.Enabled = true;
             this.timer2.Interval = 300000;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // timer3
             // 
             this.timer3.Enabled = true;
-            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
             // Advance_version_NotationTimer
             // 
@@ -1769,7 +1628,6 @@ namespace Accountancey
             // NotationTimer
             // 
             this.NotationTimer.Interval = 900;
-            this.NotationTimer.Tick += new System.EventHandler(this.NotationTimer_Tick);
             // 
             // SyncronizingTimer
             // 
@@ -1794,11 +1652,6 @@ namespace Accountancey
             this.Name = "Main";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Main_Load);
-            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.Main_MouseDoubleClick);
-            this.SizeChanged += new System.EventHandler(this.Main_SizeChanged);
-            this.DoubleClick += new System.EventHandler(this.Main_DoubleClick);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
-            this.MaximumSizeChanged += new System.EventHandler(this.Main_MaximumSizeChanged);
             this.sideBar1.ResumeLayout(false);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
@@ -1809,5 +1662,228 @@ namespace Accountancey
             this.PerformLayout();
 
         }
+
+        private System.ComponentModel.IContainer components;
+        private DevComponents.DotNetBar.SideBar sideBar1;
+        private AnalogClock.UserControl1 userControl11;
+        private DevComponents.DotNetBar.SideBarPanelItem sideBarPanelItem1;
+        private DevComponents.DotNetBar.ButtonItem buttonItem13;
+        private DevComponents.DotNetBar.ButtonItem buttonItem1;
+        private DevComponents.DotNetBar.ButtonItem buttonItem2;
+        private DevComponents.DotNetBar.ButtonItem buttonItem17;
+        private DevComponents.DotNetBar.ButtonItem buttonItem3;
+        private DevComponents.DotNetBar.ButtonItem buttonItem4;
+        private DevComponents.DotNetBar.ButtonItem buttonItem15;
+        private DevComponents.DotNetBar.ButtonItem buttonItem11;
+        private DevComponents.DotNetBar.ControlContainerItem controlContainerItem1;
+        private DevComponents.DotNetBar.RibbonBar ribbonBar1;
+        private DevComponents.DotNetBar.ButtonItem buttonItem5;
+        private DevComponents.DotNetBar.ButtonItem buttonItem7;
+        private DevComponents.DotNetBar.ButtonItem buttonItem14;
+        private DevComponents.DotNetBar.ButtonItem buttonItem16;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem17;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem96;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem tsmAnbarVaKala;
+        private System.Windows.Forms.ToolStripMenuItem tsmAnbarha;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem29;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem tsmGroohKalaha;
+        private System.Windows.Forms.ToolStripMenuItem tsmVahedHayeShomaresh;
+        private System.Windows.Forms.ToolStripMenuItem tsmKalaha;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator22;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem38;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem tsmGrooHayeHazine;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator18;
+        private System.Windows.Forms.ToolStripMenuItem tsmGroohayeDarAmad;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator37;
+        private System.Windows.Forms.ToolStripMenuItem tsmKharidVaForoosh;
+        private System.Windows.Forms.ToolStripMenuItem tsmHazineKalaha;
+        private System.Windows.Forms.ToolStripMenuItem tsmKhadamat;
+        private System.Windows.Forms.ToolStripMenuItem tsmEzafateKaridVaForoosh;
+        private System.Windows.Forms.ToolStripMenuItem tsmChekVaBank;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem32;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem34;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem35;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator20;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem57;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem37;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator43;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem40;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem41;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem42;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem45;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator29;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem24;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem52;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem102;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem124;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem60;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator21;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem61;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem120;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem121;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem122;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem123;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem91;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator27;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem92;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem95;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator25;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem203;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator54;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem55;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem78;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem50;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem51;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem100;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem87;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem202;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator26;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem103;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem199;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem200;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem56;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem58;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem204;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem205;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem47;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem206;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem210;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem73;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem140;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem143;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem142;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem46;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem75;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem76;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem68;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem69;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem71;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem70;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem13;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem53;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem80;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem81;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem93;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem117;
+        private System.Windows.Forms.ToolStripMenuItem mororHesabhaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator19;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem28;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem43;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem64;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem147;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem149;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem150;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem151;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem36;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem16;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem30;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem31;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem44;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem74;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem127;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator24;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem79;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem59;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator23;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem125;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem179;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem182;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem63;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem65;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem66;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator38;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem99;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem104;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem152;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem49;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem67;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator44;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem26;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem39;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem72;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem33;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem131;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem153;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem154;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem187;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem188;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator46;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem98;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem190;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem191;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem192;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem193;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem196;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem194;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem195;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem197;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem198;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem129;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem119;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator42;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem106;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem107;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem128;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator49;
+        private System.Windows.Forms.ToolStripMenuItem tsmDataSyncronizing;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem15;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator30;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem186;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator52;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem108;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator31;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem111;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem112;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem126;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem62;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator39;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem77;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem23;
+        private DevComponents.DotNetBar.ButtonItem buttonItem9;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel slblDate;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel slblComname;
+        private System.Windows.Forms.ToolStripStatusLabel tssNote1;
+        private System.Windows.Forms.ToolStripStatusLabel tssNote;
+        private System.Windows.Forms.ToolStripStatusLabel tssNote2;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem90;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator28;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem97;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer Advance_version_NotationTimer;
+        private System.Windows.Forms.Timer NotationTimer;
+        private System.Windows.Forms.Timer SyncronizingTimer;
     }
 }

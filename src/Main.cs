@@ -13,6 +13,32 @@ namespace Accountancey
 {
     public partial class Main : Form
     {
+        /// <summary>
+        /// The program's database, set by the login before this window opens.
+        /// </summary>
+        public static string DatabaseName;
+
+        private DataTable dtInfoNotation;
+        private bool SynchronizingStatus;
+        private readonly XmlDocument SyncLog = new XmlDocument();
+        private readonly string SyncLogxml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SyncLog.xml");
+        private readonly GeneralClass GeneralClass1 = new GeneralClass();
+
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Tips come from TblInfoNotation; their timer starts only when there is one to show.
+        /// </summary>
+        private void Main_Load(object sender, EventArgs e)
+        {
+            dtInfoNotation = GeneralClass1.Select_With_Sql("Select Notation_Text From TblInfoNotation");
+            Advance_version_NotationTimer.Enabled = dtInfoNotation.Rows.Count > 0;
+            SyncronizingTimer.Enabled = true;
+        }
+
         private void Advance_version_NotationTimer_Tick(object sender, EventArgs e)
         {
             Random random = new Random();
@@ -147,8 +173,8 @@ namespace Accountancey
             if (!SynchronizingStatus)
             {
 
-                // On the first tick only the log is created, with IsConfig and the current time.
-                // No sync runs on that tick.
+                // On the first tick only the log is created, with IsConfig, RepeatTimes and the
+                // current time. No sync runs on that tick.
                 if (!File.Exists(SyncLogxml))
                 {
                     GeneralClass GeneralClass = new GeneralClass();
@@ -159,9 +185,10 @@ namespace Accountancey
 
                         XmlElement element = SyncLog.CreateElement("SyncLog");
                         element.SetAttribute("IsConfig", dr["IsConfig"].ToString());
+                        element.SetAttribute("RepeatTimes", dr["RepeatTimes"].ToString());
                         // This must stay readable by DateTime.Parse on later ticks. '/' and ':' in
-                        // this pattern are the culture's separators.
-                        element.SetAttribute("LastRunningTime", DateTime.Now.ToString("yyyy/MM/dd_HH:mm:ss"));
+                        // this pattern are the culture's separators, and a space parts date and time.
+                        element.SetAttribute("LastRunningTime", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                         SyncLog.AppendChild(element);
                         SyncLog.Save(SyncLogxml);
                     }
@@ -187,7 +214,7 @@ namespace Accountancey
                         tsmDataSyncronizing_Click(sender, e);
                         // This is stamped after the synchronous run returns, so the next interval
                         // counts from the end of this run.
-                        rootElement.SetAttribute("LastRunningTime", DateTime.Now.ToString("yyyy/MM/dd_HH:mm:ss"));
+                        rootElement.SetAttribute("LastRunningTime", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                         SyncLog.Save(SyncLogxml);
                     }
 
