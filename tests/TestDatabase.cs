@@ -10,14 +10,14 @@ using Xunit;
 namespace Accountancey.Tests
 {
     /// <summary>
-    /// The tests' own database (accountancey_test on the configured server), made again from the
-    /// schema for each test that calls Reset.
+    /// The tests' own database (accountancey_test, or the one named by ACCOUNTANCEY_TEST_DB, on the
+    /// configured server), made again from the schema for each test that calls Reset.
     /// </summary>
     public static class TestDatabase
     {
         public static BaseClass Reset()
         {
-            Main.DatabaseName = "accountancey_test";
+            Main.DatabaseName = Environment.GetEnvironmentVariable("ACCOUNTANCEY_TEST_DB") ?? "accountancey_test";
             BaseClass.ServerName = GlobalResources.Get_Config_Value("Server_Name");
             var data = new BaseClass(Main.DatabaseName);
             string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location), "schema.sql"));
