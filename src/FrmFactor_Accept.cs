@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using BusinessLayer;
 using System.Windows.Forms;
-using Accountancey.GlobalResources;
+using static Accountancey.GlobalResources;
 
 
 
@@ -257,7 +257,7 @@ namespace Accountancey
                                                             dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                             Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                             Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                            Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                            Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                             Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                             EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate,
                                                             Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
@@ -274,7 +274,7 @@ namespace Accountancey
                                                             dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                             Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                             Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                            Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                            Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                             Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                             EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate,
                                                             Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
@@ -602,7 +602,7 @@ namespace Accountancey
                                                                     dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                                     Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                                     Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                                    Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                                    Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                                     Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                                     EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate, Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
                                                                     Convert.ToBoolean(dr.Cells["ColKasrHazine"].Value), Convert.ToDecimal(dr.Cells["ColFarPrice"].Value),
@@ -616,7 +616,7 @@ namespace Accountancey
                                                                        dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                                        Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                                        Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                                       Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                                       Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                                        Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                                        EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate, Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
                                                                        Convert.ToDecimal(dr.Cells["ColFarPrice"].Value),
@@ -812,7 +812,7 @@ namespace Accountancey
                                                                         dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                                         Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                                         Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                                        Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                                        Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                                         Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                                         EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate, Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
                                                                                             Convert.ToBoolean(dr.Cells["ColKasrHazine"].Value), Convert.ToDecimal(dr.Cells["ColFarPrice"].Value),
@@ -826,7 +826,7 @@ namespace Accountancey
                                                                                dr.Cells["ColDisSelected"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColRate"].Value),
                                                                                Convert.ToInt32(dr.Cells["ColMaliat"].Value), Convert.ToString(dr.Cells["ColStuffGroup"].Value),
                                                                                Convert.ToString(dr.Cells["ColStuffSubGroup"].Value), Convert.ToString(dr.Cells["ColStuffType"].Value),
-                                                                               Convert.ToString(dr.Cells["ColStuffSubType"].Value), WholeSome,
+                                                                               Convert.ToString(dr.Cells["ColStuffSubType"].Value), Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value),
                                                                                Convert.ToInt32(lFactorNum.Text), ExSome, InSome, GradeCode, Convert.ToDecimal(dr.Cells["ColBazariabWeight"].Value),
                                                                                EndPriceFee, ft, dr.Cells["colchkDisRate"].Value.ToString(), dr.Cells["colchkDisAmount"].Value.ToString(), "", "", "", DocDate, Convert.ToDecimal(dr.Cells["ColBazariapkat"].Value), Convert.ToInt32(dr.Cells["ColpishnahadCode"].Value),
                                                                                Convert.ToDecimal(dr.Cells["ColFarPrice"].Value),
@@ -1240,10 +1240,9 @@ namespace Accountancey
                                             if (mcbFactorType.Text == "فروش" || mcbFactorType.Text == "پیش فروش")
                                                 ComTime = true;
 
-                                            // Purchase is matched here in its Persian-yeh
-                                            // spelling. The combo text must use exactly that
-                                            // character to set ProTime.
-                                            if (mcbFactorType.Text == "خرید")
+                                            // Purchase is matched in the Arabic-yeh spelling
+                                            // that the entry check admits.
+                                            if (mcbFactorType.Text == "خريد")
                                                 ProTime = true;
 
                                             if (mcbFactorType.Text == "معکوس فروش" || mcbFactorType.Text == "پیش معکوس فروش")
@@ -1432,9 +1431,10 @@ namespace Accountancey
                                                         lFactorNum.Text, Date8, PersianDate);
                                                 }
 
-                                                // The test is on Daryaft_Info, but both rows use
-                                                // Pardakht_Info's list and amount. The pair carries
-                                                // the same amount in opposite columns.
+                                                // The Get_Kharji_Cheque list (Daryaft_Info) gives a
+                                                // balanced pair, as in the ready-to-send branch: the
+                                                // same amount in opposite columns.
+                                                Pardakht_Info = Daryaft_Info;
                                                 if (Daryaft_Info[0] != "")
                                                 {
                                                     tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", double.Parse(Pardakht_Info[1]), 0, "چک های قابل دریافت" + Pardakht_Info[0] +
@@ -1695,7 +1695,7 @@ namespace Accountancey
                                                             this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
                                                         }
 
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
                                                         tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
 
                                                         tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", this.Cu_CodeBes, "", payedCK, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
@@ -1719,7 +1719,7 @@ namespace Accountancey
                                                         this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
                                                     }
 
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
                                                     tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
                                                 }
 

@@ -33,6 +33,24 @@ namespace Accountancey
         }
 
         /// <summary>
+        /// Deletes a row by its key, the column named after the table: Delete("Factor_B", 5) deletes
+        /// the row whose Factor_B_Id is 5.
+        /// </summary>
+        public void Delete(string table, int id)
+        {
+            Data.Execute("Delete From " + table + " Where " + table + "_Id = @p0", id);
+        }
+
+        /// <summary>
+        /// Tells the user that a save found its row changed or deleted by another user meanwhile
+        /// (result is the save's nonzero result).
+        /// </summary>
+        public static void ConcurrencyMessage(int result)
+        {
+            PMessage.Show(GlobalResources.Event_Type.W_Concurrency, "خطای همزمانی", Buttons.Ok, false, GlobalResources.Images.data_error);
+        }
+
+        /// <summary>
         /// A Shamsi date "y/m/d" as a Gregorian date, e.g. 1403/1/1 is 2024-03-20.
         /// </summary>
         public DateTime ShamsiToMiladi(string shamsi)

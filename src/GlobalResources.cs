@@ -18,6 +18,11 @@ namespace Accountancey
             public const string W_ExistFactorId = "این شماره فاکتور قبلا ثبت شده است.";
             public const string W_InsertFactorNum = "لطفا شماره فاکتور را وارد نمایید.";
             public const string W_NoRowForSave = "هیچ ردیفی برای ثبت وجود ندارد.";
+            public const string W_Concurrency = "این اطلاعات در این میان توسط کاربر دیگری تغییر کرده یا حذف شده است.";
+            public const string W_NoCustomer = "مشتری با این نام تعریف نشده است.";
+            public const string W_CustomerAccount = "کد حساب مشتری تعریف نشده است.";
+            public const string W_NoArz = "نرخ ارز را وارد نمایید.";
+            public const string W_StuffLine = "کالا، تعداد و مبلغ را وارد نمایید.";
             public const string W_WrongUser = "نام کاربری یا کلمه عبور اشتباه است.";
             public const string ee = "ویرایش";
         }

@@ -289,6 +289,7 @@ namespace Accountancey
             this.buttonItem13.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem13.Name = "buttonItem13";
             resources.ApplyResources(this.buttonItem13, "buttonItem13");
+            this.buttonItem13.Click += new System.EventHandler(this.buttonItem13_Click);
             // 
             // buttonItem1
             // 

@@ -241,6 +241,22 @@ namespace Accountancey
             frmGozareshFasli.Show();
         }
 
+        private void buttonItem13_Click(object sender, EventArgs e)
+        {
+            FrmFactor frmFactor = new FrmFactor();
+            foreach (Form frm in MdiChildren)
+            {
+                if (frm.GetType() == typeof(FrmFactor))
+                {
+                    frm.Focus();
+                    return;
+                }
+            }
+
+            frmFactor.MdiParent = this;
+            frmFactor.Show();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

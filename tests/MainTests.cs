@@ -91,6 +91,7 @@ namespace Accountancey.Tests
         public void SeasonalReportTotalsEachCustomersInvoicesOfTheSeason()
         {
             var data = TestDatabase.Reset();
+            data.Execute("Truncate TblCustomer Restart Identity Cascade");
             data.Execute("Insert Into TblCustomer (Cu_Name) Values ('علی'), ('رضا')");
             // 1403/1/10 and 1403/3/31 are in spring 1403, 1403/4/1 is in summer.
             data.Execute("Insert Into Factor (Factor_Num, Factor_Type, Cu_Id, Factor_Date, Factor_Final_Price) Values " +

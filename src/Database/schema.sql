@@ -40,15 +40,20 @@ Create Table CloseSyncClientDB (
 );
 Insert Into CloseSyncClientDB (ID, DataSource, DatabaseName, IsConfig, RepeatTimes) Values (1, '', '', 1, 60);
 
--- Customers.
+-- Customers, with their debtor and creditor account codes in the vouchers.
 Create Table TblCustomer (
     Cu_Id Serial Primary Key,
     Cu_Code Varchar(20),
     Cu_Name Varchar(200) Not Null,
-    Cu_Type Varchar(50)
+    Cu_Type Varchar(50),
+    Cu_CodeBed Varchar(20),
+    Cu_CodeBes Varchar(20)
 );
+Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('1', 'مشتری عمومی', '1030001', '2030001');
 
--- Invoice headers. Factor_Type is stored with the Arabic yeh (خريد, پيش فروش).
+-- Invoice headers, keyed by type, number and pre-invoice flag. Factor_Type is stored with the
+-- Arabic yeh (خريد, پيش فروش). Factor_Paper_Num is the number typed on the invoice, Factor_Arz the
+-- currency rate when Factor_Arz_Check, Sanad_Code the invoice's voucher.
 Create Table Factor (
     Factor_Id Serial Primary Key,
     Factor_Num Integer Not Null,
@@ -56,5 +61,150 @@ Create Table Factor (
     Pre_Factor Boolean Not Null Default False,
     Cu_Id Integer References TblCustomer (Cu_Id),
     Factor_Date Date Not Null,
-    Factor_Final_Price Numeric(18, 2) Not Null Default 0
+    Factor_Final_Price Numeric(18, 2) Not Null Default 0,
+    Factor_Paper_Num Varchar(20),
+    Factor_Desc Varchar(400),
+    Factor_Arz_Check Boolean Not Null Default False,
+    Factor_Arz Numeric(18, 2) Not Null Default 0,
+    Sanad_Code Integer
+);
+
+-- Invoice lines: goods, costs and payments, by invoice number and line type (the form's type, or
+-- پیش فروش). Goods lines keep the goods code in Stuff_SubType and the unit price in Fee.
+Create Table Factor_B (
+    Factor_B_Id Serial Primary Key,
+    Doc_Id Varchar(50),
+    Line_Ref Varchar(50),
+    Amount Numeric(18, 3) Not Null Default 0,
+    Dis_Count Integer Not Null Default 0,
+    Dis_Count2 Integer Not Null Default 0,
+    Dis_Selected Varchar(50),
+    Fee Numeric(18, 2) Not Null Default 0,
+    Maliat Integer Not Null Default 0,
+    Stuff_Group Varchar(100),
+    Stuff_SubGroup Varchar(100),
+    Stuff_Type Varchar(200),
+    Stuff_SubType Varchar(100),
+    Share Numeric(18, 2) Not Null Default 0,
+    Factor_Num Integer Not Null,
+    Ex_Some Numeric(18, 2) Not Null Default 0,
+    In_Some Numeric(18, 2) Not Null Default 0,
+    Grade_Code Integer Not Null Default 0,
+    Bazariab_Weight Numeric(18, 2) Not Null Default 0,
+    End_Price_Fee Numeric(18, 2) Not Null Default 0,
+    Factor_Type Varchar(50) Not Null,
+    Chk_Dis_Rate Varchar(50),
+    Chk_Dis_Amount Varchar(50),
+    Cheque_Desc Varchar(400),
+    Cheque_Code Varchar(50),
+    Detail_Desc Varchar(400),
+    Detail_Date Timestamp Not Null,
+    Bazariapkat Numeric(18, 2) Not Null Default 0,
+    Pishnahad_Code Integer Not Null Default 0,
+    Kasr_Hazine Boolean Not Null Default False,
+    Far_Price Numeric(18, 2) Not Null Default 0,
+    Frfray Numeric(18, 2) Not Null Default 0,
+    Shanavar_Taen Integer Not Null Default 0,
+    Avvalieh Numeric(18, 2) Not Null Default 0
+);
+
+-- Goods and their stock entries: amounts out of and into stock, in the main unit and in the
+-- sub-unit. A goods' stock is what came in less what went out.
+Create Table Stuff (
+    St_Code Varchar(20) Primary Key,
+    St_Name Varchar(200) Not Null,
+    St_Price Numeric(18, 2) Not Null Default 0
+);
+Insert Into Stuff (St_Code, St_Name, St_Price) Values
+    ('101', 'برنج', 500), ('102', 'روغن', 800), ('103', 'چای', 1200);
+Create Table Stuff_Account (
+    Account_Id Serial Primary Key,
+    St_Code Varchar(20) Not Null References Stuff (St_Code),
+    Factor_Num Integer,
+    Factor_Type Varchar(50),
+    Row_Type Varchar(50),
+    Out_Amount Integer Not Null Default 0,
+    In_Amount Integer Not Null Default 0,
+    Out_Sub Integer Not Null Default 0,
+    In_Sub Integer Not Null Default 0,
+    Doc_Id Varchar(50),
+    Price Numeric(18, 2) Not Null Default 0,
+    Account_Date Timestamp
+);
+Insert Into Stuff_Account (St_Code, Row_Type, In_Amount) Values
+    ('101', 'موجودی اول دوره', 100), ('102', 'موجودی اول دوره', 100), ('103', 'موجودی اول دوره', 100);
+
+-- Goods reserved by pre-sale invoices.
+Create Table Stuff_Reserved (
+    Reserved_Id Serial Primary Key,
+    Factor_Num Integer Not Null,
+    St_Code Varchar(20) Not Null,
+    Amount Integer Not Null Default 0
+);
+
+-- Cargo sent with an invoice.
+Create Table Cargo (
+    Cargo_Id Serial Primary Key,
+    Factor_Num Integer Not Null,
+    Factor_Type Varchar(50) Not Null
+);
+
+-- Cash boxes and the company's bank accounts, by the text the lists show, with their account codes.
+Create Table Cash (
+    Cash_Id Serial Primary Key,
+    Cash_Name Varchar(200) Not Null Unique,
+    Cash_Code Varchar(20) Not Null
+);
+Insert Into Cash (Cash_Name, Cash_Code) Values ('صندوق مرکزی', '1110001');
+Create Table CoBankAcc (
+    Acc_Id Serial Primary Key,
+    Acc_Info Varchar(200) Not Null Unique,
+    Acc_Code Varchar(20) Not Null
+);
+Insert Into CoBankAcc (Acc_Info, Acc_Code) Values ('بانک ملی - 0101', '1120001');
+
+-- Cheques: received from persons (دریافتی; Cheque_Spent once passed on to someone else) and the
+-- company's own (پرداختی). Cheque_Date is the Shamsi due date, Cheque_Info the bank or account.
+Create Table Cheque (
+    Cheque_Id Serial Primary Key,
+    Cheque_Kind Varchar(20) Not Null,
+    Cheque_Number Varchar(50) Not Null,
+    Cheque_Date Varchar(10),
+    Cheque_Info Varchar(200),
+    Cheque_Amount Numeric(18, 2) Not Null Default 0,
+    Cheque_Spent Boolean Not Null Default False
+);
+
+-- Bank drafts.
+Create Table Draft (
+    Draft_Id Serial Primary Key,
+    Draft_Number Varchar(50) Not Null,
+    Draft_Date Varchar(10),
+    Draft_Info Varchar(200),
+    Draft_Amount Numeric(18, 2) Not Null Default 0
+);
+
+-- Vouchers: header and rows (Bed debit, Bes credit). Codes come from Sanad_Code_Seq. A closing
+-- voucher (Sanad_Ekhtetam) ends the period: no voucher is written after it.
+Create Sequence Sanad_Code_Seq;
+Create Table Sanad (
+    Sanad_Code Integer Primary Key,
+    Sanad_Date Date Not Null,
+    Sanad_Time Timestamp,
+    Persian_Date Varchar(10),
+    Sanad_Desc Varchar(400),
+    Sanad_Kind Integer Not Null,
+    Sanad_Ekhtetam Boolean Not Null Default False
+);
+Create Table SanadList (
+    SanadList_Id Serial Primary Key,
+    Sanad_Code Integer Not Null,
+    Row_No Varchar(10),
+    Account_Code Varchar(20),
+    Account_Code2 Varchar(20),
+    Bed Numeric(18, 2) Not Null Default 0,
+    Bes Numeric(18, 2) Not Null Default 0,
+    Row_Desc Varchar(400),
+    Row_Date Timestamp,
+    Row_Ref Varchar(50)
 );
