@@ -374,10 +374,7 @@ namespace Accountancey
         private void mcbStuff_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataRowView stuff = mcbStuff.SelectedItem as DataRowView;
-            if (stuff != null)
-            {
-                mtxtFee.Value = Convert.ToDecimal(stuff["St_Price"]).ToString("0.##");
-            }
+            mtxtFee.Value = stuff == null ? "" : Convert.ToDecimal(stuff["St_Price"]).ToString("0.##");
         }
 
         /// <summary>

@@ -125,6 +125,14 @@ namespace Accountancey.Tests
             Assert.Empty(Save(form));
             // The goods share is the payable at the rate.
             Assert.Equal(new[] { "True:3:1500" }, Rows(data, "Select Factor_Arz_Check, Factor_Arz::int, Share::int From Factor, Factor_B"));
+
+            // With no rate typed, the customer's last currency invoice gives it.
+            form = new FrmFactor();
+            Fill(form, "فروش", Customer, "8");
+            F<CheckBox>(form, "chArz").Checked = true;
+            AddLine(form, "برنج", "1", "500");
+            Assert.Empty(Save(form));
+            Assert.Equal("3.00", F<TextBox>(form, "mtxtArz").Text);
         }
 
         /// <summary>

@@ -13,16 +13,17 @@ namespace Accountancey.User_Controls
     public class Date : UserControl
     {
         private static readonly PersianCalendar Calendar = new PersianCalendar();
-        private readonly NumericUpDown nudDay = new NumericUpDown { Minimum = 1, Maximum = 31, Location = new Point(0, 0), Size = new Size(40, 21) };
-        private readonly NumericUpDown nudMonth = new NumericUpDown { Minimum = 1, Maximum = 12, Location = new Point(44, 0), Size = new Size(40, 21) };
-        private readonly NumericUpDown nudYear = new NumericUpDown { Minimum = 1300, Maximum = 1500, Location = new Point(88, 0), Size = new Size(56, 21) };
+        private readonly NumericUpDown nudDay = new NumericUpDown { Minimum = 1, Maximum = 31, Location = new Point(0, 0), Size = new Size(42, 21) };
+        private readonly NumericUpDown nudMonth = new NumericUpDown { Minimum = 1, Maximum = 12, Location = new Point(45, 0), Size = new Size(42, 21) };
+        private readonly NumericUpDown nudYear = new NumericUpDown { Minimum = 1300, Maximum = 1500, Location = new Point(90, 0), Size = new Size(58, 21) };
 
         public Date()
         {
             Controls.Add(nudDay);
             Controls.Add(nudMonth);
             Controls.Add(nudYear);
-            Size = new Size(146, 23);
+            RightToLeft = RightToLeft.No;
+            Size = new Size(150, 23);
             MiladiStartDate = DateTime.Today;
         }
 
