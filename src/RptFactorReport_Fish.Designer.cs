@@ -62,6 +62,8 @@ namespace Accountancey
             // 
             // groupBox1
             // 
+            this.groupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.btnPrint, this.btnSave, this.btnFirst, this.btnPrevious, this.btnNext, this.btnLast, this.btnZoomOut, this.btnZoomIn});
             resources.ApplyResources(this.groupBox1, "groupBox1");
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.TabStop = false;
@@ -138,6 +140,8 @@ namespace Accountancey
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.crystalReportViewer1);
             this.Name = "RptFactorReport_fish";
+            this.Load += new System.EventHandler(this.RptFactorReport_fish_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RptFactorReport_fish_KeyDown);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);

@@ -103,8 +103,7 @@ namespace Accountancey
                     Print_Pony = false;
 
                 // For sales remittances the logo needs both a logo address and Print_Logo; other
-                // types show it whenever logoAdd is set. FootNoteB is read from config only in
-                // this branch, so for other types it keeps whatever the caller assigned.
+                // types show it whenever logoAdd is set.
                 if (FactorType == "حواله فروش")
                 {
                     if (drrC["logoAdd"].ToString() != "" & Print_Logo == true)
@@ -118,7 +117,6 @@ namespace Accountancey
                         dtSub2 = new DataTable();
                         CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtSub2);
                     }
-                    FootNoteB = Convert.ToBoolean(drrC["FootNoteB"]);
                 }
                 else
                 {
@@ -131,8 +129,9 @@ namespace Accountancey
                         CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtSub2);
                     }
                 }
-                // Signature is read for every type, but the signature prints only on sales
-                // invoices.
+                // FootNoteB and Signature are read for every type, but the footnote and the
+                // signature print only on sales invoices.
+                FootNoteB = Convert.ToBoolean(drrC["FootNoteB"]);
                 Signature = Convert.ToBoolean(drrC["Sign"]);
             }
 
@@ -215,7 +214,7 @@ namespace Accountancey
 
                 // Shareholders come from the shareholder tables and have no address, mobile or
                 // city, so those parameters are set empty.
-                if (CuType == "سهامداد")
+                if (CuType == "سهامدار")
                 {
                     T_SahamdarBis ThB = new T_SahamdarBis(Main.DatabaseName);
                     T_SahamdarSarmaye_SarfaslBis SSS = new T_SahamdarSarmaye_SarfaslBis(Main.DatabaseName);
@@ -301,8 +300,8 @@ namespace Accountancey
                 CrFactorReport_Fish1.ParameterFields["CoFax"].CurrentValues.AddValue(drrC1["Co_Fax"].ToString());
                 CrFactorReport_Fish1.ParameterFields["CoAddress"].CurrentValues.AddValue(drrC1["Co_Address"].ToString());
             }
-            // The footer prints only on sales invoices with FootNoteB true. FootNoteB is loaded
-            // from config only for remittances, so here its value comes from the caller.
+            // The footer prints only on sales invoices with FootNoteB true (from config, or from
+            // the caller when config has no row).
             if (FactorType == "فاکتور فروش" & FootNoteB == true)
                 CrFactorReport_Fish1.ParameterFields["FootNote"].CurrentValues.AddValue(FootNote);
             else

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BusinessLayer;
 using DataAccessLayer;
+using FormPrinting;
 
 namespace Accountancey
 {
@@ -135,8 +136,7 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// Sets only Id. FactNew never reads Id, so Factor_Id stays 0 unless it is assigned before
-        /// Load.
+        /// Opens invoice i, of any type (FactorType stays ""), not a pre-invoice.
         /// </summary>
         public RptFactorReport_Rasmi_A4_W(int i)
         {
@@ -148,7 +148,7 @@ namespace Accountancey
 
             this.t_SarfaslBis = new T_SarfaslBis(Main.DatabaseName);
 
-            this.Id = i;
+            this.Factor_Id = i;
         }
 
         private void FactNew()
@@ -272,7 +272,7 @@ namespace Accountancey
                 int.TryParse(Convert.ToString(rr2["FactorUnitId"]), out factorUnitId);
                 // Only the parsed int is placed in the SQL text, so nothing but digits and a sign
                 // can reach the query.
-                DataTable ff2 = ggg.Select_With_Sql("Select Rate From TblCurrencyRateConverter where CurFType = " + factorUnitId.ToString());
+                DataTable ff2 = ggg.Select_With_Sql("Select Rate, Symbol, Label4, Label10, Subrate From TblCurrencyRateConverter where CurFType = " + factorUnitId.ToString());
                 DataTableReader T1 = new DataTableReader(ff2);
                 // With no matching rate row, Rate1, Code, Label4, Label10 and Subrate receive no
                 // value here.
@@ -358,9 +358,9 @@ namespace Accountancey
                         CurrentValues.AddValue("پیش فاکتور" + "-" + rr2["FactorNo"].ToString());
                 }
 
-                // When CuType equals this literal, contact details and balance come from the
+                // When CuType marks a shareholder, contact details and balance come from the
                 // shareholder tables. Any other value uses the customer table.
-                if (CuType == "تومان")
+                if (CuType == "سهامدار")
                 {
                     T_SahamdarBis TSBis = new T_SahamdarBis(Main.DatabaseName);
                     T_SahamdarSarmaye_SarfaslBis TSSBBis = new T_SahamdarSarmaye_SarfaslBis(Main.DatabaseName);
@@ -380,18 +380,18 @@ namespace Accountancey
                         // Price1 is the balance fetched as of the invoice date read from the
                         // factor row.
                         Price1 = t_SarfaslBis.Fetch_Sahamdar_Price_BLL(cols, RR23["T_SahamdarId"].ToString(), RR23["EqGroupId"].ToString(), dateTime1);
-                        // Sell, Return_Buy and PreFactor subtract d4 from the balance, and Buy,
-                        // Return_Sell and Respite_Customer add it. Any other type leaves RemPrice1
-                        // at 0. For example, Price1 1000 with d4 200 gives 800 for Sell and 1200
-                        // for Buy.
+                        // Sell, Return_Buy and PreFactor subtract the invoice's FactorPrice from the
+                        // balance, and Buy, Return_Sell and Respite_Customer add it. Any other type
+                        // leaves RemPrice1 at 0. For example, Price1 1000 with FactorPrice 200
+                        // gives 800 for Sell and 1200 for Buy.
                         if (FactorType == "Sell" || FactorType == "Return_Buy" || FactorType == "PreFactor")
                         {
-                            RemPrice1 = -d4 + Price1;
+                            RemPrice1 = -Convert.ToDecimal(rr2["FactorPrice"]) + Price1;
 
                         }
                         else if (FactorType == "Buy" || FactorType == "Return_Sell" || FactorType == "Respite_Customer")
                         {
-                            RemPrice1 = d4 + Price1;
+                            RemPrice1 = Convert.ToDecimal(rr2["FactorPrice"]) + Price1;
 
                         }
                         crFactorReport_Rasmi_A4_W1.ParameterFields["Level"].
@@ -432,12 +432,12 @@ namespace Accountancey
                         Price1 = t_SarfaslBis.Fetch_Customer_Price_BLL(RR23["CustomerId"].ToString(), RR23["EqGroupId"].ToString(), dateTime1);
                         if (FactorType == "Sell" || FactorType == "Return_Buy" || FactorType == "PreFactor")
                         {
-                            RemPrice1 = -d4 + Price1;
+                            RemPrice1 = -Convert.ToDecimal(rr2["FactorPrice"]) + Price1;
 
                         }
                         else if (FactorType == "Buy" || FactorType == "Return_Sell" || FactorType == "Respite_Customer")
                         {
-                            RemPrice1 = d4 + Price1;
+                            RemPrice1 = Convert.ToDecimal(rr2["FactorPrice"]) + Price1;
 
                         }
                         crFactorReport_Rasmi_A4_W1.ParameterFields["Level"].

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Accountancey.Reports;
 using BusinessLayer;
+using FormPrinting;
 
 namespace Accountancey 
 {
@@ -69,7 +70,7 @@ namespace Accountancey
       this.PreFactor = p;
     }
     /// <summary>
-    /// Sets only Id. Factor_Id stays 0 unless the caller sets it before the form loads.
+    /// Opens invoice i, of any type (FactorType stays ""), not a pre-invoice.
     /// </summary>
     public RptFactorReport_Rasmi_A5_W(int i)
     {
@@ -82,7 +83,7 @@ namespace Accountancey
       this.FactorType = "";
       this.CuType = "";
       this.InitializeComponent();
-      this.Id = i;
+      this.Factor_Id = i;
     }
 
     /// <summary>
@@ -182,6 +183,7 @@ namespace Accountancey
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Other_Price"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Other_Price"]));
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Jam_Avarez"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Jam_Avarez"]));
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["FactorFinalPrice"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Final_Price"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Date"].CurrentValues.AddValue(dataTableReader5["Shamsi_Date"].ToString());
 	      GeneralClass generalClass = new GeneralClass();
 	      // Tax-area details come from the customer's ZarMal_ID link. If the customer has no
 	      // linked row, these five parameters get no value here. Cu_Id goes through
@@ -248,9 +250,9 @@ namespace Accountancey
 	      {
 		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Payment"].CurrentValues.AddValue("تنظیم نشده است " + dataTableReader5["Payment_desc"].ToString());
 	      }
-	      // Shareholders ("Sahamdar") read their tax and registration numbers and balance from the
+	      // Shareholders read their tax and registration numbers and balance from the
 	      // shareholder tables. Everyone else reads them from the customer table.
-	      if (this.CuType == "Sahamdar")
+	      if (this.CuType == "سهامدار")
 	      {
 		      T_SahamdarBis t_SahamdarBis = new T_SahamdarBis(Main.DatabaseName);
 		      T_SahamdarSarmaye_SarfaslBis t_SahamdarSarmaye_SarfaslBis = new T_SahamdarSarmaye_SarfaslBis(Main.DatabaseName);
@@ -358,7 +360,6 @@ namespace Accountancey
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel3"].CurrentValues.AddValue(dataTableReader9["Config_Tel3"].ToString());
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Fax"].CurrentValues.AddValue(dataTableReader9["Config_Fax"].ToString());
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Mobile"].CurrentValues.AddValue(dataTableReader9["Config_Mobile"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Email"].CurrentValues.AddValue(dataTableReader9["Config_Email"].ToString());
       }
       // The footnote and signature appear only on sales invoices, whatever the config flags say.
       if (this.FactorType == "Sale" && this.FootNoteB)

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DataAccessLayer;
 
 namespace BusinessLayer
@@ -25,6 +26,47 @@ namespace BusinessLayer
                           "From Factor f Inner Join TblCustomer c On c.Cu_Id = f.Cu_Id " +
                           "Where f.Factor_Date >= @p0 And f.Factor_Date < @p1 And Not f.Pre_Factor " +
                           "Group By c.Cu_Name Order By c.Cu_Name", from, to, "فروش", "خريد");
+        }
+
+        /// <summary>
+        /// The invoice of this number, type (a print preview's word, or "" for any) and pre-sale
+        /// flag, with its customer and its totals under the names each print preview reads: the sum
+        /// of its lines, the fraction, tax, costs, final price and paid amount, and its Shamsi date
+        /// (Year, Main_Date as yyyymmdd, Shamsi_Date as yyyy/mm/dd).
+        /// </summary>
+        public DataTable Factor_select(int factorNum, string factorType, bool preFactor)
+        {
+            DataTable table = Select("Select f.Factor_Id As num, f.Factor_Num As F_No, f.Factor_Num As FactorNo, f.Factor_Type As FactorType, " +
+                "f.Factor_Date, f.Factor_Date As Pdate, f.Factor_Date As FactorDate, Not f.Pre_Factor As FactorStatus, True As NumFactor, " +
+                "f.Factor_Desc As BuyMethod, f.Factor_Desc As FooterNote, f.Factor_Desc As Factor_Other_Desc, f.Factor_Unit_Id As FactorUnitId, " +
+                "f.Cu_Id, f.Cu_Id As CuId, f.Cu_Id As FK_CustomerId, c.Cu_Type, c.Cu_Type As CuType, c.Cu_Name As CU_Name, " +
+                "c.Cu_Name As CustomerFName, '' As CustomerLName, '' As CustomerTitle, c.Cu_Adress, c.Cu_Telephone, c.Cu_Mobile, " +
+                "s.Total As FAmount, s.Total As FactorSumPrice, s.Total As Jam, s.Total As Factor_Sum_Price, " +
+                "f.Factor_Fraction As Discount, f.Factor_Fraction As Takhfif, f.Factor_Fraction As Factor_Off, " +
+                "f.Factor_Tax As Taxes, f.Factor_Tax As Maliat, f.Factor_Tax As Factor_Vat, f.Factor_Tax As Factor_Arzesh_Afzoode, " +
+                "f.Factor_Costs As Charge, f.Factor_Costs As Ezafat, f.Factor_Costs As Factor_Other_Price, " +
+                "0 As FAdded, 0 As Paper_Tax, 0 As Ponisord, 0 As Factor_Avarez, " +
+                "f.Factor_Final_Price, f.Factor_Final_Price As PAmount, f.Factor_Final_Price As FactorPrice, f.Factor_Final_Price As Factor_Jam_Avarez, " +
+                "f.Factor_Final_Price - f.Factor_Tax As Factor_Mashmoul_Maliyat, f.Factor_Payed As Payed, " +
+                "f.Factor_Payed >= f.Factor_Final_Price As Payment_Factor_Complete, (f.Factor_Final_Price - f.Factor_Payed)::Text As Payment_desc " +
+                "From Factor f Left Join TblCustomer c On c.Cu_Id = f.Cu_Id " +
+                "Cross Join Lateral (Select Coalesce(Sum(b.Amount * b.Fee), 0) As Total From Factor_B b Where b.Factor_Num = f.Factor_Num " +
+                "And b.Factor_Type = Case When f.Pre_Factor Then @p3 Else f.Factor_Type End) s " +
+                "Where f.Factor_Num = @p0 And (@p1 = '' Or f.Factor_Type = @p1) And f.Pre_Factor = @p2 Order By f.Factor_Id",
+                factorNum, FactorTypeWords.Stored(factorType), preFactor, FactorTypeWords.PreSale);
+            table.Columns.Add("Year", typeof(int));
+            table.Columns.Add("Main_Date", typeof(decimal));
+            table.Columns.Add("Shamsi_Date", typeof(string));
+            PersianCalendar calendar = new PersianCalendar();
+            foreach (DataRow row in table.Rows)
+            {
+                DateTime date = (DateTime)row["Factor_Date"];
+                int year = calendar.GetYear(date), month = calendar.GetMonth(date), day = calendar.GetDayOfMonth(date);
+                row["Year"] = year;
+                row["Main_Date"] = year * 10000 + month * 100 + day;
+                row["Shamsi_Date"] = year + "/" + month.ToString("00") + "/" + day.ToString("00");
+            }
+            return table;
         }
     }
 }
