@@ -114,7 +114,7 @@ namespace Accountancey.Tests
             File.Delete(file);
             new Ui().Run(() => button("btnSave").PerformClick(), dialog =>
             {
-                if (dialog == form)
+                if (dialog is ParentForm)
                 {
                     return true;
                 }
@@ -126,7 +126,7 @@ namespace Accountancey.Tests
             string printDialog = null;
             new Ui().Run(() => button("btnPrint").PerformClick(), dialog =>
             {
-                if (dialog != form)
+                if (!(dialog is ParentForm))
                 {
                     printDialog = dialog.Text;
                     dialog.Close();
