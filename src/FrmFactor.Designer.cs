@@ -246,10 +246,12 @@ namespace Accountancey
             btnFinalOk_Print.Size = new Size(105, 28);
             btnFinalOk_Print.Text = "ثبت و چاپ";
             btnFinalOk_Print.Name = "btnFinalOk_Print";
+            btnFinalOk_Print.Click += btnFinalOk_Print_Click;
             btnPrint.Location = new Point(355, 470);
             btnPrint.Size = new Size(105, 28);
             btnPrint.Text = "چاپ";
             btnPrint.Name = "btnPrint";
+            btnPrint.Click += btnPrint_Click;
             btnDelet_PreSale.Location = new Point(240, 470);
             btnDelet_PreSale.Size = new Size(105, 28);
             btnDelet_PreSale.Text = "حذف پیش فاکتور";

@@ -106,7 +106,8 @@ namespace Accountancey
         private void InsertFactor()
         {
             FactorBis.Insert(Convert.ToInt32(lFactorNum.Text), HeaderType, chPreSaleFactor.Checked, Convert.ToInt32(mcbCustomerInfo.SelectedValue), FactorDate,
-                             Convert.ToDecimal(mlPayable.Value), itxtFactorNum.Text, gtxtFactorDesc.Text, chArz.Checked, ArzRate);
+                             Convert.ToDecimal(mlPayable.Value), itxtFactorNum.Text, gtxtFactorDesc.Text, chArz.Checked, ArzRate,
+                             Convert.ToDecimal(mlFractionsPrice.Value), Convert.ToDecimal(mlTax.Value), Convert.ToDecimal(mlCosts.Value), Convert.ToDecimal(mlPayed.Value));
         }
 
         /// <summary>
@@ -129,7 +130,8 @@ namespace Accountancey
         private int UpdateHeader(int oldNum, bool oldPreFactor)
         {
             return FactorBis.Update(HeaderType, oldNum, oldPreFactor, Convert.ToInt32(lFactorNum.Text), chPreSaleFactor.Checked, Convert.ToInt32(mcbCustomerInfo.SelectedValue),
-                                    FactorDate, Convert.ToDecimal(mlPayable.Value), itxtFactorNum.Text, gtxtFactorDesc.Text, chArz.Checked, ArzRate) == 1 ? 0 : 1;
+                                    FactorDate, Convert.ToDecimal(mlPayable.Value), itxtFactorNum.Text, gtxtFactorDesc.Text, chArz.Checked, ArzRate,
+                                    Convert.ToDecimal(mlFractionsPrice.Value), Convert.ToDecimal(mlTax.Value), Convert.ToDecimal(mlCosts.Value), Convert.ToDecimal(mlPayed.Value)) == 1 ? 0 : 1;
         }
 
         /// <summary>
@@ -435,6 +437,46 @@ namespace Accountancey
             {
                 Close();
             }
+        }
+
+        private void btnFinalOk_Print_Click(object sender, EventArgs e)
+        {
+            if (Factor_Accept())
+            {
+                PrintFactor();
+            }
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            PrintFactor();
+        }
+
+        /// <summary>
+        /// Opens the print preview of the invoice on screen: the one the config row names, else the
+        /// Fish form, with the type in that preview's words.
+        /// </summary>
+        private void PrintFactor()
+        {
+            DataTable config = new ConfigBis(Main.DatabaseName).Select();
+            int report = config.Rows.Count > 0 ? Convert.ToInt32(config.Rows[0]["Config_Factor_Print"]) : FactorTypeWords.Fish;
+            int number = Convert.ToInt32(lFactorNum.Text);
+            string type = FactorTypeWords.Word(HeaderType, report);
+            Form preview;
+            if (report == FactorTypeWords.RasmiA4)
+            {
+                preview = new RptFactorReport_Rasmi_A4_W(number, type, chPreSaleFactor.Checked);
+            }
+            else if (report == FactorTypeWords.RasmiA5)
+            {
+                preview = new RptFactorReport_Rasmi_A5_W(number, type, chPreSaleFactor.Checked);
+            }
+            else
+            {
+                preview = new RptFactorReport_fish(number, type, chPreSaleFactor.Checked);
+            }
+            preview.MdiParent = MdiParent;
+            preview.Show();
         }
     }
 }

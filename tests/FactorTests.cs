@@ -88,6 +88,24 @@ namespace Accountancey.Tests
             Assert.False(F<Button>(form, "btnFainalOk").Enabled);
         }
 
+        [Fact]
+        public void PrintOpensThePreviewTheConfigNamesWithTheSavedInvoice()
+        {
+            var data = TestDatabase.Reset();
+            var form = Open();
+            Fill(form, "فروش", Customer, "501");
+            AddLine(form, "برنج", "2", "100");
+            new Ui().Run(() => TestDatabase.Call(form, "btnFinalOk_Print_Click", null, EventArgs.Empty));
+            var fish = form.MdiParent.MdiChildren.OfType<RptFactorReport_fish>().Single();
+            Assert.Contains("برنج\t2.000\t100.00\t200.00000", fish.crystalReportViewer1.GetReportLines());
+            Assert.Contains("Name = " + Customer, fish.crystalReportViewer1.GetReportLines());
+
+            data.Execute("Update Config Set Config_Factor_Print = 2");
+            TestDatabase.Call(form, "btnPrint_Click", null, EventArgs.Empty);
+            var a4 = form.MdiParent.MdiChildren.OfType<RptFactorReport_Rasmi_A4_W>().Single();
+            Assert.Contains("FactorSumPrice = 200.00000", a4.crystalReportViewer1.GetReportLines());
+        }
+
         [Theory]
         [InlineData("فروش")]
         [InlineData("خريد")]

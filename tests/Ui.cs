@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Accountancey.Tests
 {
     /// <summary>
-    /// Drives modal windows while an action runs: every 50 ms each open, visible form is handed
-    /// to the handler until the handler says it is done with it. PMessage boxes are answered
+    /// Drives modal windows while an action runs: every 50 ms each visible form that the action
+    /// opened is handed to the handler until the handler says it is done with it. PMessage boxes are answered
     /// with the given answer and their texts collected.
     /// </summary>
     public class Ui
@@ -17,7 +17,8 @@ namespace Accountancey.Tests
 
         public void Run(Action action, Func<Form, bool> handler = null)
         {
-            var done = new HashSet<Form>();
+            // Windows open before the action are not its windows.
+            var done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
