@@ -404,7 +404,6 @@ namespace Accountancey
 			dgvPersonCheque.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(dgvPersonCheque_RowPostPaint);
 			dgvPersonCheque.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(dgvPersonCheque_RowsAdded);
 			dgvPersonCheque.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(dgvPersonCheque_RowsRemoved);
-			dgvPersonCheque.SelectionChanged += new System.EventHandler(dgvPersonCheque_SelectionChanged);
 			dgvPersonCheque.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(dgvPersonCheque_CellContentClick);
 			//
 			//Column7
@@ -571,7 +570,6 @@ namespace Accountancey
 			gtxtPersonChequeNum.Empty = true;
 			ccComponentResourceManager.ApplyResources(gtxtPersonChequeNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899328));
 			gtxtPersonChequeNum.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899370);
-			gtxtPersonChequeNum.TextChanged += new System.EventHandler(gtxtPersonChequeNum_TextChanged);
 			//
 			//mcbPersonBankInfo
 			//
@@ -581,7 +579,6 @@ namespace Accountancey
 			mcbPersonBankInfo.FormforDisplay = null;
 			ccComponentResourceManager.ApplyResources(mcbPersonBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899412));
 			mcbPersonBankInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899450);
-			mcbPersonBankInfo.SelectedIndexChanged += new System.EventHandler(mcbPersonBankInfo_SelectedIndexChanged);
 			mcbPersonBankInfo.DropDown += new System.EventHandler(mcbPersonBankInfo_DropDown);
 			//
 			//mtxtPersonPrice
@@ -621,7 +618,6 @@ namespace Accountancey
 				0,
 				0
 			});
-			date3.Leave += new System.EventHandler(date3_Leave);
 			//
 			//tpDraft
 			//
@@ -818,7 +814,6 @@ namespace Accountancey
 			gtxtDraftNum.Empty = true;
 			ccComponentResourceManager.ApplyResources(gtxtDraftNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900860));
 			gtxtDraftNum.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900888);
-			gtxtDraftNum.TextChanged += new System.EventHandler(gtxtDraftNum_TextChanged);
 			//
 			//mcbDraftBankInfo
 			//
@@ -830,7 +825,6 @@ namespace Accountancey
 			ccComponentResourceManager.ApplyResources(mcbDraftBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900916));
 			mcbDraftBankInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900952);
 			mcbDraftBankInfo.TabStop = false;
-			mcbDraftBankInfo.SelectedIndexChanged += new System.EventHandler(mcbDraftBankInfo_SelectedIndexChanged);
 			mcbDraftBankInfo.DropDown += new System.EventHandler(mcbDraftBankInfo_DropDown);
 			//
 			//mtxtDraftPrice
@@ -839,7 +833,6 @@ namespace Accountancey
 			ccComponentResourceManager.ApplyResources(mtxtDraftPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900988));
 			mtxtDraftPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901020);
 			mtxtDraftPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901032);
-			mtxtDraftPrice.TextChanged += new System.EventHandler(mtxtDraftPrice_TextChanged);
 			//
 			//gtxtDraftDec
 			//
@@ -871,7 +864,6 @@ namespace Accountancey
 				0,
 				0
 			});
-			date4.Leave += new System.EventHandler(date4_Leave);
 			//
 			//gbbuttons1
 			//
@@ -890,7 +882,6 @@ namespace Accountancey
 			button1.TabStop = false;
 			toolTip1.SetToolTip(button1, ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901220)));
 			button1.UseVisualStyleBackColor = true;
-			button1.Click += new System.EventHandler(button1_Click);
 			//
 			//button3
 			//
@@ -901,7 +892,6 @@ namespace Accountancey
 			button3.TabStop = false;
 			toolTip1.SetToolTip(button3, ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901290)));
 			button3.UseVisualStyleBackColor = true;
-			button3.Click += new System.EventHandler(button3_Click);
 			//
 			//label10
 			//
@@ -983,7 +973,6 @@ namespace Accountancey
 			});
 			ccComponentResourceManager.ApplyResources(cbCustomerType, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901884));
 			cbCustomerType.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901916);
-			cbCustomerType.SelectedIndexChanged += new System.EventHandler(cbCustomerType_SelectedIndexChanged);
 			//
 			//cbCustomerInfo1
 			//
@@ -1050,7 +1039,6 @@ namespace Accountancey
 			ccComponentResourceManager.ApplyResources(btnPrint, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902312));
 			btnPrint.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902332);
 			btnPrint.UseVisualStyleBackColor = true;
-			btnPrint.Click += new System.EventHandler(btnPrint_Click);
 			//
 			//btnOkPrint
 			//
@@ -1246,8 +1234,6 @@ namespace Accountancey
 			Controls.Add(tabControl1);
 			Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903380);
 			Load += new System.EventHandler(FrmRecive_Load);
-			HelpButtonClicked += new System.ComponentModel.CancelEventHandler(FrmRecive_HelpButtonClicked);
-			DoubleClick += new System.EventHandler(FrmRecive_DoubleClick);
 			KeyDown += new System.Windows.Forms.KeyEventHandler(FrmRecive_KeyDown);
 			tabControl1.ResumeLayout(false);
 			tpCash.ResumeLayout(false);

@@ -42,6 +42,24 @@ namespace Accountancey
         }
 
         /// <summary>
+        /// True while the program may still write: the period has not ended (expired) and been
+        /// locked by a closing voucher.
+        /// </summary>
+        public bool Cek_NoEx_Or_Lck()
+        {
+            return !new BusinessLayer.T_SanadBis(Main.DatabaseName).CheckExistEKhtetam();
+        }
+
+        /// <summary>
+        /// Writes down what the user did (text), with the number of the receipt, payment or
+        /// document it concerns.
+        /// </summary>
+        public void Action_User(string text, int id)
+        {
+            Data.Execute("Insert Into User_Action (Action_Text, Action_Ref, Action_Time) Values (@p0, @p1, @p2)", text, id, DateTime.Now);
+        }
+
+        /// <summary>
         /// Tells the user that a save found its row changed or deleted by another user meanwhile
         /// (result is the save's nonzero result).
         /// </summary>

@@ -25,6 +25,9 @@ namespace Accountancey
             public const string W_StuffLine = "کالا، تعداد و مبلغ را وارد نمایید.";
             public const string W_WrongUser = "نام کاربری یا کلمه عبور اشتباه است.";
             public const string ee = "ویرایش";
+            public const string W_PayLine = "اطلاعات ردیف را کامل و مبلغ آن را بیشتر از صفر وارد نمایید.";
+            public const string W_NothingToDelete = "سند ثبت شده ای برای حذف باز نشده است.";
+            public const string W_DeleteQuestion = "آیا از حذف این سند اطمینان دارید؟";
         }
 
         public static class Event_Type4

@@ -322,6 +322,7 @@ namespace Accountancey
             this.buttonItem3.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem3.Name = "buttonItem3";
             resources.ApplyResources(this.buttonItem3, "buttonItem3");
+            this.buttonItem3.Click += new System.EventHandler(this.buttonItem3_Click);
             // 
             // buttonItem4
             // 

@@ -257,6 +257,22 @@ namespace Accountancey
             frmFactor.Show();
         }
 
+        private void buttonItem3_Click(object sender, EventArgs e)
+        {
+            FrmRecive frmRecive = new FrmRecive();
+            foreach (Form frm in MdiChildren)
+            {
+                if (frm.GetType() == typeof(FrmRecive))
+                {
+                    frm.Focus();
+                    return;
+                }
+            }
+
+            frmRecive.MdiParent = this;
+            frmRecive.Show();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -1,3 +1,4 @@
+using System.Data;
 using DataAccessLayer;
 
 namespace BusinessLayer
@@ -19,6 +20,32 @@ namespace BusinessLayer
         {
             Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount) Values (@p0, @p1, @p2, @p3, @p4)",
                     kind, number, date, info, amount);
+        }
+
+        /// <summary>
+        /// A cheque taken or given by the receipt or payment payKind payNum.
+        /// </summary>
+        public void Insert(string kind, string number, string date, string info, decimal amount, string payKind, int payNum)
+        {
+            Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount, Pay_Kind, Pay_Num) Values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                    kind, number, date, info, amount, payKind, payNum);
+        }
+
+        /// <summary>
+        /// The cheques of this kind taken or given by the receipt or payment, in the order they were written.
+        /// </summary>
+        public DataTable Select_Pay_Recieve(string kind, string payKind, int payNum)
+        {
+            return Select("Select Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount From Cheque Where Cheque_Kind = @p0 And Pay_Kind = @p1 And Pay_Num = @p2 Order By Cheque_Id",
+                          kind, payKind, payNum);
+        }
+
+        /// <summary>
+        /// The banks (or accounts) of the cheques of this kind written so far.
+        /// </summary>
+        public DataTable Select_Info(string kind)
+        {
+            return Select("Select Distinct Cheque_Info From Cheque Where Cheque_Kind = @p0 Order By Cheque_Info", kind);
         }
 
         public void Delete(string kind, string number, string info)

@@ -1,3 +1,4 @@
+using System.Data;
 using DataAccessLayer;
 
 namespace BusinessLayer
@@ -17,6 +18,11 @@ namespace BusinessLayer
         public string FetchCode(string bankInfo)
         {
             return System.Convert.ToString(Scalar("Select Acc_Code From CoBankAcc Where Acc_Info = @p0", bankInfo));
+        }
+
+        public DataTable Select()
+        {
+            return Select("Select Acc_Id, Acc_Info, Acc_Code From CoBankAcc Order By Acc_Info");
         }
     }
 }

@@ -18,6 +18,15 @@ namespace BusinessLayer
         }
 
         /// <summary>
+        /// The customers as the receipt and payment forms list them: Person_Id, Person_Code, their
+        /// name and creditor account code.
+        /// </summary>
+        public DataTable Select_Person()
+        {
+            return Select("Select Cu_Id As \"Person_Id\", Cu_Code As \"Person_Code\", Cu_Name As \"Person_Name\", Cu_CodeBes As \"Cu_CodeBes\" From TblCustomer Order By Cu_Name");
+        }
+
+        /// <summary>
         /// The creditor account code of the person with this name, or "" when there is none.
         /// </summary>
         public string Fetch_ElaborativeCodeCredit_ByInfo_BLL(string personInfo)

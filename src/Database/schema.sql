@@ -256,7 +256,10 @@ Create Table Cheque (
     Cheque_Date Varchar(10),
     Cheque_Info Varchar(200),
     Cheque_Amount Numeric(18, 2) Not Null Default 0,
-    Cheque_Spent Boolean Not Null Default False
+    Cheque_Spent Boolean Not Null Default False,
+    -- The receipt or payment (Pay_Recieve) that took or gave the cheque; none for an invoice's.
+    Pay_Kind Varchar(20),
+    Pay_Num Integer
 );
 
 -- Bank drafts.
@@ -265,7 +268,9 @@ Create Table Draft (
     Draft_Number Varchar(50) Not Null,
     Draft_Date Varchar(10),
     Draft_Info Varchar(200),
-    Draft_Amount Numeric(18, 2) Not Null Default 0
+    Draft_Amount Numeric(18, 2) Not Null Default 0,
+    Pay_Kind Varchar(20),
+    Pay_Num Integer
 );
 
 -- Vouchers: header and rows (Bed debit, Bes credit). Codes come from Sanad_Code_Seq. A closing
@@ -283,7 +288,7 @@ Create Table Sanad (
 Create Table SanadList (
     SanadList_Id Serial Primary Key,
     Sanad_Code Integer Not Null,
-    Row_No Varchar(10),
+    Row_No Varchar(50),
     Account_Code Varchar(20),
     Account_Code2 Varchar(20),
     Bed Numeric(18, 2) Not Null Default 0,
@@ -291,4 +296,62 @@ Create Table SanadList (
     Row_Desc Varchar(400),
     Row_Date Timestamp,
     Row_Ref Varchar(50)
+);
+
+-- Receipts from customers and payments to them (Pay_Kind دريافت or پرداخت), numbered per kind, with
+-- the receipt's date (Shamsi text and Gregorian), its voucher and a row version for concurrent edits.
+Create Table Pay_Recieve (
+    Pay_Kind Varchar(20) Not Null,
+    Pay_Num Integer Not Null,
+    Cu_Type Varchar(50),
+    Cu_Name Varchar(200),
+    Amount Numeric(18, 2) Not Null Default 0,
+    Persian_Date Varchar(10),
+    Pay_Flag Boolean Not Null Default False,
+    Pay_For Varchar(400),
+    Pay_Desc Varchar(400),
+    Pay_Date Date Not Null,
+    Cu_Code Varchar(20),
+    Cu_Id Integer References TblCustomer (Cu_Id),
+    Sanad_Code Integer,
+    Row_Version Integer Not Null Default 0,
+    Primary Key (Pay_Kind, Pay_Num)
+);
+
+-- Money put into a cash box (positive) or taken out (negative) by a receipt or payment.
+Create Table Cash_Account (
+    Account_Id Serial Primary Key,
+    Cash_Id Integer Not Null References Cash (Cash_Id),
+    Amount Numeric(18, 2) Not Null,
+    Account_Desc Varchar(400),
+    Pay_Kind Varchar(20) Not Null,
+    Pay_Num Integer Not Null
+);
+
+-- Instalment plans of customers (total, instalment price and what has been paid) and their
+-- instalments in order. Debtor is what has been paid on an instalment; Type marks how: ر paid,
+-- رس closed at the full price, رع paid in part, ق waiting to be topped up.
+Create Table Costus (
+    Costus_Id Serial Primary Key,
+    Cu_Id Integer Not Null References TblCustomer (Cu_Id),
+    Costus_Price Numeric(18, 2) Not Null,
+    Period_Price Numeric(18, 2) Not Null,
+    Payed Numeric(18, 2) Not Null Default 0
+);
+Create Table Costus_Detail (
+    Detail_Id Serial Primary Key,
+    Costus_Id Integer Not Null References Costus (Costus_Id),
+    Cost_Date Timestamp,
+    Payed Boolean Not Null Default False,
+    Pay_Recieve_Id Integer Not Null Default 0,
+    Type Varchar(5) Not Null Default '',
+    Debtor Numeric(18, 2) Not Null Default 0
+);
+
+-- What the users have done, with the number of the receipt, payment or document it concerns.
+Create Table User_Action (
+    Action_Id Serial Primary Key,
+    Action_Text Varchar(400) Not Null,
+    Action_Ref Integer,
+    Action_Time Timestamp Not Null
 );
