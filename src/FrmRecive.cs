@@ -35,6 +35,9 @@ namespace Accountancey
 			}
 			catch
 			{
+				// Mended: a customer not in the list is refused below as no customer, instead of
+				// the receipt being saved with the previous customer's code.
+				this.cbCustomerInfo.Text = "";
 			}
 			// num holds the result of the edit update. It stays 0 for a new receipt, so the
 			// voucher block always runs in that case.
@@ -127,6 +130,8 @@ namespace Accountancey
 											})), true, Convert.ToInt32(this.lRecNum.Text), "رس", Convert.ToDecimal(this.mlPeriodPrice.Value));
 											// The remainder goes to Detail_Id + 1, so the row
 											// after a "ق" row must have exactly the next id.
+											// Mended: the remainder is the "ق" row's Debtor, as
+											// in the other cases (it read Amount).
 											this.T_CostusDetailBis.UpdateById(Convert.ToInt32(dataTableReader["Detail_Id"]) + 1, this.GeneralClass.ShamsiToMiladi(string.Concat(new string[]
 											{
 												this.dateR.Year1.ToString(),
@@ -134,7 +139,7 @@ namespace Accountancey
 												this.dateR.Month1.ToString(),
 												"/",
 												this.dateR.Day1.ToString()
-											})), true, Convert.ToInt32(this.lRecNum.Text), "رع", Convert.ToDecimal(dataTableReader["Amount"]));
+											})), true, Convert.ToInt32(this.lRecNum.Text), "رع", Convert.ToDecimal(dataTableReader["Debtor"]));
 											break;
 										}
 										if (dataTableReader["Type"].ToString() == "" && !Convert.ToBoolean(dataTableReader["Payed"]))
@@ -152,7 +157,8 @@ namespace Accountancey
 									}
 									// The edit path passes -PayPrice here to undo the earlier
 									// amount before adding the new one.
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
 								else if (Convert.ToDecimal(this.mlRecive.Value) < Convert.ToDecimal(this.mlPeriodPrice.Value))
 								{
@@ -229,7 +235,8 @@ namespace Accountancey
 											break;
 										}
 									}
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
 								else if (Convert.ToDecimal(this.mlRecive.Value) > Convert.ToDecimal(this.mlPeriodPrice.Value))
 								{
@@ -301,7 +308,8 @@ namespace Accountancey
 											break;
 										}
 									}
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
 							}
 						}
@@ -431,7 +439,9 @@ namespace Accountancey
 									{
 										this.DraftAccount(dataGridViewRow8.Cells["colNum"].Value.ToString(), dataGridViewRow8.Cells["colDate"].Value.ToString(), dataGridViewRow8.Cells["colInfo"].Value.ToString(), Convert.ToDecimal(dataGridViewRow8.Cells["colAmount"].Value.ToString()), true);
 									}
-									if (dataGridViewRow8.Cells["IsOld"].Value.ToString() == "1")
+									// Mended: the draft grid's flag is colIsOld (it read
+									// the cash grid's IsOld).
+									if (dataGridViewRow8.Cells["colIsOld"].Value.ToString() == "1")
 									{
 										int index5 = this.dgvDraft.Rows.IndexOf(dataGridViewRow8);
 										this.row = this.TempDraft.Rows[index5];
@@ -446,7 +456,7 @@ namespace Accountancey
 										}
 									}
 								}
-								else if (dataGridViewRow8.Cells["IsOld"].Value == null & !dataGridViewRow8.Visible)
+								else if (dataGridViewRow8.Cells["colIsOld"].Value == null & !dataGridViewRow8.Visible)
 								{
 									int index6 = this.dgvDraft.Rows.IndexOf(dataGridViewRow8);
 									this.row = this.TempDraft.Rows[index6];
@@ -507,6 +517,8 @@ namespace Accountancey
 												"/",
 												this.dateR.Day1.ToString()
 											})), true, Convert.ToInt32(this.lRecNum.Text), "رس", Convert.ToDecimal(this.mlPeriodPrice.Value));
+											// Mended: the remainder is the "ق" row's Debtor (it
+											// read Amount).
 											this.T_CostusDetailBis.UpdateById(Convert.ToInt32(dataTableReader3["Detail_Id"]) + 1, this.GeneralClass.ShamsiToMiladi(string.Concat(new string[]
 											{
 												this.dateR.Year1.ToString(),
@@ -514,7 +526,7 @@ namespace Accountancey
 												this.dateR.Month1.ToString(),
 												"/",
 												this.dateR.Day1.ToString()
-											})), true, Convert.ToInt32(this.lRecNum.Text), "رع", Convert.ToDecimal(dataTableReader3["Amount"]));
+											})), true, Convert.ToInt32(this.lRecNum.Text), "رع", Convert.ToDecimal(dataTableReader3["Debtor"]));
 											break;
 										}
 										if (dataTableReader3["Type"].ToString() == "" && !Convert.ToBoolean(dataTableReader3["Payed"]))
@@ -530,7 +542,8 @@ namespace Accountancey
 											break;
 										}
 									}
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
 								else if (Convert.ToDecimal(this.mlRecive.Value) < Convert.ToDecimal(this.mlPeriodPrice.Value))
 								{
@@ -598,7 +611,8 @@ namespace Accountancey
 											break;
 										}
 									}
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
 								else if (Convert.ToDecimal(this.mlRecive.Value) > Convert.ToDecimal(this.mlPeriodPrice.Value))
 								{
@@ -659,13 +673,14 @@ namespace Accountancey
 											break;
 										}
 									}
-									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Text));
+									// Mended: Value, as every other amount (Text is shown with separators and currency).
+									this.T_CostusBis.UpdatePayed(this.Costus_Id, Convert.ToDecimal(this.mlRecive.Value));
 								}
-								// For an edit, the payee text is written only for Costus
-								// customers, because the edit Update call does not take
-								// gtxtPayFor.
-								this.T_Pay_RecieveBis.UpdateIsFor(Convert.ToInt32(this.lRecNum.Text), this.gtxtPayFor.Text);
 							}
+							// For an edit, the payee text is written here, because the edit Update
+							// call does not take gtxtPayFor. Mended: for every customer (it was
+							// written only for Costus customers).
+							this.T_Pay_RecieveBis.UpdateIsFor(Convert.ToInt32(this.lRecNum.Text), this.gtxtPayFor.Text);
 						}
 						else
 						{

@@ -100,5 +100,97 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "0001:700:0", ":300:0", "2030001:0:1000" }, Rows(data, "Select Account_Code, Bed::int, Bes::int From SanadList Order By SanadList_Id"));
             Assert.Equal(1000, Balance() - before);
         }
+        private static bool PickFirst(Form list)
+        {
+            TestDatabase.Call(list, "btnOk_Click", null, EventArgs.Empty);
+            return true;
+        }
+
+        private static FrmRecive Reopen()
+        {
+            var form = Open();
+            Run(form, "lSearch_Click", PickFirst);
+            return form;
+        }
+
+        [Fact]
+        public void AReceiptWithoutLinesOrCustomerIsRefused()
+        {
+            var data = TestDatabase.Reset();
+            var form = Open();
+            Customer_(form, Customer);
+            Assert.Equal(new[] { Event_Type.W_NoRowForSave }, Run(form, "btnOk_Click"));
+            AddCash(form, "500");
+            Customer_(form, "");
+            Assert.Equal(new[] { "لطفاً نام مشتريان را انتخاب فرماييد." }, Run(form, "btnOk_Click"));
+            // A name typed that is not in the list is no customer either.
+            F<ComboBox>(form, "cbCustomerInfo").Text = "مشتری ناشناس";
+            Assert.Equal(new[] { "لطفاً نام مشتريان را انتخاب فرماييد." }, Run(form, "btnOk_Click"));
+            // An instalment customer may not pay more than is left to pay.
+            data.Execute("Insert Into Costus (Cu_Id, Costus_Price, Period_Price) Values (1, 400, 100)");
+            Customer_(form, Customer);
+            Assert.Equal(new[] { "مبلغ دريافت بيشتر از مبلغ بدهي مشتري قابل پرداخت است." }, Run(form, "btnOk_Click"));
+            Assert.Equal(0L, data.Scalar("Select Count(*) From Pay_Recieve"));
+        }
+
+        [Fact]
+        public void ASavedReceiptIsOpenedChangedAndDeleted()
+        {
+            var data = TestDatabase.Reset();
+            var form = Open();
+            Customer_(form, Customer);
+            AddCash(form, "700");
+            AddDraft(form, "55", "300");
+            decimal before = Balance();
+            Assert.Empty(Run(form, "btnOkCreat_Click"));
+            Assert.Equal("2", F<Label>(form, "lRecNum").Text);
+
+            form = Reopen();
+            Assert.Equal("1", F<Label>(form, "lRecNum").Text);
+            TestDatabase.Call(form, "dgvCash_CellContentClick", null, new DataGridViewCellEventArgs(F<DataGridViewColumn>(form, "Column6").Index, 0));
+            F<TextBox>(form, "mtxtCashPrice").Text = "900";
+            TestDatabase.Call(form, "btnCashUpdate_Click", null, EventArgs.Empty);
+            F<TextBox>(form, "gtxtPayFor").Text = "قسط آذر";
+            Assert.Empty(Run(form, "btnOk_Click"));
+            Assert.Equal(new[] { "1200:قسط آذر:1" }, Rows(data, "Select Amount::int, Pay_For, Row_Version From Pay_Recieve"));
+            Assert.Equal(new[] { "900" }, Rows(data, "Select Amount::int From Cash_Account"));
+            // The saved draft is taken back and written again once.
+            Assert.Equal(new[] { "55:300:بانک ملی - 0101" }, Rows(data, "Select Draft_Number, Draft_Amount::int, Draft_Info From Draft"));
+            Assert.Equal(new[] { "1:1200:1200" }, Rows(data, Voucher));
+            Assert.Equal(1200, Balance() - before);
+
+            form = Reopen();
+            Assert.Equal(new[] { Event_Type.W_DeleteQuestion }, Run(form, "btnDelete_Click"));
+            Assert.Equal(new[] { "0:0:0:0" }, Rows(data, "Select (Select Count(*) From Pay_Recieve), (Select Count(*) From Cash_Account), (Select Count(*) From Draft), (Select Count(*) From SanadList)"));
+            Assert.Equal(0, Balance() - before);
+        }
+
+        /// <summary>
+        /// A plan of instalments of 1000 whose first is marked first (ق: 400 paid, to be topped up);
+        /// the receipt settles them, and opened and saved again it settles them the same way.
+        /// </summary>
+        [Theory]
+        [InlineData("ق", "1000", "رس:1000|رع:400|:0", false)]
+        [InlineData("ق", "2500", "رس:1000|ر:1000|ر:900", false)]
+        [InlineData("", "1000", "ر:1000|:0|:0", true)]
+        [InlineData("", "500", "ر:500|:0|:0", true)]
+        [InlineData("", "2500", "ر:1000|ر:1000|ر:500", true)]
+        public void AnInstalmentCustomersReceiptSettlesTheInstalments(string first, string amount, string instalments, bool reopen)
+        {
+            var data = TestDatabase.Reset();
+            int paid = first == "ق" ? 400 : 0;
+            data.Execute("Insert Into Costus (Cu_Id, Costus_Price, Period_Price, Payed) Values (1, 3000, 1000, @p0)", paid);
+            data.Execute("Insert Into Costus_Detail (Costus_Id, Type, Debtor, Payed) Values (1, @p0, @p1, @p2), (1, '', 0, False), (1, '', 0, False)", first, paid, paid > 0);
+            var form = Open();
+            Customer_(form, Customer);
+            AddCash(form, amount);
+            Assert.Empty(Run(form, "btnOk_Click"));
+            if (reopen)
+            {
+                Assert.Empty(Run(Reopen(), "btnOk_Click"));
+            }
+            Assert.Equal(instalments, string.Join("|", Rows(data, "Select Type, Debtor::int From Costus_Detail Order By Detail_Id")));
+            Assert.Equal((int.Parse(amount) + paid).ToString(), data.Scalar("Select Payed::int::text From Costus"));
+        }
     }
 }
