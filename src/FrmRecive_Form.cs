@@ -11,10 +11,11 @@ namespace Accountancey
 {
 	/// <summary>
 	/// The receipt form: a customer pays in cash, with their cheques or with drafts into the
-	/// company's bank accounts. Each tab's boxes add lines to its grid, whose table (ReciveTables)
-	/// names the columns as AcceptForm1 (FrmRecive.cs) reads them; AcceptForm1 saves the receipt,
-	/// its lines, the customer's instalments and the voucher. A saved receipt is opened again from
-	/// the search label, to be edited or deleted.
+	/// company's bank accounts. Each tab's boxes add lines to its grid, which takes the columns of
+	/// its table (ReciveTables), named as AcceptForm1 (FrmRecive.cs) reads them; AcceptForm1 saves
+	/// the receipt, its lines, the customer's instalments and the voucher. A saved receipt is opened
+	/// again from the search label, to be edited or deleted. The grids are not bound to their
+	/// tables: a bound grid cannot hide its current line, and a saved line taken out stays hidden.
 	/// </summary>
 	public partial class FrmRecive : ParentForm
 	{
@@ -59,14 +60,20 @@ namespace Accountancey
 		private readonly string colDate = "colDate";
 		private readonly string colInfo = "colInfo";
 		private readonly string colAmount = "colAmount";
-		// The line of each grid whose values are in the tab's boxes for editing.
-		private DataRowView cashLine;
-		private DataRowView personLine;
-		private DataRowView draftLine;
+		// Each grid's table, and its line whose values are in the tab's boxes for editing.
+		private readonly DataTable CashLines = ReciveTables.Cash();
+		private readonly DataTable PersonLines = ReciveTables.Cheques();
+		private readonly DataTable DraftLines = ReciveTables.Drafts();
+		private DataGridViewRow cashLine;
+		private DataGridViewRow personLine;
+		private DataGridViewRow draftLine;
 
 		public FrmRecive()
 		{
 			InitializeComponent();
+			AddColumns(dgvCash, CashLines);
+			AddColumns(dgvPersonCheque, PersonLines);
+			AddColumns(dgvDraft, DraftLines);
 			// No report of a receipt, customer search or customer form is part of this program.
 			btnPrint.Visible = false;
 			button1.Visible = false;
@@ -95,10 +102,9 @@ namespace Accountancey
 			gtxtDescription.Text = "";
 			lDocumentId.Text = "";
 			dateR.MiladiStartDate = DateTime.Today;
-			dgvCash.DataSource = ReciveTables.Cash();
-			dgvPersonCheque.DataSource = ReciveTables.Cheques();
-			dgvDraft.DataSource = ReciveTables.Drafts();
-			SetTotal();
+			dgvCash.Rows.Clear();
+			dgvPersonCheque.Rows.Clear();
+			dgvDraft.Rows.Clear();
 			Pay_TopId();
 		}
 
@@ -241,25 +247,43 @@ namespace Accountancey
 		}
 
 		/// <summary>
-		/// A line added on the form: the values the boxes give and the flag "0".
+		/// The grid takes its table's columns, under their names.
 		/// </summary>
-		private void AddLine(DataGridView grid, object[] values, string isOld)
+		private static void AddColumns(DataGridView grid, DataTable table)
 		{
-			DataTable table = (DataTable)grid.DataSource;
-			table.Rows.Add(values.Concat(new object[] { isOld }).ToArray());
-			SetTotal();
+			foreach (DataColumn column in table.Columns)
+			{
+				grid.Columns.Add(column.ColumnName, column.ColumnName);
+			}
 		}
 
 		/// <summary>
-		/// The line being edited takes the values the boxes give.
+		/// A new line: the values the boxes give, then the flag.
 		/// </summary>
-		private void SetLine(DataRowView line, object[] values)
+		private void AddLine(DataGridView grid, DataTable table, object[] values, string isOld)
 		{
-			for (int i = 0; i < values.Length; i++)
+			Fill(grid.Rows[grid.Rows.Add()], table, values.Concat(new object[] { isOld }).ToArray());
+		}
+
+		/// <summary>
+		/// The line being edited takes the values the boxes give and keeps its flag.
+		/// </summary>
+		private void SetLine(DataGridViewRow line, DataTable table, object[] values)
+		{
+			Fill(line, table, values.Concat(new[] { line.Cells[table.Columns[values.Length].ColumnName].Value }).ToArray());
+		}
+
+		/// <summary>
+		/// The line's cells take the values and the columns the table computes from them.
+		/// </summary>
+		private void Fill(DataGridViewRow line, DataTable table, object[] values)
+		{
+			table.Rows.Clear();
+			DataRow computed = table.Rows.Add(values);
+			foreach (DataColumn column in table.Columns)
 			{
-				line[i] = values[i];
+				line.Cells[column.ColumnName].Value = computed[column];
 			}
-			line.EndEdit();
 			SetTotal();
 		}
 
@@ -278,12 +302,11 @@ namespace Accountancey
 			{
 				if (line.Cells[isOld].Value.ToString() == "1")
 				{
-					grid.CurrentCell = null;
 					line.Visible = false;
 				}
 				else
 				{
-					((DataRowView)line.DataBoundItem).Row.Delete();
+					grid.Rows.Remove(line);
 				}
 			}
 			SetTotal();
@@ -364,7 +387,7 @@ namespace Accountancey
 			object[] values = CashInput();
 			if (values != null)
 			{
-				AddLine(dgvCash, values, "0");
+				AddLine(dgvCash, CashLines, values, "0");
 				btnCashCancel_Click(sender, e);
 			}
 		}
@@ -374,7 +397,7 @@ namespace Accountancey
 			object[] values = cashLine == null ? null : CashInput();
 			if (values != null)
 			{
-				SetLine(cashLine, values);
+				SetLine(cashLine, CashLines, values);
 				btnCashCancel_Click(sender, e);
 			}
 		}
@@ -399,10 +422,10 @@ namespace Accountancey
 		{
 			if (e.RowIndex >= 0 && e.ColumnIndex == Column6.Index)
 			{
-				cashLine = (DataRowView)dgvCash.Rows[e.RowIndex].DataBoundItem;
-				mcbcashInfo1.SelectedValue = cashLine["cash_ID2"];
-				gtxtCashDec.Text = cashLine["colinfo2"].ToString();
-				mtxtCashPrice.Value = cashLine["colAmount2"].ToString();
+				cashLine = dgvCash.Rows[e.RowIndex];
+				mcbcashInfo1.SelectedValue = cashLine.Cells["cash_ID2"].Value;
+				gtxtCashDec.Text = cashLine.Cells["colinfo2"].Value.ToString();
+				mtxtCashPrice.Value = cashLine.Cells["colAmount2"].Value.ToString();
 			}
 		}
 
@@ -426,7 +449,7 @@ namespace Accountancey
 			object[] values = PersonInput();
 			if (values != null)
 			{
-				AddLine(dgvPersonCheque, values, "0");
+				AddLine(dgvPersonCheque, PersonLines, values, "0");
 				btnpersoncheqExit_Click(sender, e);
 			}
 		}
@@ -436,7 +459,7 @@ namespace Accountancey
 			object[] values = personLine == null ? null : PersonInput();
 			if (values != null)
 			{
-				SetLine(personLine, values);
+				SetLine(personLine, PersonLines, values);
 				btnpersoncheqExit_Click(sender, e);
 			}
 		}
@@ -459,12 +482,12 @@ namespace Accountancey
 		{
 			if (e.RowIndex >= 0 && e.ColumnIndex == cellEdit.Index)
 			{
-				personLine = (DataRowView)dgvPersonCheque.Rows[e.RowIndex].DataBoundItem;
-				gtxtPersonChequeNum.Text = personLine["colPersChequeShomare2"].ToString();
-				date3.MiladiStartDate = GeneralClass.ShamsiToMiladi(personLine["colPersChequeTarikh2"].ToString());
-				mcbPersonBankInfo.Text = personLine["colPersonAcc2"].ToString();
-				gtxtPersonDec.Text = personLine["colPersChequeDesc"].ToString();
-				mtxtPersonPrice.Value = personLine["colPersChequeAmount2"].ToString();
+				personLine = dgvPersonCheque.Rows[e.RowIndex];
+				gtxtPersonChequeNum.Text = personLine.Cells["colPersChequeShomare2"].Value.ToString();
+				date3.MiladiStartDate = GeneralClass.ShamsiToMiladi(personLine.Cells["colPersChequeTarikh2"].Value.ToString());
+				mcbPersonBankInfo.Text = personLine.Cells["colPersonAcc2"].Value.ToString();
+				gtxtPersonDec.Text = personLine.Cells["colPersChequeDesc"].Value.ToString();
+				mtxtPersonPrice.Value = personLine.Cells["colPersChequeAmount2"].Value.ToString();
 			}
 		}
 
@@ -489,7 +512,7 @@ namespace Accountancey
 			object[] values = DraftInput();
 			if (values != null)
 			{
-				AddLine(dgvDraft, values, "0");
+				AddLine(dgvDraft, DraftLines, values, "0");
 				btnDraftExite_Click(sender, e);
 			}
 		}
@@ -499,7 +522,7 @@ namespace Accountancey
 			object[] values = draftLine == null ? null : DraftInput();
 			if (values != null)
 			{
-				SetLine(draftLine, values);
+				SetLine(draftLine, DraftLines, values);
 				btnDraftExite_Click(sender, e);
 			}
 		}
@@ -522,12 +545,12 @@ namespace Accountancey
 		{
 			if (e.RowIndex >= 0 && e.ColumnIndex == Column22.Index)
 			{
-				draftLine = (DataRowView)dgvDraft.Rows[e.RowIndex].DataBoundItem;
-				gtxtDraftNum.Text = draftLine["colChNumber"].ToString();
-				date4.MiladiStartDate = GeneralClass.ShamsiToMiladi(draftLine["colChDate"].ToString());
-				mcbDraftBankInfo.Text = draftLine["colAccount"].ToString();
-				gtxtDraftDec.Text = draftLine["colDescription"].ToString();
-				mtxtDraftPrice.Value = draftLine["colChAmount"].ToString();
+				draftLine = dgvDraft.Rows[e.RowIndex];
+				gtxtDraftNum.Text = draftLine.Cells["colChNumber"].Value.ToString();
+				date4.MiladiStartDate = GeneralClass.ShamsiToMiladi(draftLine.Cells["colChDate"].Value.ToString());
+				mcbDraftBankInfo.Text = draftLine.Cells["colAccount"].Value.ToString();
+				gtxtDraftDec.Text = draftLine.Cells["colDescription"].Value.ToString();
+				mtxtDraftPrice.Value = draftLine.Cells["colChAmount"].Value.ToString();
 			}
 		}
 
@@ -634,7 +657,7 @@ namespace Accountancey
 			TempCash.Columns.Add("Amount", typeof(decimal));
 			foreach (DataRow line in CashBis.Select_Account(Kind, number).Rows)
 			{
-				AddLine(dgvCash, new[] { line["Cash_Id"], line["Cash_Name"], line["Account_Desc"], line["Amount"] }, "1");
+				AddLine(dgvCash, CashLines, new[] { line["Cash_Id"], line["Cash_Name"], line["Account_Desc"], line["Amount"] }, "1");
 				TempCash.Rows.Add(line["Cash_Id"], line["Amount"]);
 			}
 			TempPerson = new DataTable();
@@ -643,7 +666,7 @@ namespace Accountancey
 			TempPerson.Columns.Add("colPersChequeAmount", typeof(decimal));
 			foreach (DataRow line in ChequeBis.Select_Pay_Recieve(ChequeBis.Received, Kind, number).Rows)
 			{
-				AddLine(dgvPersonCheque, new[] { line["Cheque_Number"], line["Cheque_Date"], line["Cheque_Info"], "", line["Cheque_Amount"] }, "1");
+				AddLine(dgvPersonCheque, PersonLines, new[] { line["Cheque_Number"], line["Cheque_Date"], line["Cheque_Info"], "", line["Cheque_Amount"] }, "1");
 				TempPerson.Rows.Add(line["Cheque_Info"], line["Cheque_Number"], line["Cheque_Amount"]);
 			}
 			TempDraft = new DataTable();
@@ -653,7 +676,7 @@ namespace Accountancey
 			TempDraft.Columns.Add(colAmount, typeof(decimal));
 			foreach (DataRow line in DraftBis.Select_Pay_Recieve(Kind, number).Rows)
 			{
-				AddLine(dgvDraft, new[] { line["Draft_Number"], line["Draft_Date"], line["Draft_Info"], CoBankAccBis.FetchCode(line["Draft_Info"].ToString()), "", line["Draft_Amount"] }, "1");
+				AddLine(dgvDraft, DraftLines, new[] { line["Draft_Number"], line["Draft_Date"], line["Draft_Info"], CoBankAccBis.FetchCode(line["Draft_Info"].ToString()), "", line["Draft_Amount"] }, "1");
 				TempDraft.Rows.Add(line["Draft_Number"], line["Draft_Date"], line["Draft_Info"], line["Draft_Amount"]);
 			}
 		}

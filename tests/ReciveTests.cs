@@ -141,6 +141,7 @@ namespace Accountancey.Tests
             Customer_(form, Customer);
             AddCash(form, "700");
             AddDraft(form, "55", "300");
+            AddCheque(form, "123", "200");
             decimal before = Balance();
             Assert.Empty(Run(form, "btnOkCreat_Click"));
             Assert.Equal("2", F<Label>(form, "lRecNum").Text);
@@ -150,10 +151,16 @@ namespace Accountancey.Tests
             TestDatabase.Call(form, "dgvCash_CellContentClick", null, new DataGridViewCellEventArgs(F<DataGridViewColumn>(form, "Column6").Index, 0));
             F<TextBox>(form, "mtxtCashPrice").Text = "900";
             TestDatabase.Call(form, "btnCashUpdate_Click", null, EventArgs.Empty);
+            // The saved cheque ticked and deleted stays hidden, to be taken back.
+            var cheques = F<DataGridView>(form, "dgvPersonCheque");
+            cheques.Rows[0].Cells[F<DataGridViewColumn>(form, "cellChek1").Index].Value = true;
+            TestDatabase.Call(form, "btnPersonDelet_Click", null, EventArgs.Empty);
+            Assert.False(cheques.Rows[0].Visible);
             F<TextBox>(form, "gtxtPayFor").Text = "قسط آذر";
             Assert.Empty(Run(form, "btnOk_Click"));
             Assert.Equal(new[] { "1200:قسط آذر:1" }, Rows(data, "Select Amount::int, Pay_For, Row_Version From Pay_Recieve"));
             Assert.Equal(new[] { "900" }, Rows(data, "Select Amount::int From Cash_Account"));
+            Assert.Equal(0L, data.Scalar("Select Count(*) From Cheque"));
             // The saved draft is taken back and written again once.
             Assert.Equal(new[] { "55:300:بانک ملی - 0101" }, Rows(data, "Select Draft_Number, Draft_Amount::int, Draft_Info From Draft"));
             Assert.Equal(new[] { "1:1200:1200" }, Rows(data, Voucher));

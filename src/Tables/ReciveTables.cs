@@ -3,10 +3,10 @@ using System.Data;
 namespace Accountancey.Tables
 {
     /// <summary>
-    /// The tables behind the receipt form's grids. Their columns are named as FrmRecive.AcceptForm1
-    /// reads the grid cells: first the values the tab's boxes give, then the flag that tells a line
-    /// saved before ("1") from one added on the form ("0"). A new receipt reads one set of names and
-    /// an edited one another, so the second set are computed copies of the first.
+    /// The columns of the receipt form's grids, named as FrmRecive.AcceptForm1 reads the grid cells:
+    /// first the values the tab's boxes give, then the flag that tells a line saved before ("1")
+    /// from one added on the form ("0"). A new receipt reads one set of names and an edited one
+    /// another, so the second set are computed copies (expressions) of the first.
     /// </summary>
     public static class ReciveTables
     {
