@@ -99,6 +99,7 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "1:1000:1000" }, Rows(data, Voucher));
             Assert.Equal(new[] { "0001:700:0", ":300:0", "2030001:0:1000" }, Rows(data, "Select Account_Code, Bed::int, Bes::int From SanadList Order By SanadList_Id"));
             Assert.Equal(1000, Balance() - before);
+            Assert.Equal(new[] { "كاربر در فرم دريافت وجه شماره: 1:1" }, Rows(data, "Select Action_Text, Action_Ref From User_Action"));
         }
         private static bool PickFirst(Form list)
         {
@@ -130,6 +131,9 @@ namespace Accountancey.Tests
             data.Execute("Insert Into Costus (Cu_Id, Costus_Price, Period_Price) Values (1, 400, 100)");
             Customer_(form, Customer);
             Assert.Equal(new[] { "مبلغ دريافت بيشتر از مبلغ بدهي مشتري قابل پرداخت است." }, Run(form, "btnOk_Click"));
+            // Nothing is written once a closing voucher has ended the period.
+            data.Execute("Insert Into Sanad (Sanad_Code, Sanad_Date, Sanad_Kind, Sanad_Ekhtetam) Values (99, '2024-03-19', 1, True)");
+            Assert.Equal(new[] { Event_Type.W_EndDoc }, Run(form, "btnOk_Click"));
             Assert.Equal(0L, data.Scalar("Select Count(*) From Pay_Recieve"));
         }
 
