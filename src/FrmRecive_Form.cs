@@ -92,7 +92,7 @@ namespace Accountancey
 		}
 
 		/// <summary>
-		/// An empty new receipt dated today, with the next free number.
+		/// An empty new receipt dated today, with the next free number, and the tabs' boxes empty.
 		/// </summary>
 		private void NewRecive()
 		{
@@ -105,6 +105,10 @@ namespace Accountancey
 			dgvCash.Rows.Clear();
 			dgvPersonCheque.Rows.Clear();
 			dgvDraft.Rows.Clear();
+			btnCashCancel_Click(null, EventArgs.Empty);
+			btnpersoncheqExit_Click(null, EventArgs.Empty);
+			btnDraftExite_Click(null, EventArgs.Empty);
+			SetTotal();
 			Pay_TopId();
 		}
 

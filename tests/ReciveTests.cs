@@ -85,6 +85,7 @@ namespace Accountancey.Tests
         {
             var data = TestDatabase.Reset();
             var form = Open();
+            Assert.Equal("0", F<MyComponent.MoneyLabel>(form, "mlRecive").Value);
             Customer_(form, Customer);
             AddCash(form, "700");
             AddCheque(form, "123", "300");
