@@ -44,6 +44,9 @@ namespace Accountancey
         private Button btnPrint;
         private Button btnDelet_PreSale;
         private Button btnFinalDelete;
+        private MyTextBox.IntTextBox itxtSearch;
+        private Button btnSearch;
+        private Button btnEditStuff;
 
         protected override void Dispose(bool disposing)
         {
@@ -109,6 +112,9 @@ namespace Accountancey
             btnPrint = new Button();
             btnDelet_PreSale = new Button();
             btnFinalDelete = new Button();
+            itxtSearch = new MyTextBox.IntTextBox();
+            btnSearch = new Button();
+            btnEditStuff = new Button();
             ((System.ComponentModel.ISupportInitialize)dgvStuff).BeginInit();
             SuspendLayout();
             //
@@ -149,6 +155,15 @@ namespace Accountancey
             chPreSaleFactor.Text = "پیش فاکتور";
             chPreSaleFactor.Name = "chPreSaleFactor";
             chPreSaleFactor.CheckedChanged += mcbFactorType_SelectedIndexChanged;
+            itxtSearch.Location = new Point(85, 44);
+            itxtSearch.Size = new Size(70, 21);
+            itxtSearch.MaxLength = 9;
+            itxtSearch.Name = "itxtSearch";
+            btnSearch.Location = new Point(15, 42);
+            btnSearch.Size = new Size(65, 25);
+            btnSearch.Text = "جستجو";
+            btnSearch.Name = "btnSearch";
+            btnSearch.Click += btnSearch_Click;
             Caption("توضیحات:", 730, 76);
             gtxtFactorDesc.Location = new Point(330, 76);
             gtxtFactorDesc.Size = new Size(395, 21);
@@ -214,6 +229,7 @@ namespace Accountancey
             dgvStuff.Location = new Point(15, 145);
             dgvStuff.Size = new Size(790, 250);
             dgvStuff.Name = "dgvStuff";
+            dgvStuff.CellClick += dgvStuff_CellClick;
             //
             // totals
             //
@@ -262,13 +278,18 @@ namespace Accountancey
             btnFinalDelete.Text = "حذف فاکتور";
             btnFinalDelete.Name = "btnFinalDelete";
             btnFinalDelete.Visible = false;
+            btnEditStuff.Location = new Point(15, 470);
+            btnEditStuff.Size = new Size(100, 28);
+            btnEditStuff.Text = "ویرایش ردیف";
+            btnEditStuff.Name = "btnEditStuff";
+            btnEditStuff.Click += btnEditStuff_Click;
             //
             // FrmFactor
             //
             ClientSize = new Size(820, 510);
             Controls.AddRange(new Control[] { mcbFactorType, mcbCustomerInfo, date6, itxtFactorNum, lFactorNum, lDocumentId, chPreSaleFactor, gtxtFactorDesc,
                                               chArz, mtxtArz, mcbStuff, itxtAmount, mtxtFee, btnAddStuff, btnDeleteStuff, dgvStuff, btnFainalOk, btnOK_Close,
-                                              btnFinalOk_Print, btnPrint, btnDelet_PreSale, btnFinalDelete });
+                                              btnFinalOk_Print, btnPrint, btnDelet_PreSale, btnFinalDelete, itxtSearch, btnSearch, btnEditStuff });
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             Name = "FrmFactor";

@@ -194,12 +194,32 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// A goods line's stock: amounts out and in, in the main unit and the sub-unit. Pre-sale
-        /// lines (Pish...) reserve the goods going out instead.
+        /// A goods line's stock: amounts out and in, in the main unit and the sub-unit. A
+        /// pre-invoice (chPreSaleFactor) reserves the goods going out instead: Factor_Accept removes
+        /// the reservations when it makes the pre-invoice final.
         /// </summary>
         private void StuffAccount(string ftype, string stCode, int stFrom, int stTo, int stFFrom, int stFTo)
         {
-            if (ftype.StartsWith("Pish"))
+            PostStuff(chPreSaleFactor.Checked, ftype, stCode, stFrom, stTo, stFFrom, stFTo);
+        }
+
+        /// <summary>
+        /// Takes back the stock, or the reservation when the invoice was loaded as a pre-invoice, of
+        /// the saved line in row. A pre-invoice being made final has no reservations left to take
+        /// back.
+        /// </summary>
+        private void StuffAccount_Delete(string ftype)
+        {
+            if (!flagPreSale || chPreSaleFactor.Checked)
+            {
+                PostStuff(flagPreSale, ftype, row["ColStCode"].ToString(), -Convert.ToInt32(row["colStFrom"]), -Convert.ToInt32(row["colStTo"]),
+                          -Convert.ToInt32(row["colStFFrom"]), -Convert.ToInt32(row["colStFTo"]));
+            }
+        }
+
+        private void PostStuff(bool reserve, string ftype, string stCode, int stFrom, int stTo, int stFFrom, int stFTo)
+        {
+            if (reserve)
             {
                 Stuff_ReservedBis.Insert(Convert.ToInt32(lFactorNum.Text), stCode, stFrom);
             }
@@ -207,15 +227,6 @@ namespace Accountancey
             {
                 StuffBis.Insert_Account(stCode, Convert.ToInt32(lFactorNum.Text), HeaderType, ftype, stFrom, stTo, stFFrom, stFTo, "", 0, FactorDate);
             }
-        }
-
-        /// <summary>
-        /// Takes back the stock of the saved line in row.
-        /// </summary>
-        private void StuffAccount_Delete(string ftype)
-        {
-            StuffAccount(ftype, row["ColStCode"].ToString(), -Convert.ToInt32(row["colStFrom"]), -Convert.ToInt32(row["colStTo"]),
-                         -Convert.ToInt32(row["colStFFrom"]), -Convert.ToInt32(row["colStFTo"]));
         }
 
         /// <summary>
@@ -363,7 +374,12 @@ namespace Accountancey
 
         private void mcbFactorType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Factor_TopId();
+            // A loaded invoice keeps its number: Factor_Accept takes the new one of a pre-invoice
+            // made final.
+            if (!flagSearch)
+            {
+                Factor_TopId();
+            }
             foreach (DataGridViewRow line in dgvStuff.Rows)
             {
                 if (IsGoods(line))
@@ -411,7 +427,157 @@ namespace Accountancey
             line.Cells["colprice"].Value = amount * fee;
             SetLine(line);
             SetTotals();
+            LineChanged(line);
             itxtAmount.Text = "";
+        }
+
+        /// <summary>
+        /// Puts the chosen goods, amount and price into the current goods line.
+        /// </summary>
+        private void btnEditStuff_Click(object sender, EventArgs e)
+        {
+            decimal amount;
+            decimal fee;
+            DataGridViewRow line = dgvStuff.CurrentRow;
+            if (line == null || !IsGoods(line) || mcbStuff.SelectedIndex < 0 || !decimal.TryParse(itxtAmount.Text, out amount) || amount <= 0 ||
+                !decimal.TryParse(mtxtFee.Value, out fee))
+            {
+                PMessage.Show(Event_Type.W_StuffLine, "ردیف کالا", Buttons.Ok, bf, Images.warning);
+                return;
+            }
+            line.Cells["ColStCode"].Value = mcbStuff.SelectedValue.ToString();
+            line.Cells["ColStuffType"].Value = mcbStuff.Text;
+            line.Cells["ColStuffSubType"].Value = mcbStuff.SelectedValue.ToString();
+            line.Cells["ColAmount"].Value = amount;
+            line.Cells["ColRate"].Value = fee;
+            line.Cells["colprice"].Value = amount * fee;
+            SetLine(line);
+            SetTotals();
+            LineChanged(line);
+        }
+
+        /// <summary>
+        /// A goods line clicked shows its goods, amount and price for editing.
+        /// </summary>
+        private void dgvStuff_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && IsGoods(dgvStuff.Rows[e.RowIndex]))
+            {
+                DataGridViewRow line = dgvStuff.Rows[e.RowIndex];
+                mcbStuff.SelectedValue = line.Cells["ColStCode"].Value.ToString();
+                itxtAmount.Text = Convert.ToDecimal(line.Cells["ColAmount"].Value).ToString("0.##");
+                mtxtFee.Value = Convert.ToDecimal(line.Cells["ColRate"].Value).ToString("0.##");
+            }
+        }
+
+        // The cells of a payment or cost line that Factor_B has no column of its own for.
+        private static readonly string[] Details = { "ColChKind", "ColCheckshomare", "ColCheckdate", "ColCheckinfo", "colckbank", "ColAmount" };
+
+        /// <summary>
+        /// To be called for every line added to the grid or changed in it. In a loaded invoice
+        /// (flagSearch) it marks the line for Factor_Accept to write. A line other than goods keeps
+        /// its row type code in ColStuffGroup and its Details, joined by '|', in ColStuffSubGroup:
+        /// Factor_Accept stores both with the line (Stuff_Group, Stuff_SubGroup), and
+        /// btnSearch_Click gets them back from there.
+        /// </summary>
+        private void LineChanged(DataGridViewRow line)
+        {
+            if (flagSearch)
+            {
+                line.Cells["ColEditClient"].Value = "editClient";
+            }
+            if (!IsGoods(line))
+            {
+                line.Cells["ColStuffGroup"].Value = line.Cells["ColFtype"].Value;
+                line.Cells["ColStuffSubGroup"].Value = string.Join("|", Array.ConvertAll(Details, name => Convert.ToString(line.Cells[name].Value)));
+            }
+        }
+
+        /// <summary>
+        /// Opens for editing (flagSearch) the saved invoice of the type in mcbFactorType and the
+        /// number in itxtSearch, a pre-invoice when chPreSaleFactor is ticked: its header, its lines
+        /// in the order they were written, and Temp, the copy of the loaded lines from which
+        /// Factor_Accept takes back those changed or removed. Goods lines (Line_Ref '0') get their
+        /// row type from the form as when they were entered; the others from what LineChanged kept.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            int number;
+            int.TryParse(itxtSearch.Text, out number);
+            bool preFactor = chPreSaleFactor.Checked;
+            DataTable header = FactorBis.Select_Factor(HeaderType, number, preFactor);
+            if (header.Rows.Count == 0)
+            {
+                PMessage.Show(Event_Type.W_NoFactor, "جستجوی فاکتور", Buttons.Ok, bf, Images.warning);
+                return;
+            }
+            DataRow factor = header.Rows[0];
+            flagSearch = true;
+            flagPreSale = preFactor;
+            LastFId = number;
+            lFactorNum.Text = number.ToString();
+            lDocumentId.Text = factor["Sanad_Code"].ToString();
+            mcbCustomerInfo.SelectedValue = factor["Cu_Id"];
+            CustomerValidation();
+            date6.MiladiStartDate = (DateTime)factor["Factor_Date"];
+            LastDate = date6.Year1 + "/" + date6.Month1 + "/" + date6.Day1;
+            itxtFactorNum.Text = factor["Factor_Paper_Num"].ToString();
+            gtxtFactorDesc.Text = factor["Factor_Desc"].ToString();
+            LastArzCheck = chArz.Checked = (bool)factor["Factor_Arz_Check"];
+            LastArz = Convert.ToDecimal(factor["Factor_Arz"]);
+            mtxtArz.Value = LastArzCheck ? LastArz.ToString("0.##") : "";
+            mlFractionsPrice.Value = Convert.ToDecimal(factor["Factor_Fraction"]).ToString("0.##");
+            mlTax.Value = Convert.ToDecimal(factor["Factor_Tax"]).ToString("0.##");
+            mlCosts.Value = Convert.ToDecimal(factor["Factor_Costs"]).ToString("0.##");
+            mlPayed.Value = Convert.ToDecimal(factor["Factor_Payed"]).ToString("0.##");
+            dgvStuff.Rows.Clear();
+            foreach (DataRow saved in DetailBis.Select_Lines(number, preFactor ? FactorTypeWords.PreSale : HeaderType).Rows)
+            {
+                DataGridViewRow line = dgvStuff.Rows[dgvStuff.Rows.Add()];
+                foreach (DataGridViewCell cell in line.Cells)
+                {
+                    cell.Value = 0;
+                }
+                foreach (DataGridViewColumn column in dgvStuff.Columns)
+                {
+                    if (saved.Table.Columns.Contains(column.Name))
+                    {
+                        line.Cells[column.Index].Value = saved[column.Name] is DBNull ? "" : saved[column.Name];
+                    }
+                }
+                line.Cells["ColEditClient"].Value = null;
+                if (saved["Line_Ref"].ToString() == "0")
+                {
+                    SetLine(line);
+                }
+                else
+                {
+                    line.Cells["ColFtype"].Value = line.Cells["ColStuffGroup"].Value;
+                    string[] details = line.Cells["ColStuffSubGroup"].Value.ToString().Split('|');
+                    for (int i = 0; i < Details.Length && details.Length == Details.Length; i++)
+                    {
+                        line.Cells[Details[i]].Value = details[i];
+                    }
+                }
+                Factor_Time = (DateTime)saved["Detail_Date"];
+            }
+            Temp = new DataTable();
+            foreach (DataGridViewColumn column in dgvStuff.Columns)
+            {
+                Temp.Columns.Add(column.Name, typeof(object));
+            }
+            foreach (DataGridViewRow line in dgvStuff.Rows)
+            {
+                DataRow copy = Temp.NewRow();
+                foreach (DataGridViewCell cell in line.Cells)
+                {
+                    copy[cell.ColumnIndex] = cell.Value ?? DBNull.Value;
+                }
+                Temp.Rows.Add(copy);
+            }
+            SetTotals();
+            btnFainalOk.Enabled = btnOK_Close.Enabled = btnFinalOk_Print.Enabled = true;
+            btnPrint.Visible = true;
         }
 
         /// <summary>

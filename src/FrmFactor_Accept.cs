@@ -497,11 +497,11 @@ namespace Accountancey
                                                     if (Convert.ToDecimal(mlStuffsPrice.Value) != 0)
                                                         p = 100 * Convert.ToDecimal(dr.Cells["colprice"].Value) * Convert.ToDecimal(mtxtArz.Value)
                                                                                                      / (Convert.ToDecimal(mlStuffsPrice.Value) * Convert.ToDecimal(mtxtArz.Value));
-                                                    // Here the payable is not multiplied by mtxtArz, so
-                                                    // a ticked currency box does not scale the share.
-                                                    // Example: price 200 of 1000 with payable 1100 gives
-                                                    // 220 at any rate.
-                                                    dr.Cells["ColDisCountbehtefazArz"].Value = Math.Round((Convert.ToDecimal(mlPayable.Value) - FriSum) * p / 100);
+                                                    // The payable is scaled by mtxtArz as for a new
+                                                    // invoice (and as the cost shares below are).
+                                                    // Example: price 200 of 1000 with payable 1100 at
+                                                    // rate 3 gives 660.
+                                                    dr.Cells["ColDisCountbehtefazArz"].Value = Math.Round((Convert.ToDecimal(mlPayable.Value) * Convert.ToDecimal(mtxtArz.Value) - FriSum) * p / 100);
                                                 }
                                                 else
                                                 {
@@ -526,13 +526,23 @@ namespace Accountancey
                                         }
 
                                         // A pre-sale turned into a final invoice. The old number
-                                        // is kept in LastFId, Factor_TopId runs, the old
-                                        // reservations are removed, and UpdatePreFactor runs in
-                                        // place of UpdateFactor.
+                                        // is kept in LastFId, Factor_TopId runs, UpdatePreFactor
+                                        // runs in place of UpdateFactor, and then the old
+                                        // reservations are removed.
                                         if (flagPreSale && !chPreSaleFactor.Checked)
                                         {
                                             LastFId = Convert.ToInt32(lFactorNum.Text);
                                             Factor_TopId();
+
+                                            // b is the update result. Only 0 lets the line rewrite
+                                            // and the voucher go on. It is known before anything of
+                                            // the pre-sale is removed; a nonzero b leaves it whole,
+                                            // under its old number on the form too.
+                                            b = UpdatePreFactor();
+                                            if (b != 0)
+                                            {
+                                                lFactorNum.Text = LastFId.ToString();
+                                            }
 
                                             // Visible rows not yet marked lose their saved
                                             // Factor_B record by ColId and are marked
@@ -541,7 +551,7 @@ namespace Accountancey
                                             // paths.
                                             foreach (DataGridViewRow dr in dgvStuff.Rows)
                                             {
-                                                if (dr.Visible && dr.Cells["ColEditClient"].Value == null)
+                                                if (b == 0 && dr.Visible && dr.Cells["ColEditClient"].Value == null)
                                                 {
                                                     this.GeneralClass.Delete("Factor_B", Convert.ToInt32(dr.Cells["ColId"].Value));
                                                     dr.Cells["ColEditClient"].Value = "editClient";
@@ -550,11 +560,10 @@ namespace Accountancey
 
                                             // Reservations are removed by the number saved in
                                             // LastFId before Factor_TopId ran.
-                                            Stuff_ReservedBis.DeleteByFactorId(LastFId);
-
-                                            // b is the update result. Only 0 lets the line rewrite
-                                            // and the voucher go on.
-                                            b = UpdatePreFactor();
+                                            if (b == 0)
+                                            {
+                                                Stuff_ReservedBis.DeleteByFactorId(LastFId);
+                                            }
                                         }
                                         else
                                         {
@@ -568,16 +577,20 @@ namespace Accountancey
                                         {
                                             // Each row falls into one of three cases: marked
                                             // 'editClient', marked and hidden, or unmarked and
-                                            // hidden. Unmarked visible rows stay as saved.
+                                            // hidden. Unmarked visible rows stay as saved. A
+                                            // marked row past Temp's saved rows was added during
+                                            // the edit.
                                             foreach (DataGridViewRow dr in dgvStuff.Rows)
                                             {
                                                 string t = dr.Cells["ColFtype"].Value.ToString();
                                                 if (dr.Cells["ColEditClient"].Value != null)
                                                 {
                                                     // First block: writes the current values of a
-                                                    // visible marked row, using the same per-type calls
-                                                    // as a new invoice.
-                                                    if (dr.Cells["ColEditClient"].Value.ToString() == "editClient" && dr.Visible)
+                                                    // visible row added during the edit, using the same
+                                                    // per-type calls as a new invoice. A saved row is
+                                                    // left to the second block, which takes its saved
+                                                    // line back first (both wrote it before).
+                                                    if (dr.Cells["ColEditClient"].Value.ToString() == "editClient" && dr.Visible && dgvStuff.Rows.IndexOf(dr) >= Temp.Rows.Count)
                                                     {
 
                                                         if (t == "ForooshCN" || t == "ForooshCD" || t == "ForooshAS" || t == "PishForooshAS"
@@ -765,12 +778,13 @@ namespace Accountancey
                                                         }
                                                     }
 
-                                                    // Second block for the marked rows. Visible ones
-                                                    // have their saved effects removed through Temp and
-                                                    // are written again; hidden ones are reversed and
-                                                    // deleted. It is not nested under the visibility
+                                                    // Second block for the marked saved rows. Visible
+                                                    // ones have their saved effects removed through Temp
+                                                    // and are written again; hidden ones are reversed
+                                                    // and deleted. It is not nested under the visibility
                                                     // test above, so hidden marked rows reach it too.
-                                                    if (dr.Cells["ColEditClient"].Value.ToString() == "editClient")
+                                                    // Rows added during the edit have nothing saved.
+                                                    if (dr.Cells["ColEditClient"].Value.ToString() == "editClient" && dgvStuff.Rows.IndexOf(dr) < Temp.Rows.Count)
                                                     {
                                                         if (dr.Visible)
                                                         {
@@ -887,11 +901,13 @@ namespace Accountancey
                                                                     0, 0, 0, 0, 0, mcbFactorType.Text, "", "", "", "", "", DocDate, 0, 0, 0, 0, 0, 0);
                                                             }
                                                             // Rows spelt 'Hamlvanaghl' also drop the cargo
-                                                            // records stored for this number and ft.
+                                                            // records stored for this invoice and ft, under the
+                                                            // number it was loaded with (LastFId), which a
+                                                            // pre-sale made final has just given up.
                                                             if (t == "Hamlvanaghl")
                                                             {
-                                                                CargoBis.DeleteBy_FactorIdType(Convert.ToInt32(lFactorNum.Text), ft);
-                                                                CargoBis.DeleteBy_FactorIdType(Convert.ToInt32(lFactorNum.Text), ft);
+                                                                CargoBis.DeleteBy_FactorIdType(LastFId, ft);
+                                                                CargoBis.DeleteBy_FactorIdType(LastFId, ft);
                                                                 this.GeneralClass.Delete("Factor_B", Convert.ToInt32(row[colId]));
                                                             }
                                                             // ForooshAG writes the current values here with no
@@ -954,12 +970,12 @@ namespace Accountancey
                                                                 }
                                                                 this.GeneralClass.Delete("Factor_B", Convert.ToInt32(row[colId]));
                                                             }
-                                                            // The new cheque is written with the current amount.
-                                                            // Scaling here follows LastArzCheck, while the
-                                                            // ForooshMA and draft rewrites follow chArz.
+                                                            // The new cheque is written with the current amount,
+                                                            // scaled when the currency box is ticked now, as the
+                                                            // ForooshMA and draft rewrites are.
                                                             if (t == "ForooshMABON" || t == "PishSefareshForooshMABON" || t == "SefareshForooshMABON" || t == "PishForooshMABON")
                                                             {
-                                                                if (LastArzCheck)
+                                                                if (chArz.Checked)
                                                                 {
                                                                     PersonChequeAccount(t, dr.Cells["ColCheckshomare"].Value.ToString(),
                                                                       dr.Cells["ColCheckdate"].Value.ToString(), Convert.ToString(dr.Cells["ColCheckinfo"].Value),
@@ -1122,7 +1138,8 @@ namespace Accountancey
                                                                 // Cargo records are deleted here by the combo text,
                                                                 // whereas the visible path uses ft. The two differ
                                                                 // when the pre-sale box is ticked on another type.
-                                                                CargoBis.DeleteBy_FactorIdType(Convert.ToInt32(lFactorNum.Text), mcbFactorType.Text);
+                                                                // The number is the loaded one, as above.
+                                                                CargoBis.DeleteBy_FactorIdType(LastFId, mcbFactorType.Text);
                                                             }
                                                         }
                                                     }
@@ -1192,7 +1209,7 @@ namespace Accountancey
 
                                                     if (t == "Hamlvanaghl")
                                                     {
-                                                        CargoBis.DeleteBy_FactorIdType(Convert.ToInt32(lFactorNum.Text), mcbFactorType.Text);
+                                                        CargoBis.DeleteBy_FactorIdType(LastFId, mcbFactorType.Text);
                                                     }
                                                 }
                                             }

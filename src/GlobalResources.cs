@@ -23,6 +23,7 @@ namespace Accountancey
             public const string W_CustomerAccount = "کد حساب مشتری تعریف نشده است.";
             public const string W_NoArz = "نرخ ارز را وارد نمایید.";
             public const string W_StuffLine = "کالا، تعداد و مبلغ را وارد نمایید.";
+            public const string W_NoFactor = "فاکتوری با این نوع و شماره ثبت نشده است.";
             public const string W_WrongUser = "نام کاربری یا کلمه عبور اشتباه است.";
             public const string ee = "ویرایش";
         }

@@ -56,6 +56,25 @@ namespace BusinessLayer
         }
 
         /// <summary>
+        /// The lines of an invoice (number and line type) in the order they were written, under the
+        /// names of the invoice form's grid columns that each value came from, with Line_Ref and
+        /// Detail_Date. A value written from one of several columns (by the line's kind) goes to
+        /// each of them.
+        /// </summary>
+        public DataTable Select_Lines(int factorNum, string factorType)
+        {
+            return Select("Select Factor_B_Id As ColId, Doc_Id As ColDocId, Trim_Scale(Amount) As ColAmount, Amount As ColOmolKol, Dis_Count As ColDisCount, " +
+                          "Dis_Count As ColStuffCode, Dis_Count2 As ColDisCount2, Dis_Count2 As ColBaseprice, Dis_Count2 As ColAzAnbar, Dis_Selected As ColDisSelected, " +
+                          "Trim_Scale(Fee) As ColRate, Fee As ColFee, Trim_Scale(Amount * Fee) As colprice, Maliat As ColMaliat, Stuff_Group As ColStuffGroup, Stuff_SubGroup As ColStuffSubGroup, " +
+                          "Stuff_Type As ColStuffType, Stuff_SubType As ColStuffSubType, Case When Line_Ref = '0' Then Stuff_SubType Else Dis_Selected End As ColStCode, " +
+                          "Share As ColDisCountbehtefazArz, Grade_Code As ColGradeCode, Bazariab_Weight As ColBazariabWeight, Chk_Dis_Rate As colchkDisRate, " +
+                          "Chk_Dis_Amount As colchkDisAmount, Cheque_Desc As ColCheckDescription, Cheque_Code As ColCheckCode, Bazariapkat As ColBazariapkat, " +
+                          "Pishnahad_Code As ColpishnahadCode, Kasr_Hazine As ColKasrHazine, Far_Price As ColFarPrice, Frfray As ColFrfray, " +
+                          "Shanavar_Taen As ColShanavarTaen, Avvalieh As ColAvvalieh, Line_Ref, Detail_Date From Factor_B " +
+                          "Where Factor_Num = @p0 And Factor_Type = @p1 Order By Factor_B_Id", factorNum, factorType.Replace('ی', 'ي'));
+        }
+
+        /// <summary>
         /// The invoice's goods lines (Line_Ref '0'): goods, amount, fee and their product.
         /// </summary>
         public DataTable SelectByTypeId(int factorNum, string factorType)

@@ -29,11 +29,22 @@ namespace BusinessLayer
         }
 
         /// <summary>
-        /// The next free number of the type's final or pre-invoices.
+        /// The next free number of the invoices whose lines carry the same type: the type's final
+        /// invoices, or the pre-invoices of every type together with the final pre-sales, whose
+        /// lines are all typed پيش فروش (lines are found by number and type).
         /// </summary>
         public int Top_Num(string factorType, bool preFactor)
         {
-            return Convert.ToInt32(Scalar("Select Coalesce(Max(Factor_Num), 0) + 1 From Factor Where Factor_Type = @p0 And Pre_Factor = @p1", factorType, preFactor));
+            return Convert.ToInt32(Scalar("Select Coalesce(Max(Factor_Num), 0) + 1 From Factor Where Case When Pre_Factor Then @p2 Else Factor_Type End = " +
+                                          "Case When @p1 Then @p2 Else @p0 End", factorType, preFactor, FactorTypeWords.PreSale));
+        }
+
+        /// <summary>
+        /// The header of the invoice of this type, number and pre-invoice flag (no row when none).
+        /// </summary>
+        public DataTable Select_Factor(string factorType, int factorNum, bool preFactor)
+        {
+            return Select("Select * From Factor Where Factor_Type = @p0 And Factor_Num = @p1 And Pre_Factor = @p2", factorType, factorNum, preFactor);
         }
 
         /// <summary>

@@ -154,7 +154,9 @@ Create Table Factor (
 
 -- Invoice lines: goods, costs and payments, by invoice number and line type (the form's type, or
 -- پيش فروش; stored with the Arabic yeh like the header's). Goods lines have Line_Ref '0' and keep
--- the goods name in Stuff_Type, its code in Stuff_SubType and the unit price in Fee.
+-- the goods name in Stuff_Type, its code in Stuff_SubType and the unit price in Fee. The other
+-- lines keep their row type code in Stuff_Group and their payment details in Stuff_SubGroup
+-- (FrmFactor.LineChanged).
 Create Table Factor_B (
     Factor_B_Id Serial Primary Key,
     Doc_Id Varchar(50),
@@ -166,7 +168,7 @@ Create Table Factor_B (
     Fee Numeric(18, 2) Not Null Default 0,
     Maliat Integer Not Null Default 0,
     Stuff_Group Varchar(100),
-    Stuff_SubGroup Varchar(100),
+    Stuff_SubGroup Varchar(400),
     Stuff_Type Varchar(200),
     Stuff_SubType Varchar(100),
     Share Numeric(18, 2) Not Null Default 0,
