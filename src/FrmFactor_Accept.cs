@@ -936,11 +936,16 @@ namespace Accountancey
                                                                     0, 0, 0, ft, "", "", "", "", "", DocDate, 0, 0, 0, 0, 0, 0);
                                                             }
 
-                                                            if (t == "khedmatMABON" || t == "SefareshkhedmatAG" || t == "PishSefareshkhedmatAG")
+                                                            // Service rows, and the AG rows that the first block
+                                                            // writes with the same values (PishForooshAG ...), are
+                                                            // deleted and written again.
+                                                            if (t == "khedmatMABON" || t == "SefareshkhedmatAG" || t == "PishSefareshkhedmatAG" ||
+                                                                t == "PishForooshAG" || t == "khadamABON" || t == "SefareshForooshAG" || t == "PishSefareshForooshAG")
                                                             {
                                                                 this.GeneralClass.Delete("Factor_B", Convert.ToInt32(row[colId]));
                                                             }
-                                                            if (t == "khedmatMABON" || t == "SefareshkhedmatAG" || t == "PishSefareshkhedmatAG")
+                                                            if (t == "khedmatMABON" || t == "SefareshkhedmatAG" || t == "PishSefareshkhedmatAG" ||
+                                                                t == "PishForooshAG" || t == "khadamABON" || t == "SefareshForooshAG" || t == "PishSefareshForooshAG")
                                                             {
                                                                 DetailBis.Detail_InsBis("", "", 0, 0, 0, "",
                                                                     Convert.ToDecimal(dr.Cells["ColFee"].Value), 0,

@@ -15,6 +15,8 @@ namespace Accountancey.Tests
     /// </summary>
     public class FactorEditTests
     {
+        private const string Customer = "مشتری عمومی";
+
         private static T F<T>(FrmFactor form, string name)
         {
             return TestDatabase.Field<T>(form, name);
@@ -42,7 +44,7 @@ namespace Accountancey.Tests
             form.Show();
             F<ComboBox>(form, "mcbFactorType").SelectedItem = type;
             F<CheckBox>(form, "chPreSaleFactor").Checked = preFactor;
-            F<ComboBox>(form, "mcbCustomerInfo").Text = "مشتری عمومی";
+            F<ComboBox>(form, "mcbCustomerInfo").Text = search == "" ? Customer : "";
             F<TextBox>(form, "itxtFactorNum").Text = paperNum;
             F<TextBox>(form, "itxtSearch").Text = search;
             return form;
@@ -76,6 +78,8 @@ namespace Accountancey.Tests
             line.Cells["ColCheckinfo"].Value = "بانک ملی - 0101";
             line.Cells["colckbank"].Value = "بانک ملی - 0101";
             line.Cells["ColAmount"].Value = amount;
+            line.Cells["ColFee"].Value = amount;
+            line.Cells["ColDisCountbehtefazArz"].Value = 0;
             TestDatabase.Call(form, "LineChanged", line);
         }
 
@@ -104,8 +108,9 @@ namespace Accountancey.Tests
             Click(form, "btnSearch_Click");
             var grid = F<DataGridView>(form, "dgvStuff");
             Assert.Equal("ForooshCN:ForooshCN:ForooshMABON", string.Join(":", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColFtype"].Value)));
-            Assert.Equal(new[] { "501", sanad, "1000", "300" }, new[] { F<TextBox>(form, "itxtFactorNum").Text, F<Label>(form, "lDocumentId").Text,
-                                                                       F<MoneyLabel>(form, "mlPayable").Value, F<MoneyLabel>(form, "mlPayed").Value });
+            Assert.Equal(new[] { Customer, "501", sanad, "1000", "300" },
+                         new[] { F<ComboBox>(form, "mcbCustomerInfo").Text, F<TextBox>(form, "itxtFactorNum").Text, F<Label>(form, "lDocumentId").Text,
+                                 F<MoneyLabel>(form, "mlPayable").Value, F<MoneyLabel>(form, "mlPayed").Value });
 
             // Rice 2 -> 3, oil and the cheque removed (the payment form takes the cheque off the
             // paid total), tea added.
@@ -165,12 +170,13 @@ namespace Accountancey.Tests
         }
 
         [Fact]
-        public void AnInvoiceMadeCurrencyOnEditScalesItsRewrittenLinesByTheRate()
+        public void EditedLinesAreRewrittenAsANewInvoiceWritesThem()
         {
             var data = TestDatabase.Reset();
             var form = Form("فروش", false, "7");
             Goods(form, "برنج", "1", "500");
             Line(form, "ForooshMABON", "چک", "888", 200);
+            Line(form, "khadamABON", "", "", 50);
             Click(form, "btnFainalOk_Click");
 
             form = Form("فروش", false, "", "1");
@@ -179,8 +185,12 @@ namespace Accountancey.Tests
             F<TextBox>(form, "mtxtArz").Text = "3";
             Select(form, 0);
             Goods(form, "برنج", "1", "500", "btnEditStuff_Click");
-            TestDatabase.Call(form, "LineChanged", F<DataGridView>(form, "dgvStuff").Rows[1]);
+            var grid = F<DataGridView>(form, "dgvStuff");
+            TestDatabase.Call(form, "LineChanged", grid.Rows[1]);
+            grid.Rows[2].Cells["ColFee"].Value = 70;
+            TestDatabase.Call(form, "LineChanged", grid.Rows[2]);
             Assert.Empty(Click(form, "btnFainalOk_Click"));
+            Assert.Equal(new[] { "70" }, Rows(data, "Select Fee::int From Factor_B Where Stuff_Group = 'khadamABON'"));
             // As for a new currency invoice: the goods share and the cheque at the rate.
             Assert.Equal(new[] { "1500" }, Rows(data, "Select Share::int From Factor_B Where Line_Ref = '0'"));
             Assert.Equal(new[] { "888:600" }, Rows(data, "Select Cheque_Number, Cheque_Amount::int From Cheque"));
