@@ -44,6 +44,7 @@ namespace Accountancey
         private Button btnPrint;
         private Button btnDelet_PreSale;
         private Button btnFinalDelete;
+        private Button btnFactorPay;
 
         protected override void Dispose(bool disposing)
         {
@@ -109,6 +110,7 @@ namespace Accountancey
             btnPrint = new Button();
             btnDelet_PreSale = new Button();
             btnFinalDelete = new Button();
+            btnFactorPay = new Button();
             ((System.ComponentModel.ISupportInitialize)dgvStuff).BeginInit();
             SuspendLayout();
             //
@@ -262,6 +264,12 @@ namespace Accountancey
             btnFinalDelete.Text = "حذف فاکتور";
             btnFinalDelete.Name = "btnFinalDelete";
             btnFinalDelete.Visible = false;
+            btnFactorPay.Location = new Point(10, 470);
+            btnFactorPay.Size = new Size(105, 28);
+            btnFactorPay.Text = "روش پرداخت";
+            btnFactorPay.Name = "btnFactorPay";
+            btnFactorPay.Click += btnFactorPay_Click;
+            Controls.Add(btnFactorPay);
             //
             // FrmFactor
             //

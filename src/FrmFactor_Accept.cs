@@ -187,11 +187,11 @@ namespace Accountancey
                                                     dr.Cells["ColDisCountbehtefazArz"].Value = Math.Round((Convert.ToDecimal(mlPayable.Value) - FriSum) * p / 100);
                                                 }
                                             }
-                                            // The string test is case-sensitive, so only
-                                            // 'Hamlvanaghl' gets a cost share here. 'HamlVanaghl'
-                                            // and 'haml motefareghe' rows keep whatever their
-                                            // share cell already held.
-                                            if (dr.Visible && (V == "Bastebandi" || V == "Hamlvanaghl"))
+                                            // The costs are shared over the cost lines: packing and
+                                            // 'HamlVanaghl' transport, the two stored with their
+                                            // amount below. A 'Hamlvanaghl' (cargo) or 'haml
+                                            // motefareghe' row keeps its own share cell.
+                                            if (dr.Visible && (V == "Bastebandi" || V == "HamlVanaghl"))
                                             {
                                                 if (chArz.Checked)
                                                 {
@@ -363,14 +363,14 @@ namespace Accountancey
                                                         0, 0, 0, ft, "", "", "", "", "", DocDate, 0, 0, 0, 0, 0, 0);
                                                 }
 
-                                                // Service rows store only the fee, with a share of
-                                                // 0.
+                                                // Service rows store the fee and their share cell, as
+                                                // the edit paths do.
                                                 if (t == "khedmatMABON" || t == "SefareshkhedmatAG" || t == "PishSefareshkhedmatAG")
                                                 {
                                                     DetailBis.Detail_InsBis("", "", 0, 0, 0, "",
                                                         Convert.ToDecimal(dr.Cells["ColFee"].Value), 0,
                                                         Convert.ToString(dr.Cells["ColStuffGroup"].Value), Convert.ToString(dr.Cells["ColStuffSubGroup"].Value),
-                                                        Convert.ToString(dr.Cells["ColStuffType"].Value), "", 0, Convert.ToInt32(lFactorNum.Text),
+                                                        Convert.ToString(dr.Cells["ColStuffType"].Value), "", Convert.ToDecimal(dr.Cells["ColDisCountbehtefazArz"].Value), Convert.ToInt32(lFactorNum.Text),
                                                         0, 0, 0, 0, 0, ft, "", "", "", "", "", DocDate, 0, 0, 0, 0, 0, 0);
                                                 }
                                                 else if (t == "ForooshMABON" || t == "PishSefareshForooshMABON" || t == "SefareshForooshMABON"
@@ -512,7 +512,7 @@ namespace Accountancey
                                             }
 
 
-                                            if (dr.Visible && (V == "Bastebandi" || V == "Hamlvanaghl"))
+                                            if (dr.Visible && (V == "Bastebandi" || V == "HamlVanaghl"))
                                             {
                                                 if (chArz.Checked)
                                                 {
@@ -1555,9 +1555,9 @@ namespace Accountancey
                                                         "فاکتور خرید شماره " + lFactorNum.Text, Date8, PersianDate);
                                                 }
 
-                                                // One pair of rows per visible marketer line. Each
-                                                // pair carries the whole mlHageBazariab amount, so
-                                                // two marketer lines write it twice.
+                                                // One pair of rows per visible marketer line, each
+                                                // with that line's share (its part of
+                                                // mlHageBazariab).
                                                 foreach (DataGridViewRow dr in this.dgvStuff.Rows)
                                                 {
                                                     if (dr.Visible)
@@ -1570,9 +1570,9 @@ namespace Accountancey
                                                             Code = Code.Substring(3, 4);
                                                             if (mlHageBazariab.Value != "")
                                                             {
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "6", "", "", Convert.ToDouble(mlHageBazariab.Value), 0, "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text + " " +
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "6", "", "", Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), 0, "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text + " " +
                                                                     dr.Cells[this.ColCheckinfo.Index].Value.ToString(), Date8, PersianDate);
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "7", Code, "", 0, Convert.ToDouble(mlHageBazariab.Value), "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text, Date8, PersianDate);
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "7", Code, "", 0, Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text, Date8, PersianDate);
                                                             }
                                                         }
                                                     }
@@ -1804,9 +1804,9 @@ namespace Accountancey
                                                             Code = Code.Substring(3, 4);
                                                             if (mlHageBazariab.Value != "")
                                                             {
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "8", "", "", 0, Convert.ToDouble(mlHageBazariab.Value), "حق بازاریابی فاکتور شماره" + lFactorNum.Text + " " +
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "8", "", "", 0, Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), "حق بازاریابی فاکتور شماره" + lFactorNum.Text + " " +
                                                                     dr.Cells[this.ColCheckinfo.Index].Value.ToString(), Date8, PersianDate);
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "9", Code, "", Convert.ToDouble(mlHageBazariab.Value), 0, "حق بازاریابی فاکتور شماره" + lFactorNum.Text, Date8, PersianDate);
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "9", Code, "", Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), 0, "حق بازاریابی فاکتور شماره" + lFactorNum.Text, Date8, PersianDate);
                                                             }
                                                         }
                                                     }

@@ -23,6 +23,9 @@ namespace Accountancey
             public const string W_CustomerAccount = "کد حساب مشتری تعریف نشده است.";
             public const string W_NoArz = "نرخ ارز را وارد نمایید.";
             public const string W_StuffLine = "کالا، تعداد و مبلغ را وارد نمایید.";
+            public const string W_NoAmount = "لطفا مبلغ را وارد نمایید.";
+            public const string W_NotInList = "لطفا یکی از موارد فهرست را انتخاب نمایید.";
+            public const string W_WrongDate = "این روز در ماه وارد شده نیست، تاریخ را اصلاح نمایید.";
             public const string W_WrongUser = "نام کاربری یا کلمه عبور اشتباه است.";
             public const string ee = "ویرایش";
         }

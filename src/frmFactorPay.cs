@@ -272,7 +272,6 @@ namespace Accountancey
             TabConrol1.SelectedIndex = 0;
             TabConrol1.Size = new System.Drawing.Size(464, 238);
             TabConrol1.TabIndex = 0;
-            TabConrol1.Enter += new System.EventHandler(this.TabConrol1_Enter);
             // 
             // tpPony
             // 
@@ -297,7 +296,6 @@ namespace Accountancey
             this.btnCostus.Text = "2 افزودن پرداخت جدید در روش ";
             this.btnCostus.UseVisualStyleBackColor = true;
             this.btnCostus.Visible = false;
-            this.btnCostus.Click += new System.EventHandler(this.btnCostus_Click);
             // 
             // TabConrol2
             // 
@@ -368,7 +366,6 @@ namespace Accountancey
             this.btnCashLoad.TabStop = false;
             this.btnCashLoad.Text = "...";
             this.btnCashLoad.UseVisualStyleBackColor = true;
-            this.btnCashLoad.Click += new System.EventHandler(this.btnCashLoad_Click);
             // 
             // btnCashOk
             // 
@@ -715,7 +712,6 @@ namespace Accountancey
             this.mcbPersonBankInfo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.mcbPersonBankInfo.Size = new System.Drawing.Size(144, 21);
             this.mcbPersonBankInfo.TabIndex = 2;
-            this.mcbPersonBankInfo.SelectedIndexChanged += new System.EventHandler(this.mcbPersonBankInfo_SelectedIndexChanged);
             // 
             // tpDraft
             // 
@@ -751,7 +747,6 @@ namespace Accountancey
             this.btnDraftLoad.TabStop = false;
             this.btnDraftLoad.Text = "...";
             this.btnDraftLoad.UseVisualStyleBackColor = true;
-            this.btnDraftLoad.Click += new System.EventHandler(this.btnDraftLoad_Click);
             // 
             // label17
             // 
@@ -851,7 +846,6 @@ namespace Accountancey
             this.gtxtDraftNum.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.gtxtDraftNum.Size = new System.Drawing.Size(115, 21);
             this.gtxtDraftNum.TabIndex = 0;
-            this.gtxtDraftNum.TextChanged += new System.EventHandler(this.gtxtDraftNum_TextChanged);
             // 
             // mtxtDraftPrice
             // 
@@ -886,7 +880,6 @@ namespace Accountancey
             this.mcbDraftBankInfo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.mcbDraftBankInfo.Size = new System.Drawing.Size(225, 21);
             this.mcbDraftBankInfo.TabIndex = 2;
-            this.mcbDraftBankInfo.SelectedIndexChanged += new System.EventHandler(this.mcbDraftBankInfo_SelectedIndexChanged);
             // 
             // dateDraft
             // 
@@ -900,7 +893,7 @@ namespace Accountancey
             this.dateDraft.TabIndex = 1;
             this.dateDraft.Year1 = 1394;
             this.dateDraft.Click += new System.EventHandler(this.dateDraft_Leave);
-            this.dateDraft.Leave += new System.EventHandler(this.dateDraft_Leave_1);
+            this.dateDraft.Leave += new System.EventHandler(this.dateDraft_Leave);
             // 
             // tpCompanyCheque
             // 
@@ -948,7 +941,6 @@ namespace Accountancey
             this.btnCompanyChequeSel.Text = "انتخاب چک ";
             this.btnCompanyChequeSel.UseVisualStyleBackColor = true;
             this.btnCompanyChequeSel.Visible = false;
-            this.btnCompanyChequeSel.Click += new System.EventHandler(this.btnCompanyChequeSel_Click);
             // 
             // btnCompanyEdit
             // 
@@ -986,7 +978,6 @@ namespace Accountancey
             this.btnCompanyLoad.TabStop = false;
             this.btnCompanyLoad.Text = "...";
             this.btnCompanyLoad.UseVisualStyleBackColor = true;
-            this.btnCompanyLoad.Click += new System.EventHandler(this.btnCompanyLoad_Click);
             // 
             // btnCompanyOk
             // 
@@ -1060,8 +1051,7 @@ namespace Accountancey
             this.gtxtCompanyChequeNum.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.gtxtCompanyChequeNum.Size = new System.Drawing.Size(111, 21);
             this.gtxtCompanyChequeNum.TabIndex = 0;
-            this.gtxtCompanyChequeNum.TextChanged += new System.EventHandler(this.gtxtCompanyChequeNum_TextChanged);
-            this.gtxtCompanyChequeNum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gtxtPersonChequeNum_KeyDown);
+            this.gtxtPersonChequeNum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gtxtPersonChequeNum_KeyDown);
             // 
             // mcbCompanyBankInfo
             // 
@@ -1075,7 +1065,6 @@ namespace Accountancey
             this.mcbCompanyBankInfo.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.mcbCompanyBankInfo.Size = new System.Drawing.Size(225, 21);
             this.mcbCompanyBankInfo.TabIndex = 2;
-            this.mcbCompanyBankInfo.SelectedIndexChanged += new System.EventHandler(this.mcbCompanyBankInfo_SelectedIndexChanged);
             // 
             // mtxtCompanyPrice
             // 
@@ -1395,7 +1384,6 @@ namespace Accountancey
             this.btnKhInsert.TabStop = false;
             this.btnKhInsert.Text = "...";
             this.btnKhInsert.UseVisualStyleBackColor = true;
-            this.btnKhInsert.Click += new System.EventHandler(this.btnKhInsert_Click);
             // 
             // label1
             // 
@@ -1570,7 +1558,6 @@ namespace Accountancey
             this.btnServiceLoad.TabStop = false;
             this.btnServiceLoad.Text = "...";
             this.btnServiceLoad.UseVisualStyleBackColor = true;
-            this.btnServiceLoad.Click += new System.EventHandler(this.btnServiceLoad_Click);
             // 
             // label45
             // 
@@ -1818,7 +1805,6 @@ namespace Accountancey
             this.btnIncreaseLoad.TabStop = false;
             this.btnIncreaseLoad.Text = "...";
             this.btnIncreaseLoad.UseVisualStyleBackColor = true;
-            this.btnIncreaseLoad.Click += new System.EventHandler(this.btnIncreaseLoad_Click);
             // 
             // btnIncreaseEdit
             // 
@@ -2368,8 +2354,6 @@ namespace Accountancey
             this.mcbStave_Company.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.mcbStave_Company.Size = new System.Drawing.Size(234, 21);
             this.mcbStave_Company.TabIndex = 0;
-            this.mcbStave_Company.SelectedIndexChanged += new System.EventHandler(this.mcbStave_Company_SelectedIndexChanged);
-            this.mcbStave_Company.Leave += new System.EventHandler(this.mcbStave_Company_Leave);
             // 
             // tpVisitor
             // 
@@ -2466,7 +2450,6 @@ namespace Accountancey
             this.btnVisitorLoad.TabStop = false;
             this.btnVisitorLoad.Text = "...";
             this.btnVisitorLoad.UseVisualStyleBackColor = true;
-            this.btnVisitorLoad.Click += new System.EventHandler(this.btnVisitorLoad_Click);
             // 
             // groupBox5
             // 

@@ -12,6 +12,14 @@ namespace BusinessLayer
         }
 
         /// <summary>
+        /// The cash boxes' names.
+        /// </summary>
+        public System.Data.DataTable Select()
+        {
+            return Select("Select Cash_Name From Cash Order By Cash_Id");
+        }
+
+        /// <summary>
         /// The account code of the cash box with this name, or "" when there is none.
         /// </summary>
         public string FetchCode(string cashInfo)

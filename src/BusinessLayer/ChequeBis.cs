@@ -21,6 +21,15 @@ namespace BusinessLayer
                     kind, number, date, info, amount);
         }
 
+        /// <summary>
+        /// The received cheques still in hand.
+        /// </summary>
+        public System.Data.DataTable SelectInHand()
+        {
+            return Select("Select Cheque_Id, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount From Cheque Where Cheque_Kind = @p0 And Not Cheque_Spent Order By Cheque_Id",
+                          Received);
+        }
+
         public void Delete(string kind, string number, string info)
         {
             Execute("Delete From Cheque Where Cheque_Kind = @p0 And Cheque_Number = @p1 And Cheque_Info = @p2", kind, number, info);

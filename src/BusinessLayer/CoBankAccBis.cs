@@ -12,6 +12,14 @@ namespace BusinessLayer
         }
 
         /// <summary>
+        /// The bank accounts as the lists show them.
+        /// </summary>
+        public System.Data.DataTable Select()
+        {
+            return Select("Select Acc_Info From CoBankAcc Order By Acc_Id");
+        }
+
+        /// <summary>
         /// The account code of the bank account shown as this text, or "" when there is none.
         /// </summary>
         public string FetchCode(string bankInfo)

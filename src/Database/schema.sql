@@ -226,12 +226,43 @@ Create Table Stuff_Reserved (
     Amount Integer Not Null Default 0
 );
 
--- Cargo sent with an invoice.
+-- Cargo sent with an invoice: the freight company, its consignment (Cargo_Pakage) and seal
+-- (Cargo_Main) numbers, the entry number, the goods or seals counted, the waybill's two fields and
+-- the destination, as the payment-methods form's cargo page takes them.
 Create Table Cargo (
     Cargo_Id Serial Primary Key,
     Factor_Num Integer Not Null,
-    Factor_Type Varchar(50) Not Null
+    Factor_Type Varchar(50) Not Null,
+    Company Varchar(200),
+    Car_Number Varchar(50),
+    Cargo_Pakage Varchar(6),
+    Cargo_Main Varchar(6),
+    Reception Varchar(20),
+    Insurance_Tot Numeric(18, 2) Not Null Default 0,
+    Send_Description Varchar(50),
+    Destination Varchar(10)
 );
+
+-- Freight companies.
+Create Table Stave_Company (
+    Company_Id Serial Primary Key,
+    Company_Name Varchar(200) Not Null Unique
+);
+Insert Into Stave_Company (Company_Name) Values ('باربری ایران پیما');
+
+-- Passenger services by their code, with their fare, and the other services with their fee.
+Create Table Khadamat (
+    Kh_Code Varchar(4) Primary Key,
+    Kh_Name Varchar(200) Not Null Unique,
+    Kh_Fee Numeric(18, 2) Not Null Default 0
+);
+Insert Into Khadamat (Kh_Code, Kh_Name, Kh_Fee) Values ('11', 'بلیط اتوبوس', 60);
+Create Table Service (
+    Service_Id Serial Primary Key,
+    Service_Name Varchar(200) Not Null Unique,
+    Service_Fee Numeric(18, 2) Not Null Default 0
+);
+Insert Into Service (Service_Name, Service_Fee) Values ('نصب', 150);
 
 -- Cash boxes and the company's bank accounts, by the text the lists show, with their account codes.
 Create Table Cash (

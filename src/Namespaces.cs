@@ -1,0 +1,24 @@
+// Namespaces that frmFactorPay.cs imports and takes nothing from: they only have to exist.
+namespace BusinessLayer.Base
+{
+}
+
+namespace BusinessLayer.Classes
+{
+}
+
+namespace BusinessLayer.Facade
+{
+}
+
+namespace BusinessLayer.Form
+{
+}
+
+namespace Accountancey.Customer_Code
+{
+}
+
+namespace Accountancey.Class
+{
+}
