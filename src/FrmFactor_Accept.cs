@@ -297,7 +297,7 @@ namespace Accountancey
                                                 }
                                                 // Three spellings of transport reach this block.
                                                 // Only 'HamlVanaghl' stores amount and base price;
-                                                // the other two store zeros and the cost share
+                                                // the other two store zeros and their share cell
                                                 // alone.
                                                 if (t == "HamlVanaghl" || t == "haml motefareghe" || t == "Hamlvanaghl")
                                                 {

@@ -45,6 +45,7 @@ namespace Accountancey
         public FrmFactorPay(FrmFactor factor)
         {
             InitializeComponent();
+            StartPosition = FormStartPosition.CenterParent;
             Factor = factor;
             PageButtons = new Dictionary<TabPage, Button[]>
             {
@@ -272,6 +273,12 @@ namespace Accountancey
             else
             {
                 Add(page, line, -1);
+                // A line of the saved invoice (it has its ColId) is marked for the save to write
+                // again. Not the cargo's: the save would drop the cargo just written.
+                if (page != tpStave && Convert.ToString(line.Cells["ColId"].Value) != "")
+                {
+                    line.Cells["ColEditClient"].Value = "editClient";
+                }
             }
             line.Cells["ColFtype"].Value = ftype;
             line.Cells["ColChKind"].Value = kind;
@@ -323,8 +330,8 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// Empties the boxes, amounts and percent check boxes; the code and price that follow a
-        /// service's choice stay.
+        /// Empties the boxes, amounts and percent check boxes; the lists, the dates, and the code
+        /// and price that follow a service's choice stay.
         /// </summary>
         private void Clear(Control page)
         {
@@ -345,7 +352,7 @@ namespace Accountancey
                 {
                     ((CheckBox)control).Checked = false;
                 }
-                else
+                else if (control is GroupBox)
                 {
                     Clear(control);
                 }

@@ -252,6 +252,8 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "ForooshCN::500", "Naghd:نقد:300", "Hamlvanaghl::0" }, Lines(form));
             Assert.Equal(new[] { "1:فروش:باربری ایران پیما:تبریز" }, Rows(data, "Select Factor_Num, Factor_Type, Company, Destination From Cargo"));
 
+            // The cash line as if loaded from the saved invoice: an edit marks it for the save.
+            grid.Rows[1].Cells["ColId"].Value = "9";
             grid.CurrentCell = grid.Rows[1].Cells["ColStuffType"];
             Pay(form, pay =>
             {
@@ -262,6 +264,7 @@ namespace Accountancey.Tests
                 Assert.False(F<Button>(pay, "btnCashEdit").Visible);
             });
             Assert.Equal("350", Total(form, "mlPayed"));
+            Assert.Equal("editClient", grid.Rows[1].Cells["ColEditClient"].Value);
             grid.CurrentCell = grid.Rows[2].Cells["ColStuffType"];
             Pay(form, pay =>
             {
