@@ -47,6 +47,7 @@ namespace Accountancey
         private MyTextBox.IntTextBox itxtSearch;
         private Button btnSearch;
         private Button btnEditStuff;
+        private Button btnFactorPay;
 
         protected override void Dispose(bool disposing)
         {
@@ -115,6 +116,7 @@ namespace Accountancey
             itxtSearch = new MyTextBox.IntTextBox();
             btnSearch = new Button();
             btnEditStuff = new Button();
+            btnFactorPay = new Button();
             ((System.ComponentModel.ISupportInitialize)dgvStuff).BeginInit();
             SuspendLayout();
             //
@@ -283,6 +285,12 @@ namespace Accountancey
             btnEditStuff.Text = "ویرایش ردیف";
             btnEditStuff.Name = "btnEditStuff";
             btnEditStuff.Click += btnEditStuff_Click;
+            btnFactorPay.Location = new Point(10, 470);
+            btnFactorPay.Size = new Size(105, 28);
+            btnFactorPay.Text = "روش پرداخت";
+            btnFactorPay.Name = "btnFactorPay";
+            btnFactorPay.Click += btnFactorPay_Click;
+            Controls.Add(btnFactorPay);
             //
             // FrmFactor
             //
