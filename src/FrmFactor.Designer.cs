@@ -285,8 +285,9 @@ namespace Accountancey
             btnEditStuff.Text = "ویرایش ردیف";
             btnEditStuff.Name = "btnEditStuff";
             btnEditStuff.Click += btnEditStuff_Click;
-            btnFactorPay.Location = new Point(10, 470);
-            btnFactorPay.Size = new Size(105, 28);
+            // in the totals' second row, by the totals it fills
+            btnFactorPay.Location = new Point(15, 432);
+            btnFactorPay.Size = new Size(100, 26);
             btnFactorPay.Text = "روش پرداخت";
             btnFactorPay.Name = "btnFactorPay";
             btnFactorPay.Click += btnFactorPay_Click;

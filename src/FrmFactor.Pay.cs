@@ -24,29 +24,9 @@ namespace Accountancey
             get { return mlPayable; }
         }
 
-        internal MoneyLabel Payed
-        {
-            get { return mlPayed; }
-        }
-
-        internal MoneyLabel FractionsPrice
-        {
-            get { return mlFractionsPrice; }
-        }
-
-        internal MoneyLabel Costs
-        {
-            get { return mlCosts; }
-        }
-
         internal MoneyLabel Tax
         {
             get { return mlTax; }
-        }
-
-        internal MoneyLabel HageBazariab
-        {
-            get { return mlHageBazariab; }
         }
 
         internal int Number
@@ -72,6 +52,63 @@ namespace Accountancey
 
         internal void Totals()
         {
+            SetTotals();
+        }
+
+        /// <summary>
+        /// The total that a payment or cost line adds its value (colprice) to: payments mlPayed,
+        /// deductions mlFractionsPrice, passenger services, services and increases mlCosts, the
+        /// colleague's share mlHageBazariab; none for goods and the cargo.
+        /// </summary>
+        private MoneyLabel TotalOf(DataGridViewRow line)
+        {
+            switch (Convert.ToString(line.Cells["ColFtype"].Value))
+            {
+                case FrmFactorPay.CashCode:
+                case "ForooshMABON":
+                case "PishForooshMABON":
+                case "ForooshMB":
+                case "PishForooshMB":
+                case "ForooshMA":
+                    return mlPayed;
+                case FrmFactorPay.FractionCode:
+                    return mlFractionsPrice;
+                case "khadamABON":
+                case "khedmatMABON":
+                case "Bastebandi":
+                case "HamlVanaghl":
+                    return mlCosts;
+                case FrmFactorPay.VisitorCode:
+                    return mlHageBazariab;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Adds (sign 1) or takes off (sign -1) the line's value to or from its total.
+        /// </summary>
+        internal void AddToTotal(DataGridViewRow line, int sign)
+        {
+            MoneyLabel total = TotalOf(line);
+            if (total != null)
+            {
+                total.Value = (Convert.ToDecimal(total.Value) + sign * Convert.ToDecimal(line.Cells["colprice"].Value)).ToString();
+            }
+        }
+
+        /// <summary>
+        /// Removes a line, for "حذف ردیف" and the payment form's Cancel alike: hidden (the save
+        /// skips it, or takes back what was saved of it) and out of its total. A cargo line takes
+        /// the invoice's cargo with it.
+        /// </summary>
+        internal void DropLine(DataGridViewRow line)
+        {
+            if (Convert.ToString(line.Cells["ColFtype"].Value) == FrmFactorPay.CargoCode)
+            {
+                CargoBis.DeleteBy_FactorIdType(Number, LineType);
+            }
+            AddToTotal(line, -1);
+            line.Visible = false;
             SetTotals();
         }
 

@@ -470,8 +470,9 @@ namespace Accountancey
             }
         }
 
-        // The cells of a payment or cost line that Factor_B has no column of its own for.
-        private static readonly string[] Details = { "ColChKind", "ColCheckshomare", "ColCheckdate", "ColCheckinfo", "colckbank", "ColAmount" };
+        // The cells of a payment or cost line that Factor_B has no column of its own for: among
+        // them a service's unit price (ColRate) and the value its total took (colprice).
+        private static readonly string[] Details = { "ColChKind", "ColCheckshomare", "ColCheckdate", "ColCheckinfo", "colckbank", "ColAmount", "ColRate", "colprice" };
 
         /// <summary>
         /// To be called for every line added to the grid or changed in it. In a loaded invoice
@@ -480,7 +481,7 @@ namespace Accountancey
         /// Factor_Accept stores both with the line (Stuff_Group, Stuff_SubGroup), and
         /// btnSearch_Click gets them back from there.
         /// </summary>
-        private void LineChanged(DataGridViewRow line)
+        internal void LineChanged(DataGridViewRow line)
         {
             if (flagSearch)
             {
@@ -581,14 +582,13 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// Removes the current line; a removed line stays hidden in the grid and is not saved.
+        /// Removes the current line (DropLine); a removed line stays hidden in the grid and is not saved.
         /// </summary>
         private void btnDeleteStuff_Click(object sender, EventArgs e)
         {
             if (dgvStuff.CurrentRow != null)
             {
-                dgvStuff.CurrentRow.Visible = false;
-                SetTotals();
+                DropLine(dgvStuff.CurrentRow);
             }
         }
 

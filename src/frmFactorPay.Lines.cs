@@ -21,11 +21,11 @@ namespace Accountancey
     public partial class FrmFactorPay : ParentForm
     {
         // Row types of the kinds the save keeps no invoice line for; they match none of its codes.
-        private const string CashCode = "Naghd";
-        private const string FractionCode = "Kosoorat";
-        private const string VisitorCode = "Bazariab";
+        internal const string CashCode = "Naghd";
+        internal const string FractionCode = "Kosoorat";
+        internal const string VisitorCode = "Bazariab";
         // The cargo's line: the save drops the invoice's cargo with it.
-        private const string CargoCode = "Hamlvanaghl";
+        internal const string CargoCode = "Hamlvanaghl";
 
         // The increases and their row types: packing, and transport stored with its amount.
         private static readonly string[] IncreaseItems = { "بسته بندی", "حمل و نقل" };
@@ -160,35 +160,6 @@ namespace Accountancey
             return null;
         }
 
-        /// <summary>
-        /// The invoice's total that the page's lines add to; none for the cargo.
-        /// </summary>
-        private MoneyLabel TotalOf(TabPage page)
-        {
-            if (page == tpFraction)
-            {
-                return Factor.FractionsPrice;
-            }
-            if (page == tpKhadamat || page == tpService || page == tabPage2)
-            {
-                return Factor.Costs;
-            }
-            if (page == tpVisitor)
-            {
-                return Factor.HageBazariab;
-            }
-            return page == tpStave ? null : Factor.Payed;
-        }
-
-        private void Add(TabPage page, DataGridViewRow line, int sign)
-        {
-            MoneyLabel total = TotalOf(page);
-            if (total != null)
-            {
-                total.Value = (Number(total.Value) + sign * Convert.ToDecimal(line.Cells["colprice"].Value)).ToString();
-            }
-        }
-
         private static decimal Number(string text)
         {
             decimal number;
@@ -254,7 +225,7 @@ namespace Accountancey
         /// line's texts are empty and its numbers 0, so that the save stores it as no goods line;
         /// amount is the line's value (colprice) that its total takes.
         /// </summary>
-        private DataGridViewRow Line(TabPage page, DataGridViewRow line, string ftype, string kind, string name, string info, string description, decimal amount)
+        private DataGridViewRow Line(DataGridViewRow line, string ftype, string kind, string name, string info, string description, decimal amount)
         {
             if (line == null)
             {
@@ -272,13 +243,7 @@ namespace Accountancey
             }
             else
             {
-                Add(page, line, -1);
-                // A line of the saved invoice (it has its ColId) is marked for the save to write
-                // again. Not the cargo's: the save would drop the cargo just written.
-                if (page != tpStave && Convert.ToString(line.Cells["ColId"].Value) != "")
-                {
-                    line.Cells["ColEditClient"].Value = "editClient";
-                }
+                Factor.AddToTotal(line, -1);
             }
             line.Cells["ColFtype"].Value = ftype;
             line.Cells["ColChKind"].Value = kind;
@@ -287,7 +252,7 @@ namespace Accountancey
             line.Cells["ColCheckDescription"].Value = description;
             line.Cells["ColAmount"].Value = amount;
             line.Cells["colprice"].Value = amount;
-            Add(page, line, 1);
+            Factor.AddToTotal(line, 1);
             return line;
         }
 
@@ -310,6 +275,20 @@ namespace Accountancey
             line.Cells["ColRate"].Value = Number(fee);
             line.Cells["ColFee"].Value = amount;
             line.Cells["ColDisCountbehtefazArz"].Value = amount;
+        }
+
+        /// <summary>
+        /// After a line is written with all its cells: the invoice form keeps it for reloading and,
+        /// in a loaded invoice, marks it for the save (FrmFactor.LineChanged); not a saved cargo
+        /// line, whose rewrite would drop the cargo just written. Then Done.
+        /// </summary>
+        private void Written(TabPage page, DataGridViewRow line)
+        {
+            if (page != tpStave || Convert.ToString(line.Cells["ColId"].Value) == "")
+            {
+                Factor.LineChanged(line);
+            }
+            Done(page);
         }
 
         /// <summary>
@@ -460,18 +439,13 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// Cancel drops the line opened for editing: hidden, as the invoice form removes a line, and
-        /// out of its total. A cargo line takes the invoice's cargo with it.
+        /// Cancel drops the line opened for editing as the invoice form removes a line
+        /// (FrmFactor.DropLine).
         /// </summary>
         private void Drop()
         {
             TabPage page = editPage;
-            if (page == tpStave)
-            {
-                new CargoBis(Main.DatabaseName).DeleteBy_FactorIdType(Factor.Number, Factor.LineType);
-            }
-            Add(page, editing, -1);
-            editing.Visible = false;
+            Factor.DropLine(editing);
             Done(page);
         }
 
@@ -483,8 +457,8 @@ namespace Accountancey
             decimal amount = Number(mtxtCashPrice.Value);
             if (Amount(amount) && Listed(mcbcashInfo))
             {
-                Line(tpCash, line, CashCode, "نقد", "نقد " + mcbcashInfo.Text, mcbcashInfo.Text, gtxtCashDec.Text, amount);
-                Done(tpCash);
+                line = Line(line, CashCode, "نقد", "نقد " + mcbcashInfo.Text, mcbcashInfo.Text, gtxtCashDec.Text, amount);
+                Written(tpCash, line);
             }
         }
 
@@ -512,11 +486,11 @@ namespace Accountancey
             decimal amount = Number(mtxtPersonPrice.Value);
             if (Amount(amount) && Listed(mcbPersonBankInfo))
             {
-                line = Line(tpPersonCheque, line, Factor.PreSale ? "PishForooshMABON" : "ForooshMABON", "چک", "چک شخصی " + gtxtPersonChequeNum.Text,
+                line = Line(line, Factor.PreSale ? "PishForooshMABON" : "ForooshMABON", "چک", "چک شخصی " + gtxtPersonChequeNum.Text,
                             mcbPersonBankInfo.Text, gtxtPersonDec.Text, amount);
                 Cheque(line, gtxtPersonChequeNum.Text, datePerson);
                 line.Cells["ColCheckCode"].Value = chequeCode;
-                Done(tpPersonCheque);
+                Written(tpPersonCheque, line);
             }
         }
 
@@ -621,10 +595,10 @@ namespace Accountancey
             decimal amount = Number(mtxtDraftPrice.Value);
             if (Amount(amount) && Listed(mcbDraftBankInfo))
             {
-                line = Line(tpDraft, line, Factor.PreSale ? "PishForooshMB" : "ForooshMB", "چک بانکی", "حواله " + gtxtDraftNum.Text,
+                line = Line(line, Factor.PreSale ? "PishForooshMB" : "ForooshMB", "چک بانکی", "حواله " + gtxtDraftNum.Text,
                             mcbDraftBankInfo.Text, gtxtDraftDec.Text, amount);
                 Cheque(line, gtxtDraftNum.Text, dateDraft);
-                Done(tpDraft);
+                Written(tpDraft, line);
             }
         }
 
@@ -658,10 +632,10 @@ namespace Accountancey
             decimal amount = Number(mtxtCompanyPrice.Value);
             if (Amount(amount) && Listed(mcbCompanyBankInfo))
             {
-                line = Line(tpCompanyCheque, line, "ForooshMA", "چک شرکت", "چک شرکت " + gtxtCompanyChequeNum.Text,
+                line = Line(line, "ForooshMA", "چک شرکت", "چک شرکت " + gtxtCompanyChequeNum.Text,
                             mcbCompanyBankInfo.Text, gtxtCompanyDec.Text, amount);
                 Cheque(line, gtxtCompanyChequeNum.Text, dateCo);
-                Done(tpCompanyCheque);
+                Written(tpCompanyCheque, line);
             }
         }
 
@@ -701,8 +675,8 @@ namespace Accountancey
             decimal amount = Number(mtxtFractionAmount.Value);
             if (Amount(amount))
             {
-                Line(tpFraction, line, FractionCode, "", "کسورات", "", gtxtFractionDec.Text, amount);
-                Done(tpFraction);
+                line = Line(line, FractionCode, "", "کسورات", "", gtxtFractionDec.Text, amount);
+                Written(tpFraction, line);
             }
         }
 
@@ -744,9 +718,9 @@ namespace Accountancey
             decimal amount = KhPrice();
             if (Amount(amount) && Listed(mcbKhName))
             {
-                line = Line(tpKhadamat, line, "khadamABON", "", mcbKhName.Text, mcbKhName.Text, gtxtKhDesc.Text, amount);
+                line = Line(line, "khadamABON", "", mcbKhName.Text, mcbKhName.Text, gtxtKhDesc.Text, amount);
                 Service(line, itxtKhSome.Text, mtxtKhFee.Value, amount);
-                Done(tpKhadamat);
+                Written(tpKhadamat, line);
             }
         }
 
@@ -823,9 +797,9 @@ namespace Accountancey
             decimal amount = ServicePrice();
             if (Amount(amount) && Listed(mcbServiceInfo))
             {
-                line = Line(tpService, line, "khedmatMABON", "", mcbServiceInfo.Text, mcbServiceInfo.Text, gtxtServiceDec.Text, amount);
+                line = Line(line, "khedmatMABON", "", mcbServiceInfo.Text, mcbServiceInfo.Text, gtxtServiceDec.Text, amount);
                 Service(line, itxtServiceValue.Text, mtxtServiceFee.Value, amount);
-                Done(tpService);
+                Written(tpService, line);
             }
         }
 
@@ -873,10 +847,10 @@ namespace Accountancey
             decimal amount = Number(mtxtIncreaseAmount.Value);
             if (Amount(amount) && Listed(mcbIncreaseInfo))
             {
-                line = Line(tabPage2, line, IncreaseCodes[Array.IndexOf(IncreaseItems, mcbIncreaseInfo.Text)], "", mcbIncreaseInfo.Text, mcbIncreaseInfo.Text,
+                line = Line(line, IncreaseCodes[Array.IndexOf(IncreaseItems, mcbIncreaseInfo.Text)], "", mcbIncreaseInfo.Text, mcbIncreaseInfo.Text,
                             gtxtIncreaseDec.Text, amount);
                 line.Cells["ColOmolKol"].Value = amount;
-                Done(tabPage2);
+                Written(tabPage2, line);
             }
         }
 
@@ -946,8 +920,8 @@ namespace Accountancey
                 }
                 cargo.Insert(Factor.Number, Factor.LineType, mcbStave_Company.Text, mcbCar_Number.Text, itxtCargoPakage.Text, itxtCargoMain.Text,
                              itxtReception.Text, Number(mtxtInsuranceTot.Value), gtxtSendDescription.Text, gtxtDestination.Text);
-                Line(tpStave, line, CargoCode, "", "بار " + mcbStave_Company.Text, mcbStave_Company.Text, "", 0);
-                Done(tpStave);
+                line = Line(line, CargoCode, "", "بار " + mcbStave_Company.Text, mcbStave_Company.Text, "", 0);
+                Written(tpStave, line);
             }
         }
 
@@ -975,8 +949,8 @@ namespace Accountancey
             decimal amount = Number(mtxtVisitorAmount.Value);
             if (Amount(amount) && Listed(mcbVisitorInfo))
             {
-                Line(tpVisitor, line, VisitorCode, "حق بازاریابی", "سهم همکار " + mcbVisitorInfo.Text, mcbVisitorInfo.Text, gtxtVisitorDec.Text, amount);
-                Done(tpVisitor);
+                line = Line(line, VisitorCode, "حق بازاریابی", "سهم همکار " + mcbVisitorInfo.Text, mcbVisitorInfo.Text, gtxtVisitorDec.Text, amount);
+                Written(tpVisitor, line);
             }
         }
 

@@ -78,6 +78,7 @@ namespace Accountancey.Tests
             line.Cells["ColCheckinfo"].Value = "بانک ملی - 0101";
             line.Cells["colckbank"].Value = "بانک ملی - 0101";
             line.Cells["ColAmount"].Value = amount;
+            line.Cells["colprice"].Value = amount;
             line.Cells["ColFee"].Value = amount;
             line.Cells["ColDisCountbehtefazArz"].Value = 0;
             TestDatabase.Call(form, "LineChanged", line);
@@ -112,15 +113,14 @@ namespace Accountancey.Tests
                          new[] { F<ComboBox>(form, "mcbCustomerInfo").Text, F<TextBox>(form, "itxtFactorNum").Text, F<Label>(form, "lDocumentId").Text,
                                  F<MoneyLabel>(form, "mlPayable").Value, F<MoneyLabel>(form, "mlPayed").Value });
 
-            // Rice 2 -> 3, oil and the cheque removed (the payment form takes the cheque off the
-            // paid total), tea added.
+            // Rice 2 -> 3, oil and the cheque removed (the cheque off the paid total), tea added.
             Select(form, 0);
             Goods(form, "برنج", "3", "100", "btnEditStuff_Click");
             Select(form, 1);
             Click(form, "btnDeleteStuff_Click");
             Select(form, 2);
             Click(form, "btnDeleteStuff_Click");
-            F<MoneyLabel>(form, "mlPayed").Value = "0";
+            Assert.Equal("0", F<MoneyLabel>(form, "mlPayed").Value);
             Goods(form, "چای", "1", "1200");
             Assert.Equal(new[] { Event_Type.w_arzChecked }, Click(form, "btnFainalOk_Click"));
 

@@ -144,6 +144,52 @@ namespace Accountancey.Tests
         }
 
         [Fact]
+        public void AReopenedInvoiceKeepsItsPaymentLinesAndSavesTheirRemovalAndChange()
+        {
+            var data = TestDatabase.Reset();
+            var form = Invoice("فروش", "611", "2", "500");
+            Pay(form, pay =>
+            {
+                Set(pay, "gtxtPersonChequeNum", "5001");
+                Set(pay, "mtxtPersonPrice", "400");
+                Click(pay, "btnPersonOk");
+                Set(pay, "gtxtDraftNum", "D7");
+                Set(pay, "mtxtDraftPrice", "200");
+                Click(pay, "btnDraftOk");
+            });
+            Save(form);
+            string sanad = F<Label>(form, "lDocumentId").Text;
+            form.MdiParent.Close();
+
+            form = new FrmFactor();
+            form.Show();
+            Set(form, "itxtSearch", "1");
+            Click(form, "btnSearch");
+            var grid = F<DataGridView>(form, "dgvStuff");
+            Assert.Equal(new[] { "ForooshCN:0:1000", "ForooshMABON:چک:400", "ForooshMB:چک بانکی:200" }, Lines(form));
+            Assert.Equal("5001:" + Bank, grid.Rows[1].Cells["ColCheckshomare"].Value + ":" + grid.Rows[1].Cells["colckbank"].Value);
+            Assert.Equal(new[] { "600", "1000" }, new[] { "mlPayed", "mlPayable" }.Select(l => Total(form, l)));
+
+            // The cheque removed on the invoice form, the draft changed on the payment form.
+            grid.CurrentCell = grid.Rows[1].Cells["ColStuffType"];
+            Click(form, "btnDeleteStuff");
+            grid.CurrentCell = grid.Rows[2].Cells["ColStuffType"];
+            Pay(form, pay =>
+            {
+                Assert.Equal("D7", F<Control>(pay, "gtxtDraftNum").Text);
+                Set(pay, "mtxtDraftPrice", "250");
+                Click(pay, "btnDraftEdit");
+            });
+            Assert.Equal("250", Total(form, "mlPayed"));
+            Save(form);
+            Assert.Empty(Rows(data, "Select * From Cheque"));
+            Assert.Equal(new[] { "D7:250" }, Rows(data, "Select Draft_Number, Draft_Amount::int From Draft"));
+            Assert.Equal(new[] { ":500", "ForooshMB:250" }, Rows(data, "Select Stuff_Group, Fee::int From Factor_B Order By Factor_B_Id"));
+            Assert.Equal(new[] { "1000:250:" + sanad }, Rows(data, "Select Factor_Final_Price::int, Factor_Payed::int, Sanad_Code From Factor"));
+            Assert.Equal(new[] { sanad + ":1250:1250" }, Rows(data, "Select Sanad_Code, Sum(Bed)::int, Sum(Bes)::int From SanadList Group By Sanad_Code"));
+        }
+
+        [Fact]
         public void AnOkWithAnEmptyAmountOrAnAccountNotListedIsRefused()
         {
             TestDatabase.Reset();
@@ -252,8 +298,6 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "ForooshCN::500", "Naghd:نقد:300", "Hamlvanaghl::0" }, Lines(form));
             Assert.Equal(new[] { "1:فروش:باربری ایران پیما:تبریز" }, Rows(data, "Select Factor_Num, Factor_Type, Company, Destination From Cargo"));
 
-            // The cash line as if loaded from the saved invoice: an edit marks it for the save.
-            grid.Rows[1].Cells["ColId"].Value = "9";
             grid.CurrentCell = grid.Rows[1].Cells["ColStuffType"];
             Pay(form, pay =>
             {
@@ -264,7 +308,6 @@ namespace Accountancey.Tests
                 Assert.False(F<Button>(pay, "btnCashEdit").Visible);
             });
             Assert.Equal("350", Total(form, "mlPayed"));
-            Assert.Equal("editClient", grid.Rows[1].Cells["ColEditClient"].Value);
             grid.CurrentCell = grid.Rows[2].Cells["ColStuffType"];
             Pay(form, pay =>
             {
