@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Accountancey.Tables;
@@ -31,7 +30,6 @@ namespace Accountancey
 		private readonly CoBankAccBis CoBankAccBis = new CoBankAccBis(Main.DatabaseName);
 		private readonly ChequeBis ChequeBis = new ChequeBis(Main.DatabaseName);
 		private readonly DraftBis DraftBis = new DraftBis(Main.DatabaseName);
-		private readonly CustomerBis CustomerBis = new CustomerBis(Main.DatabaseName);
 
 		// The customer: id and code (AcceptForm1 takes them from the list), creditor account code,
 		// and instalment plan (Costus, the plan's id).
@@ -82,12 +80,10 @@ namespace Accountancey
 
 		private void FrmRecive_Load(object sender, EventArgs e)
 		{
-			cbCustomerInfo.DisplayMember = "Person_Name";
-			cbCustomerInfo.ValueMember = "Person_Id";
-			cbCustomerInfo.DataSource = CustomerBis.Select_Person();
-			LoadCash();
+			PayRecieveForm.LoadCustomers(cbCustomerInfo);
+			PayRecieveForm.LoadCash(mcbcashInfo1);
 			LoadBanks();
-			LoadAccounts();
+			PayRecieveForm.LoadAccounts(mcbDraftBankInfo);
 			NewRecive();
 		}
 
@@ -117,13 +113,6 @@ namespace Accountancey
 			lRecNum.Text = T_Pay_RecieveBis.Top_Num().ToString();
 		}
 
-		private void LoadCash()
-		{
-			mcbcashInfo1.DisplayMember = "Cash_Name";
-			mcbcashInfo1.ValueMember = "Cash_Id";
-			mcbcashInfo1.DataSource = CashBis.Select();
-		}
-
 		/// <summary>
 		/// The banks of the cheques received so far; another bank can be typed.
 		/// </summary>
@@ -135,16 +124,9 @@ namespace Accountancey
 			mcbPersonBankInfo.Text = bank;
 		}
 
-		private void LoadAccounts()
-		{
-			mcbDraftBankInfo.DisplayMember = "Acc_Info";
-			mcbDraftBankInfo.ValueMember = "Acc_Code";
-			mcbDraftBankInfo.DataSource = CoBankAccBis.Select();
-		}
-
 		private void mcbcashInfo1_DropDown(object sender, EventArgs e)
 		{
-			LoadCash();
+			PayRecieveForm.LoadCash(mcbcashInfo1);
 		}
 
 		private void mcbPersonBankInfo_DropDown(object sender, EventArgs e)
@@ -154,25 +136,22 @@ namespace Accountancey
 
 		private void mcbDraftBankInfo_DropDown(object sender, EventArgs e)
 		{
-			LoadAccounts();
+			PayRecieveForm.LoadAccounts(mcbDraftBankInfo);
 		}
 
 		private void btnCashLoad_Click(object sender, EventArgs e)
 		{
-			mcbcashInfo1.Focus();
-			mcbcashInfo1.DroppedDown = true;
+			PayRecieveForm.Drop(mcbcashInfo1);
 		}
 
 		private void btnPersonChequeSel_Click(object sender, EventArgs e)
 		{
-			mcbPersonBankInfo.Focus();
-			mcbPersonBankInfo.DroppedDown = true;
+			PayRecieveForm.Drop(mcbPersonBankInfo);
 		}
 
 		private void btnDraftBank_Click(object sender, EventArgs e)
 		{
-			mcbDraftBankInfo.Focus();
-			mcbDraftBankInfo.DroppedDown = true;
+			PayRecieveForm.Drop(mcbDraftBankInfo);
 		}
 
 		/// <summary>
@@ -216,15 +195,7 @@ namespace Accountancey
 		/// </summary>
 		private void gtxtCustomerCode_Leave(object sender, EventArgs e)
 		{
-			int index = -1;
-			for (int i = 0; i < cbCustomerInfo.Items.Count; i++)
-			{
-				if (((DataRowView)cbCustomerInfo.Items[i])["Person_Code"].ToString() == itxtCustomerCode.Text)
-				{
-					index = i;
-				}
-			}
-			cbCustomerInfo.SelectedIndex = index;
+			PayRecieveForm.SelectByCode(cbCustomerInfo, itxtCustomerCode.Text);
 		}
 
 		/// <summary>
@@ -297,12 +268,7 @@ namespace Accountancey
 		/// </summary>
 		private void DeleteLines(DataGridView grid, DataGridViewColumn check, string isOld)
 		{
-			var lines = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && Convert.ToBoolean(r.Cells[check.Index].Value)).ToList();
-			if (lines.Count == 0 && grid.CurrentRow != null)
-			{
-				lines.Add(grid.CurrentRow);
-			}
-			foreach (DataGridViewRow line in lines)
+			foreach (DataGridViewRow line in PayRecieveForm.Chosen(grid, check))
 			{
 				if (line.Cells[isOld].Value.ToString() == "1")
 				{
@@ -316,29 +282,19 @@ namespace Accountancey
 			SetTotal();
 		}
 
-		/// <summary>
-		/// The row number in each line's header.
-		/// </summary>
-		private void RowNumber(object sender, DataGridViewRowPostPaintEventArgs e)
-		{
-			DataGridView grid = (DataGridView)sender;
-			int x = grid.RightToLeft == RightToLeft.Yes ? e.RowBounds.Right - grid.RowHeadersWidth : e.RowBounds.Left;
-			TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), grid.Font, new Rectangle(x, e.RowBounds.Top, grid.RowHeadersWidth, e.RowBounds.Height), grid.ForeColor);
-		}
-
 		private void dgvCash_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			RowNumber(sender, e);
+			PayRecieveForm.RowNumber(sender, e);
 		}
 
 		private void dgvPersonCheque_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			RowNumber(sender, e);
+			PayRecieveForm.RowNumber(sender, e);
 		}
 
 		private void dgvDraft_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			RowNumber(sender, e);
+			PayRecieveForm.RowNumber(sender, e);
 		}
 
 		private void dgvCash_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
@@ -371,24 +327,9 @@ namespace Accountancey
 			SetTotal();
 		}
 
-		/// <summary>
-		/// The cash box, description and amount in the cash tab's boxes, or null (after a message)
-		/// when the box or a positive amount is missing.
-		/// </summary>
-		private object[] CashInput()
-		{
-			decimal amount;
-			if (mcbcashInfo1.SelectedIndex < 0 || !decimal.TryParse(mtxtCashPrice.Value, out amount) || amount <= 0)
-			{
-				PMessage.Show(Event_Type.W_PayLine, "صندوق", Buttons.Ok, false, Images.warning);
-				return null;
-			}
-			return new object[] { mcbcashInfo1.SelectedValue, mcbcashInfo1.Text, gtxtCashDec.Text, amount };
-		}
-
 		private void btnCashOk_Click(object sender, EventArgs e)
 		{
-			object[] values = CashInput();
+			object[] values = PayRecieveForm.CashLine(mcbcashInfo1, mtxtCashPrice, gtxtCashDec);
 			if (values != null)
 			{
 				AddLine(dgvCash, CashLines, values, "0");
@@ -398,7 +339,7 @@ namespace Accountancey
 
 		private void btnCashUpdate_Click(object sender, EventArgs e)
 		{
-			object[] values = cashLine == null ? null : CashInput();
+			object[] values = cashLine == null ? null : PayRecieveForm.CashLine(mcbcashInfo1, mtxtCashPrice, gtxtCashDec);
 			if (values != null)
 			{
 				SetLine(cashLine, CashLines, values);
@@ -409,9 +350,7 @@ namespace Accountancey
 		private void btnCashCancel_Click(object sender, EventArgs e)
 		{
 			cashLine = null;
-			mcbcashInfo1.SelectedIndex = -1;
-			mtxtCashPrice.Value = "";
-			gtxtCashDec.Text = "";
+			PayRecieveForm.Clear(mcbcashInfo1, mtxtCashPrice, gtxtCashDec);
 		}
 
 		private void btnCashDelet_Click(object sender, EventArgs e)
@@ -440,9 +379,8 @@ namespace Accountancey
 		private object[] PersonInput()
 		{
 			decimal amount;
-			if (gtxtPersonChequeNum.Text == "" || mcbPersonBankInfo.Text == "" || !decimal.TryParse(mtxtPersonPrice.Value, out amount) || amount <= 0)
+			if (!PayRecieveForm.Amount(gtxtPersonChequeNum.Text != "" && mcbPersonBankInfo.Text != "", mtxtPersonPrice.Value, "چک", out amount))
 			{
-				PMessage.Show(Event_Type.W_PayLine, "چک", Buttons.Ok, false, Images.warning);
 				return null;
 			}
 			return new object[] { gtxtPersonChequeNum.Text, date3.Year1 + "/" + date3.Month1 + "/" + date3.Day1, mcbPersonBankInfo.Text, gtxtPersonDec.Text, amount };
@@ -471,10 +409,7 @@ namespace Accountancey
 		private void btnpersoncheqExit_Click(object sender, EventArgs e)
 		{
 			personLine = null;
-			gtxtPersonChequeNum.Text = "";
-			mcbPersonBankInfo.Text = "";
-			mtxtPersonPrice.Value = "";
-			gtxtPersonDec.Text = "";
+			PayRecieveForm.Clear(gtxtPersonChequeNum, mcbPersonBankInfo, mtxtPersonPrice, gtxtPersonDec);
 		}
 
 		private void btnPersonDelet_Click(object sender, EventArgs e)
@@ -503,9 +438,8 @@ namespace Accountancey
 		private object[] DraftInput()
 		{
 			decimal amount;
-			if (gtxtDraftNum.Text == "" || mcbDraftBankInfo.SelectedIndex < 0 || !decimal.TryParse(mtxtDraftPrice.Value, out amount) || amount <= 0)
+			if (!PayRecieveForm.Amount(gtxtDraftNum.Text != "" && mcbDraftBankInfo.SelectedIndex >= 0, mtxtDraftPrice.Value, "حواله", out amount))
 			{
-				PMessage.Show(Event_Type.W_PayLine, "حواله", Buttons.Ok, false, Images.warning);
 				return null;
 			}
 			return new object[] { gtxtDraftNum.Text, date4.Year1 + "/" + date4.Month1 + "/" + date4.Day1, mcbDraftBankInfo.Text, mcbDraftBankInfo.SelectedValue, gtxtDraftDec.Text, amount };
@@ -534,10 +468,7 @@ namespace Accountancey
 		private void btnDraftExite_Click(object sender, EventArgs e)
 		{
 			draftLine = null;
-			gtxtDraftNum.Text = "";
-			mcbDraftBankInfo.SelectedIndex = -1;
-			mtxtDraftPrice.Value = "";
-			gtxtDraftDec.Text = "";
+			PayRecieveForm.Clear(gtxtDraftNum, mcbDraftBankInfo, mtxtDraftPrice, gtxtDraftDec);
 		}
 
 		private void btnDraftDelet_Click(object sender, EventArgs e)
@@ -629,12 +560,10 @@ namespace Accountancey
 		/// </summary>
 		private void lSearch_Click(object sender, EventArgs e)
 		{
-			using (FrmPayRecieveList list = new FrmPayRecieveList(T_Pay_RecieveBis.Select()))
+			int number = PayRecieveForm.Choose(this, T_Pay_RecieveBis.Select());
+			if (number > 0)
 			{
-				if (list.ShowDialog(this) == DialogResult.OK)
-				{
-					Load_Recive(list.Number);
-				}
+				Load_Recive(number);
 			}
 		}
 
@@ -691,24 +620,8 @@ namespace Accountancey
 		/// </summary>
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (!Edit_Mode)
+			if (!PayRecieveForm.Delete(T_Pay_RecieveBis, Edit_Mode, Convert.ToInt32(lRecNum.Text), Concurrency))
 			{
-				PMessage.Show(Event_Type.W_NothingToDelete, "حذف", Buttons.Ok, false, Images.warning);
-				return;
-			}
-			if (tsanad.CheckExistEKhtetam())
-			{
-				PMessage.Show(Event_Type.W_EndDoc, "حذف", Buttons.Ok, false, Images.warning);
-				return;
-			}
-			if (PMessage.Show(Event_Type.W_DeleteQuestion, "حذف", Buttons.OkCancel, false, Images.warning) != DialogResult.OK)
-			{
-				return;
-			}
-			int result = T_Pay_RecieveBis.Delete(Convert.ToInt32(lRecNum.Text), Concurrency);
-			if (result != 0)
-			{
-				GeneralClass.ConcurrencyMessage(result);
 				return;
 			}
 			foreach (DataRow line in TempCash.Rows)
@@ -798,22 +711,9 @@ namespace Accountancey
 
 		private void FrmRecive_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == new CsGetKeys().getCancel())
-			{
-				Close();
-			}
+			PayRecieveForm.CloseOnCancel(this, e);
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button btnExit;
 		private System.Windows.Forms.Button btnOk;
 		private System.Windows.Forms.TabControl tabControl1;

@@ -23,12 +23,21 @@ namespace Accountancey.Tests
         /// </summary>
         private static FrmRecive Open()
         {
+            return Open<FrmRecive>("buttonItem3_Click");
+        }
+
+        /// <summary>
+        /// The form that the main window's side-bar button (its handler) opens, once however often
+        /// it is clicked.
+        /// </summary>
+        internal static T Open<T>(string button) where T : Form
+        {
             var main = new Main();
             main.WindowState = FormWindowState.Normal;
             main.Show();
-            TestDatabase.Call(main, "buttonItem3_Click", null, EventArgs.Empty);
-            TestDatabase.Call(main, "buttonItem3_Click", null, EventArgs.Empty);
-            return main.MdiChildren.OfType<FrmRecive>().Single();
+            TestDatabase.Call(main, button, null, EventArgs.Empty);
+            TestDatabase.Call(main, button, null, EventArgs.Empty);
+            return main.MdiChildren.OfType<T>().Single();
         }
 
         private static void Customer_(FrmRecive form, string name)
@@ -60,24 +69,24 @@ namespace Accountancey.Tests
             TestDatabase.Call(form, "btnDraftOk_Click", null, EventArgs.Empty);
         }
 
-        private static string[] Run(FrmRecive form, string handler, Func<Form, bool> dialogs = null)
+        internal static string[] Run(Form form, string handler, Func<Form, bool> dialogs = null)
         {
             var ui = new Ui();
             ui.Run(() => TestDatabase.Call(form, handler, null, EventArgs.Empty), dialogs);
             return ui.Messages.ToArray();
         }
 
-        private static string[] Rows(BaseClass data, string sql, params object[] values)
+        internal static string[] Rows(BaseClass data, string sql, params object[] values)
         {
             return data.Select(sql, values).Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)).ToArray();
         }
 
-        private static decimal Balance()
+        internal static decimal Balance()
         {
             return new T_SarfaslBis(Main.DatabaseName).Fetch_Customer_Price_BLL("1", "", DateTime.Today.AddDays(1));
         }
 
-        private const string Voucher = "Select Count(Distinct l.Sanad_Code), Sum(l.Bed)::int, Sum(l.Bes)::int From Pay_Recieve p Join Sanad h On h.Sanad_Code = p.Sanad_Code " +
+        internal const string Voucher = "Select Count(Distinct l.Sanad_Code), Sum(l.Bed)::int, Sum(l.Bes)::int From Pay_Recieve p Join Sanad h On h.Sanad_Code = p.Sanad_Code " +
                                        "Join SanadList l On l.Sanad_Code = h.Sanad_Code";
 
         [Fact]
@@ -102,7 +111,7 @@ namespace Accountancey.Tests
             Assert.Equal(1000, Balance() - before);
             Assert.Equal(new[] { "كاربر در فرم دريافت وجه شماره: 1:1" }, Rows(data, "Select Action_Text, Action_Ref From User_Action"));
         }
-        private static bool PickFirst(Form list)
+        internal static bool PickFirst(Form list)
         {
             TestDatabase.Call(list, "btnOk_Click", null, EventArgs.Empty);
             return true;
