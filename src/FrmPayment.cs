@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Accountancey.GlobalResources;
+using static Accountancey.GlobalResources;
 using Accountancey.Management;
 using DevComponents.DotNetBar;
 using MyComponent;
@@ -436,7 +436,9 @@ namespace Accountancey
             resources.ApplyResources(cellExDate, "cellExDate");
             cellExDate.Name = "cellExDate";
             cellExDate.ReadOnly = true;
-            CellBank_Info.DataPropertyName = "DraftExpireDate";
+            // Mended: the bank column shows the draft's bank account (it bound DraftExpireDate, which
+            // a draft does not have, so the column stayed empty).
+            CellBank_Info.DataPropertyName = "DraftBankInfo";
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleCenter;
             CellBank_Info.DefaultCellStyle = dataGridViewCellStyle4;
             resources.ApplyResources(CellBank_Info, "CellBank_Info");
@@ -487,7 +489,6 @@ namespace Accountancey
             mcbDraftBankInfo.FormforDisplay = null;
             resources.ApplyResources(mcbDraftBankInfo, "mcbDraftBankInfo");
             mcbDraftBankInfo.Name = "mcbDraftBankInfo";
-            mcbDraftBankInfo.SelectedIndexChanged += new System.EventHandler(mcbDraftBankInfo_SelectedIndexChanged);
             mcbDraftBankInfo.DropDown += new System.EventHandler(mcbDraftBankInfo_DropDown);
             resources.ApplyResources(btnDraftDelet, "btnDraftDelet");
             btnDraftDelet.Name = "btnDraftDelet";
@@ -525,16 +526,13 @@ namespace Accountancey
             date4.Month1 = 12M;
             date4.Name = "date4";
             date4.Year1 = 1390M;
-            date4.Leave += new System.EventHandler(date4_Leave);
             gtxtDraftNum.Empty = true;
             resources.ApplyResources(gtxtDraftNum, "gtxtDraftNum");
             gtxtDraftNum.Name = "gtxtDraftNum";
-            gtxtDraftNum.TextChanged += new EventHandler(gtxtDraftNum_TextChanged);
             mtxtDraftPrice.Empty = true;
             resources.ApplyResources(mtxtDraftPrice, "mtxtDraftPrice");
             mtxtDraftPrice.Name = "mtxtDraftPrice";
             mtxtDraftPrice.Value = "";
-            mtxtDraftPrice.TextChanged += new EventHandler(mtxtDraftPrice_TextChanged);
             gtxtDraftDec.Empty = true;
             resources.ApplyResources(gtxtDraftDec, "gtxtDraftDec");
             gtxtDraftDec.Name = "gtxtDraftDec";
@@ -682,12 +680,10 @@ namespace Accountancey
             date3.Month1 = 12M;
             date3.Name = "date3";
             date3.Year1 = 1390M;
-            date3.Leave += new System.EventHandler(date3_Leave);
             gtxtPersonChequeNum.Empty = true;
             resources.ApplyResources(gtxtPersonChequeNum, "gtxtPersonChequeNum");
             gtxtPersonChequeNum.Name = "gtxtPersonChequeNum";
             gtxtPersonChequeNum.ReadOnly = true;
-            gtxtPersonChequeNum.TextChanged += new EventHandler(gtxtPersonChequeNum_TextChanged);
             mcbPersonBankInfo.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             mcbPersonBankInfo.AutoCompleteSource = AutoCompleteSource.ListItems;
             mcbPersonBankInfo.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -695,7 +691,6 @@ namespace Accountancey
             mcbPersonBankInfo.FormattingEnabled = true;
             mcbPersonBankInfo.FormforDisplay = null;
             mcbPersonBankInfo.Name = "mcbPersonBankInfo";
-            mcbPersonBankInfo.SelectedIndexChanged += new System.EventHandler(mcbPersonBankInfo_SelectedIndexChanged);
             mtxtPersonPrice.Empty = true;
             resources.ApplyResources(mtxtPersonPrice, "mtxtPersonPrice");
             mtxtPersonPrice.Name = "mtxtPersonPrice";
@@ -730,9 +725,7 @@ namespace Accountancey
             dgvCash.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvCash.RowPostPaint += new DataGridViewRowPostPaintEventHandler(dgvCash_RowPostPaint);
             dgvCash.RowsAdded += new DataGridViewRowsAddedEventHandler(dgvCash_RowsAdded);
-            dgvCash.RowValidated += new DataGridViewCellEventHandler(dgvCash_RowValidated);
             dgvCash.RowsRemoved += new DataGridViewRowsRemovedEventHandler(dgvCash_RowsRemoved);
-            dgvCash.RowStateChanged += new DataGridViewRowStateChangedEventHandler(dgvCash_RowStateChanged);
             dgvCash.CellContentClick += new DataGridViewCellEventHandler(dgvCash_CellContentClick);
             cellId.DataPropertyName = "CashId";
             cellId.HeaderText = Event_Type.ee;
@@ -824,7 +817,6 @@ namespace Accountancey
             btnCashOk.Name = "btnCashOk";
             btnCashOk.UseVisualStyleBackColor = true;
             btnCashOk.Click += new EventHandler(btnCashOk_Click);
-            btnCashOk.KeyDown += new KeyEventHandler(btnCashOk_KeyDown);
             resources.ApplyResources(label1, "label1");
             label1.Name = "label1";
             resources.ApplyResources(label2, "label2");
@@ -900,7 +892,6 @@ namespace Accountancey
             gtxtCompanyChequeNum.Empty = true;
             resources.ApplyResources(gtxtCompanyChequeNum, "gtxtCompanyChequeNum");
             gtxtCompanyChequeNum.Name = "gtxtCompanyChequeNum";
-            gtxtCompanyChequeNum.TextChanged += new EventHandler(gtxtCompanyChequeNum_TextChanged);
             mcbCompanyBankInfo.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             mcbCompanyBankInfo.AutoCompleteSource = AutoCompleteSource.ListItems;
             mcbCompanyBankInfo.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -914,7 +905,6 @@ namespace Accountancey
             resources.ApplyResources(mtxtCompanyPrice, "mtxtCompanyPrice");
             mtxtCompanyPrice.Name = "mtxtCompanyPrice";
             mtxtCompanyPrice.Value = "";
-            mtxtCompanyPrice.TextChanged += new EventHandler(mtxtCompanyPrice_TextChanged);
             gtxtCompanyDec.Empty = true;
             resources.ApplyResources(gtxtCompanyDec, "gtxtCompanyDec");
             gtxtCompanyDec.Name = "gtxtCompanyDec";
@@ -923,7 +913,6 @@ namespace Accountancey
             date2.Month1 = 12M;
             date2.Name = "date2";
             date2.Year1 = 1390M;
-            date2.Leave += new System.EventHandler(date2_Leave);
             dgvCompanyCheque.AllowUserToAddRows = false;
             dgvCompanyCheque.AllowUserToDeleteRows = false;
             dgvCompanyCheque.AllowUserToResizeRows = false;
@@ -950,13 +939,9 @@ namespace Accountancey
             resources.ApplyResources(dgvCompanyCheque, "dgvCompanyCheque");
             dgvCompanyCheque.Name = "dgvCompanyCheque";
             dgvCompanyCheque.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgvCompanyCheque.Enter += new EventHandler(dgvCompanyCheque_Enter);
-            dgvCompanyCheque.RowEnter += new DataGridViewCellEventHandler(dgvCompanyCheque_RowEnter);
             dgvCompanyCheque.RowPostPaint += new DataGridViewRowPostPaintEventHandler(dgvCompanyCheque_RowPostPaint);
             dgvCompanyCheque.RowsAdded += new DataGridViewRowsAddedEventHandler(dgvCompanyCheque_RowsAdded);
-            dgvCompanyCheque.CellEnter += new DataGridViewCellEventHandler(dgvCompanyCheque_CellEnter);
             dgvCompanyCheque.RowsRemoved += new DataGridViewRowsRemovedEventHandler(dgvCompanyCheque_RowsRemoved);
-            dgvCompanyCheque.SelectionChanged += new EventHandler(dgvCompanyCheque_SelectionChanged);
             dgvCompanyCheque.CellContentClick += new DataGridViewCellEventHandler(dgvCompanyCheque_CellContentClick);
             Column23.DataPropertyName = "CompanyChequeId";
             Column23.HeaderText = Event_Type.ee;
@@ -1063,7 +1048,6 @@ namespace Accountancey
             resources.ApplyResources(btnPrint, "btnPrint");
             btnPrint.Name = "btnPrint";
             btnPrint.UseVisualStyleBackColor = true;
-            btnPrint.Click += new EventHandler(btnPrint_Click);
             resources.ApplyResources(btnDelete, "btnDelete");
             btnDelete.Name = "btnDelete";
             btnDelete.UseVisualStyleBackColor = true;
@@ -1094,7 +1078,6 @@ namespace Accountancey
             button1.TabStop = false;
             toolTip1.SetToolTip(button1, resources.GetString("button1.ToolTip"));
             button1.UseVisualStyleBackColor = true;
-            button1.Click += new EventHandler(button1_Click);
             button3.BackgroundImage = Properties.Resources.icon_add;
             resources.ApplyResources(button3, "button3");
             button3.Cursor = Cursors.Hand;
@@ -1102,7 +1085,6 @@ namespace Accountancey
             button3.TabStop = false;
             toolTip1.SetToolTip(button3, resources.GetString("button3.ToolTip"));
             button3.UseVisualStyleBackColor = true;
-            button3.Click += new EventHandler(button3_Click);
             resources.ApplyResources(label10, "label10");
             label10.Name = "label10";
             resources.ApplyResources(label11, "label11");
@@ -1202,8 +1184,6 @@ namespace Accountancey
             Controls.Add(tabControl1);
             Name = "FrmPayment";
             Load += new System.EventHandler(FrmPayment_Load);
-            HelpButtonClicked += new System.ComponentModel.CancelEventHandler(FrmPayment_HelpButtonClicked);
-            DoubleClick += new EventHandler(FrmPayment_DoubleClick);
             KeyDown += new KeyEventHandler(FrmPayment_KeyDown);
             tpDraft.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)dgvDraft).EndInit();

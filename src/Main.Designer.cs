@@ -331,6 +331,7 @@ namespace Accountancey
             this.buttonItem4.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.buttonItem4.Name = "buttonItem4";
             resources.ApplyResources(this.buttonItem4, "buttonItem4");
+            this.buttonItem4.Click += new System.EventHandler(this.buttonItem4_Click);
             // 
             // buttonItem15
             // 

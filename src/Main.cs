@@ -259,18 +259,30 @@ namespace Accountancey
 
         private void buttonItem3_Click(object sender, EventArgs e)
         {
-            FrmRecive frmRecive = new FrmRecive();
+            ShowChild<FrmRecive>();
+        }
+
+        private void buttonItem4_Click(object sender, EventArgs e)
+        {
+            ShowChild<FrmPayment>();
+        }
+
+        /// <summary>
+        /// Opens a form of type T as a child of this window, or brings forward the one already open.
+        /// </summary>
+        private void ShowChild<T>() where T : Form, new()
+        {
             foreach (Form frm in MdiChildren)
             {
-                if (frm.GetType() == typeof(FrmRecive))
+                if (frm is T)
                 {
                     frm.Focus();
                     return;
                 }
             }
-
-            frmRecive.MdiParent = this;
-            frmRecive.Show();
+            T form = new T();
+            form.MdiParent = this;
+            form.Show();
         }
 
         protected override void Dispose(bool disposing)

@@ -22,3 +22,8 @@ namespace Accountancey.Customer_Code
 namespace Accountancey.Class
 {
 }
+
+// FrmPayment.cs imports it and takes nothing from it.
+namespace Accountancey.Management
+{
+}

@@ -57,6 +57,51 @@ namespace BusinessLayer
                           Received);
         }
 
+        /// <summary>
+        /// Passes the received cheque in hand on with the payment payNum: 0 when it is no longer in
+        /// hand, else 1.
+        /// </summary>
+        public int Pass_On(int chequeId, int payNum)
+        {
+            return Execute("Update Cheque Set Cheque_Spent = True, Spent_Pay_Num = @p1 Where Cheque_Id = @p0 And Cheque_Kind = @p2 And Not Cheque_Spent",
+                           chequeId, payNum, Received);
+        }
+
+        /// <summary>
+        /// The received cheques passed on with the payment payNum are in hand again.
+        /// </summary>
+        public void Take_Back(int payNum)
+        {
+            Execute("Update Cheque Set Cheque_Spent = False, Spent_Pay_Num = Null Where Spent_Pay_Num = @p0", payNum);
+        }
+
+        /// <summary>
+        /// The received cheques passed on with the payment payNum, in the columns of SelectInHand.
+        /// </summary>
+        public DataTable Select_Passed_On(int payNum)
+        {
+            return Select("Select Cheque_Id, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount From Cheque Where Spent_Pay_Num = @p0 Order By Cheque_Id", payNum);
+        }
+
+        /// <summary>
+        /// A cheque book of the company's bank account info: leaves numbered from first on.
+        /// </summary>
+        public void Insert_Book(string info, long first, int leaves)
+        {
+            Execute("Insert Into Cheque_Book (Acc_Info, First_Number, Leaves) Values (@p0, @p1, @p2)", info, first, leaves);
+        }
+
+        /// <summary>
+        /// The lowest leaf of the account's cheque books that no company cheque has taken and is
+        /// not among taken, or "" when there is none.
+        /// </summary>
+        public string Next_Number(string info, string[] taken)
+        {
+            return System.Convert.ToString(Scalar("Select Min(n)::text From Cheque_Book b, generate_series(b.First_Number, b.First_Number + b.Leaves - 1) n " +
+                                                  "Where b.Acc_Info = @p0 And n::text <> All(@p1) And Not Exists (Select 1 From Cheque c " +
+                                                  "Where c.Cheque_Kind = @p2 And c.Cheque_Info = b.Acc_Info And c.Cheque_Number = n::text)", info, taken, Company));
+        }
+
         public void Delete(string kind, string number, string info)
         {
             Execute("Delete From Cheque Where Cheque_Kind = @p0 And Cheque_Number = @p1 And Cheque_Info = @p2", kind, number, info);

@@ -19,11 +19,12 @@ namespace BusinessLayer
 
         /// <summary>
         /// The customers as the receipt and payment forms list them: Person_Id, Person_Code, their
-        /// name and creditor account code.
+        /// name, creditor and debtor account codes and type.
         /// </summary>
         public DataTable Select_Person()
         {
-            return Select("Select Cu_Id As \"Person_Id\", Cu_Code As \"Person_Code\", Cu_Name As \"Person_Name\", Cu_CodeBes As \"Cu_CodeBes\" From TblCustomer Order By Cu_Name");
+            return Select("Select Cu_Id As \"Person_Id\", Cu_Code As \"Person_Code\", Cu_Name As \"Person_Name\", Cu_CodeBes As \"Cu_CodeBes\", " +
+                          "Cu_CodeBed As \"Cu_CodeBed\", Cu_Type As \"Cu_Type\" From TblCustomer Order By Cu_Name");
         }
 
         /// <summary>

@@ -292,7 +292,17 @@ Create Table Cheque (
     Cheque_Spent Boolean Not Null Default False,
     -- The receipt or payment (Pay_Recieve) that took or gave the cheque; none for an invoice's.
     Pay_Kind Varchar(20),
-    Pay_Num Integer
+    Pay_Num Integer,
+    -- The payment (Pay_Recieve پرداخت) that passed a received cheque on.
+    Spent_Pay_Num Integer
+);
+
+-- Cheque books of the company's bank accounts (Acc_Info): Leaves cheques numbered from First_Number.
+Create Table Cheque_Book (
+    Book_Id Serial Primary Key,
+    Acc_Info Varchar(200) Not Null,
+    First_Number Bigint Not Null,
+    Leaves Integer Not Null
 );
 
 -- Bank drafts.

@@ -54,7 +54,10 @@ namespace Accountancey.Tables
             return table;
         }
 
-        private static DataTable Table(params string[] columns)
+        /// <summary>
+        /// A table of text columns with these names.
+        /// </summary>
+        internal static DataTable Table(params string[] columns)
         {
             DataTable table = new DataTable();
             foreach (string column in columns)
