@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,16 +17,6 @@ namespace Accountancey.Tests
             main.WindowState = FormWindowState.Normal;
             main.Show();
             return main;
-        }
-
-        /// <summary>
-        /// SQL Server is not here: the step that opens a SqlConnection fails (refused, or the
-        /// connection pool gives up waiting).
-        /// </summary>
-        private static void StopsAtSqlServer(Action action)
-        {
-            Exception failure = Record.Exception(action);
-            Assert.Contains("System.Data.SqlClient.SqlConnection", failure.StackTrace);
         }
 
         [Fact]
@@ -51,7 +42,7 @@ namespace Accountancey.Tests
             TestDatabase.Reset();
             var main = OpenMain();
             var ui = new Ui();
-            StopsAtSqlServer(() => ui.Run(() => TestDatabase.Call(main, "tsmDataSyncronizing_Click", null, EventArgs.Empty)));
+            Assert.ThrowsAny<SqlException>(() => ui.Run(() => TestDatabase.Call(main, "tsmDataSyncronizing_Click", null, EventArgs.Empty)));
             Assert.Equal(new[] { SyncMessages.CreateServerDataBaseQuestion }, ui.Messages);
             main.Close();
         }
@@ -75,7 +66,7 @@ namespace Accountancey.Tests
             Assert.Equal("Accounts", row["DatabaseName"]);
 
             // With the row filled the next step reads CloseSyncServerDB on SQL Server.
-            StopsAtSqlServer(() => ui.Run(() => TestDatabase.Call(main, "tsmDataSyncronizing_Click", null, EventArgs.Empty)));
+            Assert.ThrowsAny<SqlException>(() => ui.Run(() => TestDatabase.Call(main, "tsmDataSyncronizing_Click", null, EventArgs.Empty)));
             main.Close();
         }
 

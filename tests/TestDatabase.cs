@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Accountancey;
 using DataAccessLayer;
 using Xunit;
@@ -11,12 +13,18 @@ namespace Accountancey.Tests
 {
     /// <summary>
     /// The tests' own database (accountancey_test, or the one named by ACCOUNTANCEY_TEST_DB, on the
-    /// configured server), made again from the schema for each test that calls Reset.
+    /// configured server), made again from the schema for each test that calls Reset, with no window
+    /// left open.
     /// </summary>
     public static class TestDatabase
     {
         public static BaseClass Reset()
         {
+            // Windows an earlier test left open would run their timers during this one.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Close();
+            }
             Main.DatabaseName = Environment.GetEnvironmentVariable("ACCOUNTANCEY_TEST_DB") ?? "accountancey_test";
             BaseClass.ServerName = GlobalResources.Get_Config_Value("Server_Name");
             var data = new BaseClass(Main.DatabaseName);
