@@ -5,7 +5,6 @@ namespace Accountancey
 {
     partial class FrmFactor
     {
-        private System.ComponentModel.IContainer components = null;
         private MyComponent.MComboBox mcbFactorType;
         private MyComponent.MComboBox mcbCustomerInfo;
         private Accountancey.User_Controls.Date date6;
@@ -48,15 +47,6 @@ namespace Accountancey
         private Button btnSearch;
         private Button btnEditStuff;
         private Button btnFactorPay;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         /// <summary>
         /// A caption at the right of the box it names.

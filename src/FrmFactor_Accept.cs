@@ -794,8 +794,8 @@ namespace Accountancey
                                                             ExSome = 0;
 
                                                             // Temp is read by the grid row's index, so Temp must
-                                                            // hold its rows in the grid's order. A grid index
-                                                            // past Temp's last row throws.
+                                                            // hold its rows in the grid's order. Rows past
+                                                            // Temp's last row were added during the edit.
                                                             int index = dgvStuff.Rows.IndexOf(dr);
                                                             row = Temp.Rows[index];
 

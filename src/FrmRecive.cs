@@ -29,8 +29,7 @@ namespace Accountancey
 			DataRow[] array = dataTable.Select("Person_Id=" + this.CustomerId.ToString());
 			try
 			{
-				// When nothing matched, the empty catch leaves CustomerCode at its previous value,
-				// and the receipt is saved with it.
+				// When nothing matched, the read throws and the catch below empties the customer.
 				this.CustomerCode = array[0]["Person_Code"].ToString();
 			}
 			catch

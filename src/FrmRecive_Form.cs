@@ -222,13 +222,14 @@ namespace Accountancey
 		}
 
 		/// <summary>
-		/// The grid takes its table's columns, under their names.
+		/// The grid takes its table's columns, under their names. They do not sort: the save matches
+		/// the grid's saved lines with the saved copies by their order.
 		/// </summary>
 		private static void AddColumns(DataGridView grid, DataTable table)
 		{
 			foreach (DataColumn column in table.Columns)
 			{
-				grid.Columns.Add(column.ColumnName, column.ColumnName);
+				grid.Columns[grid.Columns.Add(column.ColumnName, column.ColumnName)].SortMode = DataGridViewColumnSortMode.NotSortable;
 			}
 		}
 

@@ -5,7 +5,6 @@ namespace Accountancey
     /// </summary>
     partial class FrmFactorPay
     {
-        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TabControl TabConrol1;
         private System.Windows.Forms.TabPage tpPony;
         private System.Windows.Forms.Button btnCostus;
@@ -203,14 +202,5 @@ namespace Accountancey
         private MyComponent.MComboBox mcbVisitorInfo;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel lblCancel;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

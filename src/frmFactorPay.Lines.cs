@@ -41,6 +41,7 @@ namespace Accountancey
         private TabPage editPage;
         // The received cheque chosen to be passed on (its Cheque_Id), or "" for a new cheque.
         private string chequeCode = "";
+        private string chequeInfo = "";
 
         public FrmFactorPay(FrmFactor factor)
         {
@@ -490,6 +491,12 @@ namespace Accountancey
                             mcbPersonBankInfo.Text, gtxtPersonDec.Text, amount);
                 Cheque(line, gtxtPersonChequeNum.Text, datePerson);
                 line.Cells["ColCheckCode"].Value = chequeCode;
+                if (chequeCode != "")
+                {
+                    // A cheque in hand keeps its own bank, by which it is passed on; the account
+                    // chosen receives it in the voucher.
+                    line.Cells["ColCheckinfo"].Value = chequeInfo;
+                }
                 Written(tpPersonCheque, line);
             }
         }
@@ -546,6 +553,7 @@ namespace Accountancey
                     Choose(mcbPersonBankInfo, cheque["Cheque_Info"].ToString());
                     mtxtPersonPrice.Value = Convert.ToDecimal(cheque["Cheque_Amount"]).ToString("0.##");
                     chequeCode = cheque["Cheque_Id"].ToString();
+                    chequeInfo = cheque["Cheque_Info"].ToString();
                 }
             }
         }

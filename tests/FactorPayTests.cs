@@ -214,7 +214,8 @@ namespace Accountancey.Tests
         public void AChequeInHandIsPassedOnAndACompanyChequeRecorded()
         {
             var data = TestDatabase.Reset();
-            data.Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount) Values ('دریافتی', '777', '1403/5/1', '" + Bank + "', 300)");
+            // A cheque received on another bank than the company's accounts.
+            data.Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount) Values ('دریافتی', '777', '1403/5/1', 'بانک ملت', 300)");
             var form = Invoice("فروش", "603", "2", "500");
             Pay(form, pay =>
             {
@@ -225,6 +226,7 @@ namespace Accountancey.Tests
                 Raise(F<Control>(pay, "gtxtPersonChequeNum"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal("777", F<Control>(pay, "gtxtPersonChequeNum").Text);
                 Assert.Equal("300", F<Control>(pay, "mtxtPersonPrice").Text);
+                Set(pay, "mcbPersonBankInfo", Bank);
                 Click(pay, "btnPersonOk");
                 Set(pay, "gtxtCompanyChequeNum", "C1");
                 Set(pay, "mtxtCompanyPrice", "250");

@@ -81,8 +81,11 @@ namespace Accountancey.Tests
             var root = new XmlDocument();
             root.Load(log);
             Assert.Equal("60", root.DocumentElement.GetAttribute("RepeatTimes"));
-            // Not due for 60 minutes: the tick reads the log and runs no sync.
+            // Not due for 60 minutes: the tick reads the log and runs no sync, so the log keeps its time.
+            string stamped = root.DocumentElement.GetAttribute("LastRunningTime");
             TestDatabase.Call(main, "SyncronizingTimer_Tick", null, EventArgs.Empty);
+            root.Load(log);
+            Assert.Equal(stamped, root.DocumentElement.GetAttribute("LastRunningTime"));
             File.Delete(log);
             main.Close();
         }

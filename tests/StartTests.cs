@@ -19,7 +19,7 @@ namespace Accountancey.Tests
             Main.DatabaseName = null;
             string[] octets = DataAccessLayer.BaseClass.ServerName.Split('.');
             var insertIp = new FrmInsertIp();
-            bool mainShown = false;
+            Main mainShown = null;
             var ui = new Ui();
             ui.Run(() =>
             {
@@ -47,13 +47,15 @@ namespace Accountancey.Tests
                     Assert.True(TestDatabase.Field<Control>(form, "sideBar1").Visible);
                     Assert.True(TestDatabase.Field<Control>(form, "userControl11").Visible);
                     Assert.True(TestDatabase.Field<StatusStrip>(form, "statusStrip1").Visible);
-                    mainShown = true;
+                    mainShown = (Main)form;
                     form.Close();
                     return true;
                 }
                 return false;
             });
-            Assert.True(mainShown);
+            Assert.NotNull(mainShown);
+            // Closing a window shown modally does not dispose it, nor stop its timers.
+            mainShown.Dispose();
             Assert.Equal(new[] { GlobalResources.Event_Type.W_WrongUser }, ui.Messages);
             Assert.Equal("accountancey", Main.DatabaseName);
             Assert.Equal(DataAccessLayer.BaseClass.ServerName, new CsConfig().getBnfile());

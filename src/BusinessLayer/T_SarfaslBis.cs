@@ -39,7 +39,10 @@ namespace BusinessLayer
         {
             return Convert.ToDecimal(Scalar(Balance + "Inner Join T_Sahamdar s On s.Cu_Id = c.Cu_Id " +
                 "Where s.Sarmaye_Code = @p1 And s.Folder_Code = @p2 And s.Col_Code = @p6" + Final,
-                FactorTypeWords.Sale, sarmayeCode, folderCode, date.Date, FactorTypeWords.Buy, FactorTypeWords.SaleReturn, colCode));
+                FactorTypeWords.Sale, sarmayeCode, folderCode, date.Date, FactorTypeWords.Buy, FactorTypeWords.SaleReturn, colCode))
+                   + Convert.ToDecimal(Scalar("Select Coalesce(Sum(Case When p.Pay_Kind = @p0 Then p.Amount Else -p.Amount End), 0) From Pay_Recieve p " +
+                                              "Inner Join T_Sahamdar s On s.Cu_Id = p.Cu_Id Where s.Sarmaye_Code = @p1 And s.Folder_Code = @p2 " +
+                                              "And s.Col_Code = @p4 And p.Pay_Date < @p3", T_Pay_RecieveBis.Recieve, sarmayeCode, folderCode, date.Date, colCode));
         }
     }
 }
