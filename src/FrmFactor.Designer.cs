@@ -260,6 +260,7 @@ namespace Accountancey
             btnPrint.Text = "چاپ";
             btnPrint.Name = "btnPrint";
             btnPrint.Click += btnPrint_Click;
+            btnPrint.Visible = false;
             btnDelet_PreSale.Location = new Point(240, 470);
             btnDelet_PreSale.Size = new Size(105, 28);
             btnDelet_PreSale.Text = "حذف پیش فاکتور";

@@ -94,6 +94,8 @@ namespace Accountancey
         {
             Edit_Mode = false;
             cbCustomerType.SelectedIndex = 0;
+            // Twice: on Mono the list's binding turns a first -1 after a chosen payee into the first payee.
+            cbCustomerInfo.SelectedIndex = -1;
             cbCustomerInfo.SelectedIndex = -1;
             gtxtDescription.Text = "";
             lDocumentId.Text = "";
@@ -681,8 +683,8 @@ namespace Accountancey
                 tsanadlist.Insert(code, "بانك / حقيقي ساير", CoBankAccBis.FetchCode(line["DraftBankInfo"].ToString()).Substring(3, 4), "", 0.0, Convert.ToDouble(line["DraftPrice"]),
                                   "حواله شماره: " + line["DraftNumber"] + payee + " " + line["Description"], GeneralClass.ShamsiToMiladi(line["DraftDate"].ToString()), persianDate);
             }
-            ChequesLine(code, PersonLines, "كاربر در كارتابل", "خرج چك دريافتي شماره: ", payee, date, persianDate);
-            ChequesLine(code, CompanyLines, "اسناد پرداختني", "چك پرداختي شماره: ", payee, date, persianDate);
+            ChequesLine(code, PersonLines, "PersonChequeNumber", "كاربر در كارتابل", "خرج چك دريافتي شماره: ", payee, date, persianDate);
+            ChequesLine(code, CompanyLines, "CompanyChequeNumber", "اسناد پرداختني", "چك پرداختي شماره: ", payee, date, persianDate);
             tsanadlist.Insert(code, "مشتريان", debtorCode, "", Convert.ToDouble(amount), 0.0, "پرداخت" + payee + " " + gtxtDescription.Text, date, persianDate);
             tsanad.Insert(code, date, new DateTime(1900, 1, 1).Add(new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second)), persianDate,
                           "در فرم پرداخت وجه شماره: " + number, 2, false);
@@ -690,15 +692,16 @@ namespace Accountancey
         }
 
         /// <summary>
-        /// One credit line for all the cheques of the grid (their number second), when it has any.
+        /// One credit line for all the cheques of the grid (their numbers in the column number), when it
+        /// has any.
         /// </summary>
-        private void ChequesLine(int code, DataTable lines, string account, string text, string payee, DateTime date, string persianDate)
+        private void ChequesLine(int code, DataTable lines, string number, string account, string text, string payee, DateTime date, string persianDate)
         {
             if (lines.Rows.Count > 0)
             {
                 DataRow[] cheques = lines.Rows.Cast<DataRow>().ToArray();
                 tsanadlist.Insert(code, account, "", "", 0.0, cheques.Sum(r => Convert.ToDouble(r[lines.Columns.Count - 1])),
-                                  text + string.Join("، ", cheques.Select(r => r[1])) + payee, date, persianDate);
+                                  text + string.Join("، ", cheques.Select(r => r[number])) + payee, date, persianDate);
             }
         }
 
@@ -763,6 +766,7 @@ namespace Accountancey
             {
                 CompanyLines.Rows.Add(line[0], line[1], line[2], "", line[3]);
             }
+            SetTotal();
         }
 
         /// <summary>

@@ -65,6 +65,8 @@ namespace Accountancey
 		private DataGridViewRow cashLine;
 		private DataGridViewRow personLine;
 		private DataGridViewRow draftLine;
+		// The cheques that PersonChequeAccount last took back, with their state.
+		private DataTable TakenBack;
 
 		public FrmRecive()
 		{
@@ -93,6 +95,8 @@ namespace Accountancey
 		private void NewRecive()
 		{
 			Edit_Mode = false;
+			// Twice: on Mono the list's binding turns a first -1 after a chosen customer into the first one.
+			cbCustomerInfo.SelectedIndex = -1;
 			cbCustomerInfo.SelectedIndex = -1;
 			gtxtPayFor.Text = "";
 			gtxtDescription.Text = "";
@@ -508,17 +512,19 @@ namespace Accountancey
 
 		/// <summary>
 		/// A cheque received from the customer with the receipt dated recieveDate, or with add false
-		/// taken back.
+		/// taken back. A cheque taken back and written again (same number and bank) keeps its state:
+		/// one passed on stays with the payment that holds it.
 		/// </summary>
 		private void PersonChequeAccount(string bank, string number, string date, decimal amount, bool add, DateTime recieveDate)
 		{
 			if (add)
 			{
-				ChequeBis.Insert(ChequeBis.Received, number, date, bank, amount, Kind, Convert.ToInt32(lRecNum.Text));
+				DataRow state = TakenBack?.Rows.Cast<DataRow>().FirstOrDefault(r => r[0].ToString() == number && r[1].ToString() == bank);
+				ChequeBis.Insert(ChequeBis.Received, number, date, bank, amount, Kind, Convert.ToInt32(lRecNum.Text), state != null && (bool)state[2], state?[3]);
 			}
 			else
 			{
-				ChequeBis.Delete(ChequeBis.Received, number, bank);
+				TakenBack = ChequeBis.Delete(ChequeBis.Received, number, bank);
 			}
 		}
 

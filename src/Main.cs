@@ -211,7 +211,17 @@ namespace Accountancey
                     // 10:00 with RepeatTimes 30 is due from 10:30.
                     if (DateTime.Now >= SuncLohLatRunningTime && RepeatTimes > 0)
                     {
-                        tsmDataSyncronizing_Click(sender, e);
+                        // An error is shown as a menu sync's is: Mono would end this window's modal
+                        // loop with it, where Windows hands it to Application.ThreadException.
+                        try
+                        {
+                            tsmDataSyncronizing_Click(sender, e);
+                        }
+                        catch (Exception ex)
+                        {
+                            Application.OnThreadException(ex);
+                            return;
+                        }
                         // This is stamped after the synchronous run returns, so the next interval
                         // counts from the end of this run.
                         rootElement.SetAttribute("LastRunningTime", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));

@@ -104,9 +104,12 @@ namespace Accountancey.Tests
             string sanad = F<Label>(form, "lDocumentId").Text;
 
             form = Form("فروش", false, "", "2");
+            // Only a saved invoice opened has the print button.
+            Assert.False(F<Button>(form, "btnPrint").Visible);
             Assert.Equal(new[] { Event_Type.W_NoFactor }, Click(form, "btnSearch_Click"));
             F<TextBox>(form, "itxtSearch").Text = "1";
             Click(form, "btnSearch_Click");
+            Assert.True(F<Button>(form, "btnPrint").Visible);
             var grid = F<DataGridView>(form, "dgvStuff");
             Assert.Equal("ForooshCN:ForooshCN:ForooshMABON", string.Join(":", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColFtype"].Value)));
             Assert.Equal(new[] { Customer, "501", sanad, "1000", "300" },

@@ -138,7 +138,7 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "D7:" + Bank + ":200" }, Rows(data, "Select Draft_Number, Draft_Info, Draft_Amount::int From Draft"));
             // The cash box's, the cheque's and the draft's rows, then the voucher's totals.
             var date6 = F<User_Controls.Date>(form, "date6");
-            Assert.Equal(new[] { "0001:300:" + date6.Year1 + "/" + date6.Month1 + "/" + date6.Day1, "0001:400:5001", "0001:200:D7" },
+            Assert.Equal(new[] { "0001:300:" + date6.Year1 + "/" + date6.Month1 + "/" + date6.Day1, "0002:400:5001", "0002:200:D7" },
                          Rows(data, "Select Account_Code, Bes::int, Row_Ref From SanadList Where Row_No = '5' Order By SanadList_Id"));
             Assert.Equal(new[] { "2081:2081" }, Rows(data, "Select Sum(Bed)::int, Sum(Bes)::int From SanadList"));
         }

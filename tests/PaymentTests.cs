@@ -88,6 +88,9 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "دریافتی:77:300:True:1", "پرداختی:1000:200:False:1" }, Rows(data, Cheques));
             Assert.Equal(new[] { "1:1000:1000" }, Rows(data, Voucher));
             Assert.Equal(new[] { "0001:0:500", ":0:300", ":0:200", "1030001:1000:0" }, Rows(data, "Select Account_Code, Bed::int, Bes::int From SanadList Order By SanadList_Id"));
+            // Each cheque row names its cheques by number.
+            Assert.Equal(new[] { "خرج چك دريافتي شماره: 77 به مشتري مشتری عمومی", "چك پرداختي شماره: 1000 به مشتري مشتری عمومی" },
+                         Rows(data, "Select Row_Desc From SanadList Where Account_Code = '' Order By SanadList_Id"));
             Assert.Equal(-1000, Balance() - before);
             Assert.Equal(new[] { "كاربر در فرم پرداخت وجه شماره: 1:1" }, Rows(data, "Select Action_Text, Action_Ref From User_Action"));
         }
@@ -107,6 +110,20 @@ namespace Accountancey.Tests
             Payee(form, "1");
             Assert.Equal(new[] { "لطفاً نام سهامدار را انتخاب فرمایید." }, Run(form, "btnOk_Click"));
             Assert.Equal(0L, data.Scalar("Select Count(*) From Pay_Recieve"));
+        }
+
+        [Fact]
+        public void ANewPaymentAfterASavedOneHasNoPayeeChosen()
+        {
+            var data = TestDatabase.Reset();
+            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            var form = Open();
+            Payee(form, "102");
+            AddCash(form, "50");
+            Assert.Empty(Run(form, "btnOkCreat_Click"));
+            AddCash(form, "50");
+            Assert.Equal(new[] { "لطفاً نام مشتری را انتخاب فرمایید." }, Run(form, "btnOk_Click"));
+            Assert.Equal(new[] { "ب" }, Rows(data, "Select Cu_Name From Pay_Recieve"));
         }
 
         [Fact]
@@ -140,6 +157,14 @@ namespace Accountancey.Tests
             Assert.Equal(new[] { "55:100:بانک ملی - 0101" }, Rows(data, "Select Draft_Number, Draft_Amount::int, Draft_Info From Draft"));
             Assert.Equal(new[] { "1:700:700" }, Rows(data, Voucher));
             Assert.Equal(-700, Balance() - before);
+
+            // Opened again it shows its total, and a change of its header alone is saved.
+            Run(form, "lSearch_Click", PickFirst);
+            Assert.Equal(700m, decimal.Parse(F<MyComponent.MoneyLabel>(form, "mlPeyments").Value));
+            F<TextBox>(form, "gtxtDescription").Text = "اجاره";
+            Assert.Empty(Run(form, "btnOkCreat_Click"));
+            Assert.Equal(new[] { "اجاره:2" }, Rows(data, "Select Pay_Desc, Row_Version From Pay_Recieve"));
+            Assert.Equal(new[] { "1:700:700" }, Rows(data, Voucher));
 
             Run(form, "lSearch_Click", PickFirst);
             Assert.Equal(new[] { Event_Type.W_DeleteQuestion }, Run(form, "btnDelete_Click"));

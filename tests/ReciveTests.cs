@@ -148,6 +148,33 @@ namespace Accountancey.Tests
         }
 
         [Fact]
+        public void ANewReceiptAfterASavedOneHasNoCustomerChosen()
+        {
+            var data = TestDatabase.Reset();
+            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            var form = Open();
+            Customer_(form, "ب");
+            AddCash(form, "50");
+            Assert.Empty(Run(form, "btnOkCreat_Click"));
+            AddCash(form, "50");
+            Assert.Equal(new[] { "لطفاً نام مشتريان را انتخاب فرماييد." }, Run(form, "btnOk_Click"));
+            Assert.Equal(new[] { "ب" }, Rows(data, "Select Cu_Name From Pay_Recieve"));
+        }
+
+        [Fact]
+        public void AChequePassedOnStaysWithItsPaymentWhenItsReceiptIsSavedAgain()
+        {
+            var data = TestDatabase.Reset();
+            var form = Open();
+            Customer_(form, Customer);
+            AddCheque(form, "7001", "4000");
+            Assert.Empty(Run(form, "btnOk_Click"));
+            new ChequeBis(Main.DatabaseName).Pass_On(1, 1);
+            Assert.Empty(Run(Reopen(), "btnOk_Click"));
+            Assert.Equal(new[] { "7001:4000:True:1" }, Rows(data, "Select Cheque_Number, Cheque_Amount::int, Cheque_Spent, Spent_Pay_Num From Cheque"));
+        }
+
+        [Fact]
         public void ASavedReceiptIsOpenedChangedAndDeleted()
         {
             var data = TestDatabase.Reset();

@@ -23,12 +23,13 @@ namespace BusinessLayer
         }
 
         /// <summary>
-        /// A cheque taken or given by the receipt or payment payKind payNum.
+        /// A cheque taken or given by the receipt or payment payKind payNum; one written again keeps
+        /// its state (spent, and the payment spentPayNum that passed it on).
         /// </summary>
-        public void Insert(string kind, string number, string date, string info, decimal amount, string payKind, int payNum)
+        public void Insert(string kind, string number, string date, string info, decimal amount, string payKind, int payNum, bool spent = false, object spentPayNum = null)
         {
-            Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount, Pay_Kind, Pay_Num) Values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                    kind, number, date, info, amount, payKind, payNum);
+            Execute("Insert Into Cheque (Cheque_Kind, Cheque_Number, Cheque_Date, Cheque_Info, Cheque_Amount, Pay_Kind, Pay_Num, Cheque_Spent, Spent_Pay_Num) " +
+                    "Values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)", kind, number, date, info, amount, payKind, payNum, spent, spentPayNum);
         }
 
         /// <summary>
@@ -102,9 +103,14 @@ namespace BusinessLayer
                                                   "Where c.Cheque_Kind = @p2 And c.Cheque_Info = b.Acc_Info And c.Cheque_Number = n::text)", info, taken, Company));
         }
 
-        public void Delete(string kind, string number, string info)
+        /// <summary>
+        /// Deletes the cheques of this kind, number and text; gives their number, text, spent flag
+        /// and the payment that passed them on.
+        /// </summary>
+        public DataTable Delete(string kind, string number, string info)
         {
-            Execute("Delete From Cheque Where Cheque_Kind = @p0 And Cheque_Number = @p1 And Cheque_Info = @p2", kind, number, info);
+            return Select("Delete From Cheque Where Cheque_Kind = @p0 And Cheque_Number = @p1 And Cheque_Info = @p2 " +
+                          "Returning Cheque_Number, Cheque_Info, Cheque_Spent, Spent_Pay_Num", kind, number, info);
         }
 
         /// <summary>

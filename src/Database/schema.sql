@@ -266,7 +266,8 @@ Create Table Service (
 );
 Insert Into Service (Service_Name, Service_Fee) Values ('نصب', 150);
 
--- Cash boxes and the company's bank accounts, by the text the lists show, with their account codes.
+-- Cash boxes and the company's bank accounts, by the text the lists show, with their account codes;
+-- a voucher names each by the four characters after the third, which must differ between them.
 Create Table Cash (
     Cash_Id Serial Primary Key,
     Cash_Name Varchar(200) Not Null Unique,
@@ -278,7 +279,7 @@ Create Table CoBankAcc (
     Acc_Info Varchar(200) Not Null Unique,
     Acc_Code Varchar(20) Not Null
 );
-Insert Into CoBankAcc (Acc_Info, Acc_Code) Values ('بانک ملی - 0101', '1120001');
+Insert Into CoBankAcc (Acc_Info, Acc_Code) Values ('بانک ملی - 0101', '1120002');
 
 -- Cheques: received from persons (دریافتی; Cheque_Spent once passed on to someone else) and the
 -- company's own (پرداختی). Cheque_Date is the Shamsi due date, Cheque_Info the bank or account.
