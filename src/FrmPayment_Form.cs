@@ -124,6 +124,8 @@ namespace Accountancey
                 string shareholder = "'" + cbCustomerType.Items[1] + "'";
                 payees.DefaultView.RowFilter = cbCustomerType.SelectedIndex == 1 ? "Cu_Type = " + shareholder : "Cu_Type Is Null Or Cu_Type <> " + shareholder;
                 cbCustomerInfo.SelectedIndex = -1;
+                // On Mono the filter drops the chosen payee without a SelectedIndexChanged.
+                cbCustomerInfo.Text = itxtCustomerCode.Text = "";
             }
         }
 

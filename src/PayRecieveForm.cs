@@ -45,6 +45,8 @@ namespace Accountancey
                     index = i;
                 }
             }
+            // Twice: on Mono the list's binding turns a first -1 after a chosen customer into the first one.
+            combo.SelectedIndex = index;
             combo.SelectedIndex = index;
         }
 

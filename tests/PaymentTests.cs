@@ -127,6 +127,29 @@ namespace Accountancey.Tests
         }
 
         [Fact]
+        public void AnUnknownPayeeCodeChoosesNoPayee()
+        {
+            var data = TestDatabase.Reset();
+            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            var form = Open();
+            Payee(form, "102");
+            Payee(form, "999");
+            AddCash(form, "50");
+            Assert.Equal(new[] { "لطفاً نام مشتری را انتخاب فرمایید." }, Run(form, "btnOk_Click"));
+        }
+
+        [Fact]
+        public void ThePaymentFormShowsNoPayeeUntilOneIsChosen()
+        {
+            TestDatabase.Reset().Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('102', 'ب', '1030102', '2030102')");
+            var form = Open();
+            Assert.Equal(":", F<ComboBox>(form, "cbCustomerInfo").Text + ":" + F<TextBox>(form, "itxtCustomerCode").Text);
+            Payee(form, "102");
+            F<ComboBox>(form, "cbCustomerType").SelectedIndex = 1;
+            Assert.Equal(":", F<ComboBox>(form, "cbCustomerInfo").Text + ":" + F<TextBox>(form, "itxtCustomerCode").Text);
+        }
+
+        [Fact]
         public void ASavedPaymentIsOpenedChangedAndDeleted()
         {
             var data = TestDatabase.Reset();
