@@ -116,7 +116,7 @@ namespace Accountancey.Tests
         public void ANewPaymentAfterASavedOneHasNoPayeeChosen()
         {
             var data = TestDatabase.Reset();
-            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            data.Execute(TwoCustomers);
             var form = Open();
             Payee(form, "102");
             AddCash(form, "50");
@@ -130,7 +130,7 @@ namespace Accountancey.Tests
         public void AnUnknownPayeeCodeChoosesNoPayee()
         {
             var data = TestDatabase.Reset();
-            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            data.Execute(TwoCustomers);
             var form = Open();
             Payee(form, "102");
             Payee(form, "999");

@@ -13,6 +13,11 @@ namespace Accountancey.Tests
     {
         private const string Customer = "مشتری عمومی";
 
+        /// <summary>
+        /// 101 الف and 102 ب, beside the general customer.
+        /// </summary>
+        internal const string TwoCustomers = "Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')";
+
         private static T F<T>(Form form, string name)
         {
             return TestDatabase.Field<T>(form, name);
@@ -151,7 +156,7 @@ namespace Accountancey.Tests
         public void ANewReceiptAfterASavedOneHasNoCustomerChosen()
         {
             var data = TestDatabase.Reset();
-            data.Execute("Insert Into TblCustomer (Cu_Code, Cu_Name, Cu_CodeBed, Cu_CodeBes) Values ('101', 'الف', '1030101', '2030101'), ('102', 'ب', '1030102', '2030102')");
+            data.Execute(TwoCustomers);
             var form = Open();
             Customer_(form, "ب");
             AddCash(form, "50");
