@@ -693,7 +693,7 @@ namespace Accountancey
                                                                     , Convert.ToInt32(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColAzAnbar"].Value));
                                                             }
 
-                                                            DetailBis.Detail_InsBis(dr.Cells["ColDocId"].Value.ToString(), dr.Cells["ColId"].Value.ToString(), Convert.ToInt32(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColStuffCode"].Value),
+                                                            DetailBis.Detail_InsBis(dr.Cells["ColDocId"].Value.ToString(), dr.Cells["ColId"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColStuffCode"].Value),
                                                                 Convert.ToInt32(dr.Cells["ColAzAnbar"].Value), dr.Cells["ColStCode"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColFee"].Value), 0,
                                                                 Convert.ToString(dr.Cells["ColStuffGroup"].Value), Convert.ToString(dr.Cells["ColStuffSubGroup"].Value),
                                                                 Convert.ToString(dr.Cells["ColStuffType"].Value), dr.Cells["ColStuffSubType"].Value.ToString(),
@@ -910,10 +910,14 @@ namespace Accountancey
                                                                 CargoBis.DeleteBy_FactorIdType(LastFId, ft);
                                                                 this.GeneralClass.Delete("Factor_B", Convert.ToInt32(row[colId]));
                                                             }
-                                                            // ForooshAG writes the current values here with no
-                                                            // delete of the saved line beforehand.
+                                                            // ForooshAG takes back its saved line and stock posting
+                                                            // (Temp's values) before the current values are written.
                                                             if (t == "ForooshAG")
                                                             {
+                                                                this.GeneralClass.Delete("Factor_B", Convert.ToInt32(row[colId]));
+                                                                StaveAccount(row["ColStceros"].ToString(), row["ColStceros"].ToString(), row["ColDocId"].ToString(), row["colRowIndex"].ToString(),
+                                                                    Convert.ToInt32(row["ColStuffCode"]), row["ColStCode"].ToString(), row[colId].ToString(),
+                                                                    -Convert.ToDecimal(row["ColPayableBeforeTax"]) * (LastArzCheck ? LastArz : 1), -Convert.ToInt32(row[colAmount]), Convert.ToInt32(row["ColAzAnbar"]));
                                                                 if (chArz.Checked)
                                                                 {
                                                                     StaveAccount(dr.Cells["ColStceros"].Value.ToString(), dr.Cells["ColStceros"].Value.ToString(), dr.Cells["ColDocId"].Value.ToString(), dr.Cells["colRowIndex"].Value.ToString(),
@@ -928,7 +932,7 @@ namespace Accountancey
                                                                         Convert.ToDecimal(dr.Cells["ColPayableBeforeTax"].Value)
                                                                         , Convert.ToInt32(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColAzAnbar"].Value));
                                                                 }
-                                                                DetailBis.Detail_InsBis(dr.Cells["ColDocId"].Value.ToString(), dr.Cells["ColId"].Value.ToString(), Convert.ToInt32(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColStuffCode"].Value),
+                                                                DetailBis.Detail_InsBis(dr.Cells["ColDocId"].Value.ToString(), dr.Cells["ColId"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColAmount"].Value), Convert.ToInt32(dr.Cells["ColStuffCode"].Value),
                                                                     Convert.ToInt32(dr.Cells["ColAzAnbar"].Value), dr.Cells["ColStCode"].Value.ToString(), Convert.ToDecimal(dr.Cells["ColFee"].Value), 0,
                                                                     Convert.ToString(dr.Cells["ColStuffGroup"].Value), Convert.ToString(dr.Cells["ColStuffSubGroup"].Value),
                                                                     Convert.ToString(dr.Cells["ColStuffType"].Value), dr.Cells["ColStuffSubType"].Value.ToString(),

@@ -81,6 +81,10 @@ namespace Accountancey
             catch
             {
             }
+            finally
+            {
+                pinger.Dispose();
+            }
             return pingable;
         }
 

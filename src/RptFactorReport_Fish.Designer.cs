@@ -10,6 +10,10 @@ namespace Accountancey
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                CrFactorReport_Fish1.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -92,7 +92,9 @@ namespace Accountancey
             if (drrC.Read())
             {
                 FootNote = drrC["FactorFooter"].ToString();
-                FootNote += "   " + drr["BuyMethod"].ToString();
+                // The invoice's own part, when its row was found.
+                if (dt.Rows.Count > 0)
+                    FootNote += "   " + drr["BuyMethod"].ToString();
                 if (Convert.ToBoolean(drrC["Print_Logo"]) == true)
                     Print_Logo = true;
                 else

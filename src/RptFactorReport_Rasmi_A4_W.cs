@@ -46,6 +46,10 @@ namespace Accountancey
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                crFactorReport_Rasmi_A4_W1.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -179,10 +183,10 @@ namespace Accountancey
             if (rr4.Read())
             {
                 footNote = rr4["Footnote1"].ToString();
-                // FooterNote comes from the factor row positioned by rr.Read() above, so a factor
-                // row must exist when a config row does. It goes on its own line after the config
-                // footnote.
-                footNote = footNote + "\n" + rr["FooterNote"].ToString();
+                // FooterNote comes from the factor row positioned by rr.Read() above, when there
+                // is one. It goes on its own line after the config footnote.
+                if (ff.Rows.Count > 0)
+                    footNote = footNote + "\n" + rr["FooterNote"].ToString();
 
                 if (Convert.ToBoolean(rr4["PrintLogo"]))
                     Print_Logo = true;

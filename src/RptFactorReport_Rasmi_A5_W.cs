@@ -119,8 +119,12 @@ namespace Accountancey
       {
         text = dataTableReader2["Config_Vojooh_Hoghooghi_Desc"].ToString();
         // The footnote is the configured legal text, then a line break, then this invoice's own
-        // description. It is printed only on sales invoices (see the FactorFoot step).
-        text = text + "\r\n" + dataTableReader["Factor_Other_Desc"].ToString();
+        // description, when its row was found. It is printed only on sales invoices (see the
+        // FactorFoot step).
+        if (dataTable2.Rows.Count > 0)
+        {
+          text = text + "\r\n" + dataTableReader["Factor_Other_Desc"].ToString();
+        }
         if (Convert.ToBoolean(dataTableReader2["Config_Print_Logo"]))
 	      {
 		      this.Print_Logo = true;
@@ -413,6 +417,10 @@ namespace Accountancey
       if (disposing && this.components != null)
       {
         this.components.Dispose();
+      }
+      if (disposing)
+      {
+        this.crFactorReport_Rasmi_A5_W1.Dispose();
       }
       base.Dispose(disposing);
     }

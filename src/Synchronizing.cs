@@ -90,8 +90,14 @@ namespace Accountancey
             var Query = "USE [MASTER] ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " set single_user with rollback immediate " + "ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " Collate Arabic_CI_AS " + "ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " set multi_user";
             var Cmd = new SqlCommand(Query, clientConn);
             clientConn.Open();
-            Cmd.ExecuteNonQuery();
-            clientConn.Close();
+            try
+            {
+                Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                clientConn.Close();
+            }
         }
         public void Change_User_Default_SchemaToDBO()
         {
@@ -99,8 +105,14 @@ namespace Accountancey
             var Query = "ALTER USER " + QuoteIdentifier(UserName) + " WITH DEFAULT_SCHEMA = dbo";
             var Cmd = new SqlCommand(Query, clientConn);
             clientConn.Open();
-            Cmd.ExecuteNonQuery();
-            clientConn.Close();
+            try
+            {
+                Cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                clientConn.Close();
+            }
         }
         public void Server_Client_Synchronization()
         {

@@ -180,6 +180,11 @@ namespace Accountancey.Tests
             Goods(form, "برنج", "1", "500");
             Line(form, "ForooshMABON", "چک", "888", 200);
             Line(form, "khadamABON", "", "", 50);
+            // Goods of a warehouse document, with its stock posting.
+            Line(form, "ForooshAG", "", "", 2);
+            var ag = F<DataGridView>(form, "dgvStuff").Rows[3];
+            ag.Cells["ColStCode"].Value = "102";
+            ag.Cells["ColStuffCode"].Value = ag.Cells["ColAzAnbar"].Value = ag.Cells["ColPayableBeforeTax"].Value = 0;
             Click(form, "btnFainalOk_Click");
 
             form = Form("فروش", false, "", "1");
@@ -192,7 +197,11 @@ namespace Accountancey.Tests
             TestDatabase.Call(form, "LineChanged", grid.Rows[1]);
             grid.Rows[2].Cells["ColFee"].Value = 70;
             TestDatabase.Call(form, "LineChanged", grid.Rows[2]);
+            TestDatabase.Call(form, "LineChanged", grid.Rows[3]);
             Assert.Empty(Click(form, "btnFainalOk_Click"));
+            // The warehouse line replaces its saved line and stock posting.
+            Assert.Equal(new[] { "2" }, Rows(data, "Select Amount::int From Factor_B Where Stuff_Group = 'ForooshAG'"));
+            Assert.Equal(new[] { "102:2" }, Rows(data, "Select St_Code, Sum(Out_Amount) From Stuff_Account Where Row_Type = 'ForooshAG' Group By St_Code"));
             Assert.Equal(new[] { "70" }, Rows(data, "Select Fee::int From Factor_B Where Stuff_Group = 'khadamABON'"));
             // As for a new currency invoice: the goods share and the cheque at the rate.
             Assert.Equal(new[] { "1500" }, Rows(data, "Select Share::int From Factor_B Where Line_Ref = '0'"));

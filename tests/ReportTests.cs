@@ -203,6 +203,22 @@ namespace Accountancey.Tests
         }
 
         [Fact]
+        public void APreviewOfAnInvoiceWithNoRowShowsEmptyDefaults()
+        {
+            // The config row is there, invoice 99 is not.
+            Seed(FactorTypeWords.Sale, false, FactorTypeWords.Sale);
+            var fish = Open(new RptFactorReport_fish(99, "فاکتور فروش", false));
+            Assert.Equal("", Value(fish.crystalReportViewer1, "Name"));
+            fish.Close();
+            var a4 = Open(new RptFactorReport_Rasmi_A4_W(99));
+            Assert.Equal("", Value(a4.crystalReportViewer1, "CustomerFullName"));
+            a4.Close();
+            var a5 = Open(new RptFactorReport_Rasmi_A5_W(99));
+            Assert.Equal("", Value(a5.crystalReportViewer1, "CU_Name"));
+            a5.Close();
+        }
+
+        [Fact]
         public void AShareholdersInvoiceReadsTheShareholder()
         {
             var data = Seed(FactorTypeWords.Sale, false, FactorTypeWords.Sale);
