@@ -5,7 +5,7 @@ namespace Accountancey
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager ccComponentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FrmRecive));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmRecive));
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -156,14 +156,14 @@ namespace Accountancey
 			//btnExit
 			//
 			btnExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			ccComponentResourceManager.ApplyResources(btnExit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896802));
+			resources.ApplyResources(btnExit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896802));
 			btnExit.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896820);
 			btnExit.UseVisualStyleBackColor = true;
 			btnExit.Click += new System.EventHandler(btnExit_Click);
 			//
 			//btnOk
 			//
-			ccComponentResourceManager.ApplyResources(btnOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896838));
+			resources.ApplyResources(btnOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896838));
 			btnOk.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896852);
 			btnOk.UseVisualStyleBackColor = true;
 			btnOk.Click += new System.EventHandler(btnOk_Click);
@@ -173,7 +173,7 @@ namespace Accountancey
 			tabControl1.Controls.Add(tpCash);
 			tabControl1.Controls.Add(tpPerson);
 			tabControl1.Controls.Add(tpDraft);
-			ccComponentResourceManager.ApplyResources(tabControl1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896866));
+			resources.ApplyResources(tabControl1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896866));
 			tabControl1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896892);
 			tabControl1.SelectedIndex = 0;
 			//
@@ -181,7 +181,7 @@ namespace Accountancey
 			//
 			tpCash.Controls.Add(dgvCash);
 			tpCash.Controls.Add(groupBox1);
-			ccComponentResourceManager.ApplyResources(tpCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896918));
+			resources.ApplyResources(tpCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896918));
 			tpCash.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896934);
 			tpCash.UseVisualStyleBackColor = true;
 			//
@@ -210,7 +210,7 @@ namespace Accountancey
 				Column6,
 				FlagCash
 			});
-			ccComponentResourceManager.ApplyResources(dgvCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896966));
+			resources.ApplyResources(dgvCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896966));
 			dgvCash.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(896984);
 			dgvCash.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			dgvCash.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(dgvCash_RowPostPaint);
@@ -224,7 +224,7 @@ namespace Accountancey
 			cellId.HeaderText = Accountancey.GlobalResources.Event_Type4.ee;
 			cellId.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897010);
 			cellId.ReadOnly = true;
-			ccComponentResourceManager.ApplyResources(cellId, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897026));
+			resources.ApplyResources(cellId, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897026));
 			//
 			//cellCheck
 			//
@@ -232,33 +232,33 @@ namespace Accountancey
 			cellCheck.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897042);
 			cellCheck.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 			cellCheck.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-			ccComponentResourceManager.ApplyResources(cellCheck, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897064));
+			resources.ApplyResources(cellCheck, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897064));
 			//
 			//cellInfo
 			//
 			cellInfo.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897086);
-			ccComponentResourceManager.ApplyResources(cellInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897098));
+			resources.ApplyResources(cellInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897098));
 			cellInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897118);
 			cellInfo.ReadOnly = true;
 			//
 			//cellDec
 			//
 			cellDec.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897138);
-			ccComponentResourceManager.ApplyResources(cellDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897164));
+			resources.ApplyResources(cellDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897164));
 			cellDec.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897182);
 			cellDec.ReadOnly = true;
 			//
 			//cellAmount
 			//
 			cellAmount.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897200);
-			ccComponentResourceManager.ApplyResources(cellAmount, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897216));
+			resources.ApplyResources(cellAmount, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897216));
 			cellAmount.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897240);
 			cellAmount.ReadOnly = true;
 			//
 			//Column6
 			//
 			Column6.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897264);
-			ccComponentResourceManager.ApplyResources(Column6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897276));
+			resources.ApplyResources(Column6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897276));
 			Column6.Image = Accountancey.Properties.Resources.Edit;
 			Column6.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897294);
 			Column6.ReadOnly = true;
@@ -267,7 +267,7 @@ namespace Accountancey
 			//
 			//FlagCash
 			//
-			ccComponentResourceManager.ApplyResources(FlagCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897312));
+			resources.ApplyResources(FlagCash, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897312));
 			FlagCash.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897332);
 			//
 			//groupBox1
@@ -283,13 +283,13 @@ namespace Accountancey
 			groupBox1.Controls.Add(label1);
 			groupBox1.Controls.Add(label2);
 			groupBox1.Controls.Add(lblcashInfo);
-			ccComponentResourceManager.ApplyResources(groupBox1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897352));
+			resources.ApplyResources(groupBox1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897352));
 			groupBox1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897374);
 			groupBox1.TabStop = false;
 			//
 			//btnCashDelet
 			//
-			ccComponentResourceManager.ApplyResources(btnCashDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897396));
+			resources.ApplyResources(btnCashDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897396));
 			btnCashDelet.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897424);
 			btnCashDelet.UseVisualStyleBackColor = true;
 			btnCashDelet.Click += new System.EventHandler(btnCashDelet_Click);
@@ -301,27 +301,27 @@ namespace Accountancey
 			mcbcashInfo1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			mcbcashInfo1.FormattingEnabled = true;
 			mcbcashInfo1.FormforDisplay = null;
-			ccComponentResourceManager.ApplyResources(mcbcashInfo1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897452));
+			resources.ApplyResources(mcbcashInfo1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897452));
 			mcbcashInfo1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897480);
 			mcbcashInfo1.DropDown += new System.EventHandler(mcbcashInfo1_DropDown);
 			//
 			//btnCashEdit
 			//
-			ccComponentResourceManager.ApplyResources(btnCashEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897508));
+			resources.ApplyResources(btnCashEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897508));
 			btnCashEdit.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897534);
 			btnCashEdit.UseVisualStyleBackColor = true;
 			btnCashEdit.Click += new System.EventHandler(btnCashUpdate_Click);
 			//
 			//btnCashCancel
 			//
-			ccComponentResourceManager.ApplyResources(btnCashCancel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897560));
+			resources.ApplyResources(btnCashCancel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897560));
 			btnCashCancel.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897590);
 			btnCashCancel.UseVisualStyleBackColor = true;
 			btnCashCancel.Click += new System.EventHandler(btnCashCancel_Click);
 			//
 			//btnCashLoad
 			//
-			ccComponentResourceManager.ApplyResources(btnCashLoad, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897620));
+			resources.ApplyResources(btnCashLoad, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897620));
 			btnCashLoad.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897646);
 			btnCashLoad.TabStop = false;
 			btnCashLoad.UseVisualStyleBackColor = true;
@@ -330,43 +330,43 @@ namespace Accountancey
 			//mtxtCashPrice
 			//
 			mtxtCashPrice.Empty = true;
-			ccComponentResourceManager.ApplyResources(mtxtCashPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897672));
+			resources.ApplyResources(mtxtCashPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897672));
 			mtxtCashPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897702);
 			mtxtCashPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897722);
 			//
 			//gtxtCashDec
 			//
 			gtxtCashDec.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtCashDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897732));
+			resources.ApplyResources(gtxtCashDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897732));
 			gtxtCashDec.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897758);
 			//
 			//btnCashOk
 			//
-			ccComponentResourceManager.ApplyResources(btnCashOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897784));
+			resources.ApplyResources(btnCashOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897784));
 			btnCashOk.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897806);
 			btnCashOk.UseVisualStyleBackColor = true;
 			btnCashOk.Click += new System.EventHandler(btnCashOk_Click);
 			//
 			//label1
 			//
-			ccComponentResourceManager.ApplyResources(label1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897828));
+			resources.ApplyResources(label1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897828));
 			label1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897844);
 			//
 			//label2
 			//
-			ccComponentResourceManager.ApplyResources(label2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897860));
+			resources.ApplyResources(label2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897860));
 			label2.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897876);
 			//
 			//lblcashInfo
 			//
-			ccComponentResourceManager.ApplyResources(lblcashInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897892));
+			resources.ApplyResources(lblcashInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897892));
 			lblcashInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897918);
 			//
 			//tpPerson
 			//
 			tpPerson.Controls.Add(dgvPersonCheque);
 			tpPerson.Controls.Add(groupBox2);
-			ccComponentResourceManager.ApplyResources(tpPerson, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897944));
+			resources.ApplyResources(tpPerson, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897944));
 			tpPerson.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(897964);
 			tpPerson.UseVisualStyleBackColor = true;
 			//
@@ -398,7 +398,7 @@ namespace Accountancey
 				cellEdit,
 				FlagPerson
 			});
-			ccComponentResourceManager.ApplyResources(dgvPersonCheque, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898000));
+			resources.ApplyResources(dgvPersonCheque, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898000));
 			dgvPersonCheque.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898034);
 			dgvPersonCheque.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			dgvPersonCheque.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(dgvPersonCheque_RowPostPaint);
@@ -412,11 +412,11 @@ namespace Accountancey
 			Column7.HeaderText = Accountancey.GlobalResources.Event_Type4.ee;
 			Column7.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898076);
 			Column7.ReadOnly = true;
-			ccComponentResourceManager.ApplyResources(Column7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898094));
+			resources.ApplyResources(Column7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898094));
 			//
 			//cellState
 			//
-			ccComponentResourceManager.ApplyResources(cellState, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898112));
+			resources.ApplyResources(cellState, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898112));
 			cellState.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898134);
 			//
 			//cellChek1
@@ -425,47 +425,47 @@ namespace Accountancey
 			cellChek1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898156);
 			cellChek1.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 			cellChek1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-			ccComponentResourceManager.ApplyResources(cellChek1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898178));
+			resources.ApplyResources(cellChek1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898178));
 			//
 			//cellchequeNumber
 			//
 			cellchequeNumber.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898200);
-			ccComponentResourceManager.ApplyResources(cellchequeNumber, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898228));
+			resources.ApplyResources(cellchequeNumber, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898228));
 			cellchequeNumber.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898264);
 			cellchequeNumber.ReadOnly = true;
 			//
 			//cellExpireyDate
 			//
 			cellExpireyDate.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898300);
-			ccComponentResourceManager.ApplyResources(cellExpireyDate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898326));
+			resources.ApplyResources(cellExpireyDate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898326));
 			cellExpireyDate.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898360);
 			cellExpireyDate.ReadOnly = true;
 			//
 			//cellBankinfo
 			//
 			cellBankinfo.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898394);
-			ccComponentResourceManager.ApplyResources(cellBankinfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898414));
+			resources.ApplyResources(cellBankinfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898414));
 			cellBankinfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898442);
 			cellBankinfo.ReadOnly = true;
 			//
 			//CellPersonDec
 			//
 			CellPersonDec.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898470);
-			ccComponentResourceManager.ApplyResources(CellPersonDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898492));
+			resources.ApplyResources(CellPersonDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898492));
 			CellPersonDec.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898522);
 			CellPersonDec.ReadOnly = true;
 			//
 			//celAmount
 			//
 			celAmount.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898552);
-			ccComponentResourceManager.ApplyResources(celAmount, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898568));
+			resources.ApplyResources(celAmount, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898568));
 			celAmount.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898590);
 			celAmount.ReadOnly = true;
 			//
 			//cellEdit
 			//
 			cellEdit.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898612);
-			ccComponentResourceManager.ApplyResources(cellEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898624));
+			resources.ApplyResources(cellEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898624));
 			cellEdit.Image = Accountancey.Properties.Resources.Edit;
 			cellEdit.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898644);
 			cellEdit.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -473,7 +473,7 @@ namespace Accountancey
 			//
 			//FlagPerson
 			//
-			ccComponentResourceManager.ApplyResources(FlagPerson, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898664));
+			resources.ApplyResources(FlagPerson, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898664));
 			FlagPerson.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898688);
 			//
 			//groupBox2
@@ -494,81 +494,81 @@ namespace Accountancey
 			groupBox2.Controls.Add(mtxtPersonPrice);
 			groupBox2.Controls.Add(gtxtPersonDec);
 			groupBox2.Controls.Add(date3);
-			ccComponentResourceManager.ApplyResources(groupBox2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898712));
+			resources.ApplyResources(groupBox2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898712));
 			groupBox2.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898734);
 			groupBox2.TabStop = false;
 			//
 			//btnPersonDelet
 			//
-			ccComponentResourceManager.ApplyResources(btnPersonDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898756));
+			resources.ApplyResources(btnPersonDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898756));
 			btnPersonDelet.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898788);
 			btnPersonDelet.UseVisualStyleBackColor = true;
 			btnPersonDelet.Click += new System.EventHandler(btnPersonDelet_Click);
 			//
 			//btnPersonChequeSel
 			//
-			ccComponentResourceManager.ApplyResources(btnPersonChequeSel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898820));
+			resources.ApplyResources(btnPersonChequeSel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898820));
 			btnPersonChequeSel.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898860);
 			btnPersonChequeSel.UseVisualStyleBackColor = true;
 			btnPersonChequeSel.Click += new System.EventHandler(btnPersonChequeSel_Click);
 			//
 			//btnPersonchqUpdate
 			//
-			ccComponentResourceManager.ApplyResources(btnPersonchqUpdate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898900));
+			resources.ApplyResources(btnPersonchqUpdate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898900));
 			btnPersonchqUpdate.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898940);
 			btnPersonchqUpdate.UseVisualStyleBackColor = true;
 			btnPersonchqUpdate.Click += new System.EventHandler(btnPersonchqUpdate_Click);
 			//
 			//btnpersoncheqExit
 			//
-			ccComponentResourceManager.ApplyResources(btnpersoncheqExit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898980));
+			resources.ApplyResources(btnpersoncheqExit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(898980));
 			btnpersoncheqExit.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899018);
 			btnpersoncheqExit.UseVisualStyleBackColor = true;
 			btnpersoncheqExit.Click += new System.EventHandler(btnpersoncheqExit_Click);
 			//
 			//btnPersonLoad
 			//
-			ccComponentResourceManager.ApplyResources(btnPersonLoad, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899056));
+			resources.ApplyResources(btnPersonLoad, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899056));
 			btnPersonLoad.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899086);
 			btnPersonLoad.TabStop = false;
 			btnPersonLoad.UseVisualStyleBackColor = true;
 			//
 			//label4
 			//
-			ccComponentResourceManager.ApplyResources(label4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899116));
+			resources.ApplyResources(label4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899116));
 			label4.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899132);
 			//
 			//label5
 			//
-			ccComponentResourceManager.ApplyResources(label5, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899148));
+			resources.ApplyResources(label5, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899148));
 			label5.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899164);
 			//
 			//btnPersonOk
 			//
-			ccComponentResourceManager.ApplyResources(btnPersonOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899180));
+			resources.ApplyResources(btnPersonOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899180));
 			btnPersonOk.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899206);
 			btnPersonOk.UseVisualStyleBackColor = true;
 			btnPersonOk.Click += new System.EventHandler(btnPersonOk_Click);
 			//
 			//label6
 			//
-			ccComponentResourceManager.ApplyResources(label6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899232));
+			resources.ApplyResources(label6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899232));
 			label6.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899248);
 			//
 			//label7
 			//
-			ccComponentResourceManager.ApplyResources(label7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899264));
+			resources.ApplyResources(label7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899264));
 			label7.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899280);
 			//
 			//label8
 			//
-			ccComponentResourceManager.ApplyResources(label8, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899296));
+			resources.ApplyResources(label8, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899296));
 			label8.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899312);
 			//
 			//gtxtPersonChequeNum
 			//
 			gtxtPersonChequeNum.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtPersonChequeNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899328));
+			resources.ApplyResources(gtxtPersonChequeNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899328));
 			gtxtPersonChequeNum.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899370);
 			//
 			//mcbPersonBankInfo
@@ -577,21 +577,21 @@ namespace Accountancey
 			mcbPersonBankInfo.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
 			mcbPersonBankInfo.FormattingEnabled = true;
 			mcbPersonBankInfo.FormforDisplay = null;
-			ccComponentResourceManager.ApplyResources(mcbPersonBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899412));
+			resources.ApplyResources(mcbPersonBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899412));
 			mcbPersonBankInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899450);
 			mcbPersonBankInfo.DropDown += new System.EventHandler(mcbPersonBankInfo_DropDown);
 			//
 			//mtxtPersonPrice
 			//
 			mtxtPersonPrice.Empty = true;
-			ccComponentResourceManager.ApplyResources(mtxtPersonPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899488));
+			resources.ApplyResources(mtxtPersonPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899488));
 			mtxtPersonPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899522);
 			mtxtPersonPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899542);
 			//
 			//gtxtPersonDec
 			//
 			gtxtPersonDec.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtPersonDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899556));
+			resources.ApplyResources(gtxtPersonDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899556));
 			gtxtPersonDec.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899586);
 			//
 			//date3
@@ -602,7 +602,7 @@ namespace Accountancey
 				0,
 				0
 			});
-			ccComponentResourceManager.ApplyResources(date3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899616));
+			resources.ApplyResources(date3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899616));
 			date3.MiladiEndDate = new System.DateTime(2014, 5, 10, 23, 59, 59, 0);
 			date3.MiladiStartDate = new System.DateTime(2014, 5, 10, 0, 0, 0, 0);
 			date3.Month1 = new decimal(new int[] {
@@ -623,7 +623,7 @@ namespace Accountancey
 			//
 			tpDraft.Controls.Add(dgvDraft);
 			tpDraft.Controls.Add(groupBox3);
-			ccComponentResourceManager.ApplyResources(tpDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899644));
+			resources.ApplyResources(tpDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899644));
 			tpDraft.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899662);
 			tpDraft.UseVisualStyleBackColor = true;
 			//
@@ -654,7 +654,7 @@ namespace Accountancey
 				Column22,
 				FlagDraft
 			});
-			ccComponentResourceManager.ApplyResources(dgvDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899696));
+			resources.ApplyResources(dgvDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899696));
 			dgvDraft.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899716);
 			dgvDraft.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			dgvDraft.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(dgvDraft_RowPostPaint);
@@ -668,7 +668,7 @@ namespace Accountancey
 			Column15.HeaderText = Accountancey.GlobalResources.Event_Type4.ee;
 			Column15.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899744);
 			Column15.ReadOnly = true;
-			ccComponentResourceManager.ApplyResources(Column15, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899764));
+			resources.ApplyResources(Column15, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899764));
 			//
 			//cellDraftCheck
 			//
@@ -676,47 +676,47 @@ namespace Accountancey
 			cellDraftCheck.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899784);
 			cellDraftCheck.Resizable = System.Windows.Forms.DataGridViewTriState.False;
 			cellDraftCheck.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-			ccComponentResourceManager.ApplyResources(cellDraftCheck, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899816));
+			resources.ApplyResources(cellDraftCheck, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899816));
 			//
 			//CellDraft_Number
 			//
 			CellDraft_Number.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899848);
-			ccComponentResourceManager.ApplyResources(CellDraft_Number, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899876));
+			resources.ApplyResources(CellDraft_Number, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899876));
 			CellDraft_Number.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899912);
 			CellDraft_Number.ReadOnly = true;
 			//
 			//CellBank_Info
 			//
 			CellBank_Info.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899948);
-			ccComponentResourceManager.ApplyResources(CellBank_Info, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899970));
+			resources.ApplyResources(CellBank_Info, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(899970));
 			CellBank_Info.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900000);
 			CellBank_Info.ReadOnly = true;
 			//
 			//cellExDate
 			//
 			cellExDate.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900030);
-			ccComponentResourceManager.ApplyResources(cellExDate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900046));
+			resources.ApplyResources(cellExDate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900046));
 			cellExDate.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900070);
 			cellExDate.ReadOnly = true;
 			//
 			//cellAmount2
 			//
 			cellAmount2.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900094);
-			ccComponentResourceManager.ApplyResources(cellAmount2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900106));
+			resources.ApplyResources(cellAmount2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900106));
 			cellAmount2.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900132);
 			cellAmount2.ReadOnly = true;
 			//
 			//cellDescription
 			//
 			cellDescription.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900158);
-			ccComponentResourceManager.ApplyResources(cellDescription, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900184));
+			resources.ApplyResources(cellDescription, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900184));
 			cellDescription.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900218);
 			cellDescription.ReadOnly = true;
 			//
 			//Column22
 			//
 			Column22.DataPropertyName = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900252);
-			ccComponentResourceManager.ApplyResources(Column22, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900264));
+			resources.ApplyResources(Column22, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900264));
 			Column22.Image = Accountancey.Properties.Resources.Edit;
 			Column22.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900284);
 			Column22.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -724,7 +724,7 @@ namespace Accountancey
 			//
 			//FlagDraft
 			//
-			ccComponentResourceManager.ApplyResources(FlagDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900304));
+			resources.ApplyResources(FlagDraft, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900304));
 			FlagDraft.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900326);
 			//
 			//groupBox3
@@ -744,20 +744,20 @@ namespace Accountancey
 			groupBox3.Controls.Add(mtxtDraftPrice);
 			groupBox3.Controls.Add(gtxtDraftDec);
 			groupBox3.Controls.Add(date4);
-			ccComponentResourceManager.ApplyResources(groupBox3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900348));
+			resources.ApplyResources(groupBox3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900348));
 			groupBox3.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900370);
 			groupBox3.TabStop = false;
 			//
 			//btnDraftDelet
 			//
-			ccComponentResourceManager.ApplyResources(btnDraftDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900392));
+			resources.ApplyResources(btnDraftDelet, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900392));
 			btnDraftDelet.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900422);
 			btnDraftDelet.UseVisualStyleBackColor = true;
 			btnDraftDelet.Click += new System.EventHandler(btnDraftDelet_Click);
 			//
 			//btnDraftBank
 			//
-			ccComponentResourceManager.ApplyResources(btnDraftBank, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900452));
+			resources.ApplyResources(btnDraftBank, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900452));
 			btnDraftBank.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900480);
 			btnDraftBank.TabStop = false;
 			btnDraftBank.UseVisualStyleBackColor = true;
@@ -765,54 +765,54 @@ namespace Accountancey
 			//
 			//btnDraftUpdate
 			//
-			ccComponentResourceManager.ApplyResources(btnDraftUpdate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900508));
+			resources.ApplyResources(btnDraftUpdate, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900508));
 			btnDraftUpdate.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900540);
 			btnDraftUpdate.UseVisualStyleBackColor = true;
 			btnDraftUpdate.Click += new System.EventHandler(btnDraftUpdate_Click);
 			//
 			//btnDraftExite
 			//
-			ccComponentResourceManager.ApplyResources(btnDraftExite, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900572));
+			resources.ApplyResources(btnDraftExite, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900572));
 			btnDraftExite.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900602);
 			btnDraftExite.UseVisualStyleBackColor = true;
 			btnDraftExite.Click += new System.EventHandler(btnDraftExite_Click);
 			//
 			//label12
 			//
-			ccComponentResourceManager.ApplyResources(label12, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900632));
+			resources.ApplyResources(label12, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900632));
 			label12.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900650);
 			//
 			//label13
 			//
-			ccComponentResourceManager.ApplyResources(label13, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900668));
+			resources.ApplyResources(label13, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900668));
 			label13.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900686);
 			//
 			//label14
 			//
-			ccComponentResourceManager.ApplyResources(label14, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900704));
+			resources.ApplyResources(label14, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900704));
 			label14.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900722);
 			//
 			//btnDraftOk
 			//
-			ccComponentResourceManager.ApplyResources(btnDraftOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900740));
+			resources.ApplyResources(btnDraftOk, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900740));
 			btnDraftOk.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900764);
 			btnDraftOk.UseVisualStyleBackColor = true;
 			btnDraftOk.Click += new System.EventHandler(btnDraftOk_Click);
 			//
 			//label15
 			//
-			ccComponentResourceManager.ApplyResources(label15, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900788));
+			resources.ApplyResources(label15, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900788));
 			label15.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900806);
 			//
 			//label16
 			//
-			ccComponentResourceManager.ApplyResources(label16, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900824));
+			resources.ApplyResources(label16, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900824));
 			label16.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900842);
 			//
 			//gtxtDraftNum
 			//
 			gtxtDraftNum.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtDraftNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900860));
+			resources.ApplyResources(gtxtDraftNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900860));
 			gtxtDraftNum.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900888);
 			//
 			//mcbDraftBankInfo
@@ -822,7 +822,7 @@ namespace Accountancey
 			mcbDraftBankInfo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			mcbDraftBankInfo.FormattingEnabled = true;
 			mcbDraftBankInfo.FormforDisplay = null;
-			ccComponentResourceManager.ApplyResources(mcbDraftBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900916));
+			resources.ApplyResources(mcbDraftBankInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900916));
 			mcbDraftBankInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900952);
 			mcbDraftBankInfo.TabStop = false;
 			mcbDraftBankInfo.DropDown += new System.EventHandler(mcbDraftBankInfo_DropDown);
@@ -830,14 +830,14 @@ namespace Accountancey
 			//mtxtDraftPrice
 			//
 			mtxtDraftPrice.Empty = true;
-			ccComponentResourceManager.ApplyResources(mtxtDraftPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900988));
+			resources.ApplyResources(mtxtDraftPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(900988));
 			mtxtDraftPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901020);
 			mtxtDraftPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901032);
 			//
 			//gtxtDraftDec
 			//
 			gtxtDraftDec.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtDraftDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901052));
+			resources.ApplyResources(gtxtDraftDec, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901052));
 			gtxtDraftDec.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901080);
 			//
 			//date4
@@ -848,7 +848,7 @@ namespace Accountancey
 				0,
 				0
 			});
-			ccComponentResourceManager.ApplyResources(date4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901108));
+			resources.ApplyResources(date4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901108));
 			date4.MiladiEndDate = new System.DateTime(2014, 5, 10, 23, 59, 59, 0);
 			date4.MiladiStartDate = new System.DateTime(2014, 5, 10, 0, 0, 0, 0);
 			date4.Month1 = new decimal(new int[] {
@@ -869,53 +869,53 @@ namespace Accountancey
 			//
 			gbbuttons1.Controls.Add(button1);
 			gbbuttons1.Controls.Add(button3);
-			ccComponentResourceManager.ApplyResources(gbbuttons1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901136));
+			resources.ApplyResources(gbbuttons1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901136));
 			gbbuttons1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901160);
 			gbbuttons1.TabStop = false;
 			//
 			//button1
 			//
 			button1.BackgroundImage = Accountancey.Properties.Resources.Search_icon;
-			ccComponentResourceManager.ApplyResources(button1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901184));
+			resources.ApplyResources(button1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901184));
 			button1.Cursor = System.Windows.Forms.Cursors.Hand;
 			button1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901202);
 			button1.TabStop = false;
-			toolTip1.SetToolTip(button1, ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901220)));
+			toolTip1.SetToolTip(button1, resources.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901220)));
 			button1.UseVisualStyleBackColor = true;
 			//
 			//button3
 			//
 			button3.BackgroundImage = Accountancey.Properties.Resources.icon_add;
-			ccComponentResourceManager.ApplyResources(button3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901254));
+			resources.ApplyResources(button3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901254));
 			button3.Cursor = System.Windows.Forms.Cursors.Hand;
 			button3.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901272);
 			button3.TabStop = false;
-			toolTip1.SetToolTip(button3, ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901290)));
+			toolTip1.SetToolTip(button3, resources.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901290)));
 			button3.UseVisualStyleBackColor = true;
 			//
 			//label10
 			//
-			ccComponentResourceManager.ApplyResources(label10, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901324));
+			resources.ApplyResources(label10, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901324));
 			label10.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901342);
 			//
 			//label11
 			//
-			ccComponentResourceManager.ApplyResources(label11, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901360));
+			resources.ApplyResources(label11, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901360));
 			label11.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901378);
 			//
 			//lDocumentId
 			//
-			ccComponentResourceManager.ApplyResources(lDocumentId, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901396));
+			resources.ApplyResources(lDocumentId, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901396));
 			lDocumentId.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901422);
 			//
 			//label3
 			//
-			ccComponentResourceManager.ApplyResources(label3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901448));
+			resources.ApplyResources(label3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901448));
 			label3.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901464);
 			//
 			//mlRecive
 			//
-			ccComponentResourceManager.ApplyResources(mlRecive, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901480));
+			resources.ApplyResources(mlRecive, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901480));
 			mlRecive.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901500);
 			mlRecive.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901520);
 			//
@@ -928,36 +928,36 @@ namespace Accountancey
 				lblCancel,
 				lblhelp
 			});
-			ccComponentResourceManager.ApplyResources(statusStrip1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901526));
+			resources.ApplyResources(statusStrip1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901526));
 			statusStrip1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901554);
 			//
 			//lblAccept
 			//
 			lblAccept.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
 			lblAccept.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901582);
-			ccComponentResourceManager.ApplyResources(lblAccept, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901604));
+			resources.ApplyResources(lblAccept, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901604));
 			//
 			//lblEdit
 			//
 			lblEdit.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
 			lblEdit.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901626);
-			ccComponentResourceManager.ApplyResources(lblEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901644));
+			resources.ApplyResources(lblEdit, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901644));
 			//
 			//lSearchlist
 			//
 			lSearchlist.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901662);
-			ccComponentResourceManager.ApplyResources(lSearchlist, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901688));
+			resources.ApplyResources(lSearchlist, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901688));
 			//
 			//lblCancel
 			//
 			lblCancel.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right;
 			lblCancel.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901714);
-			ccComponentResourceManager.ApplyResources(lblCancel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901736));
+			resources.ApplyResources(lblCancel, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901736));
 			//
 			//lblhelp
 			//
 			lblhelp.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901758);
-			ccComponentResourceManager.ApplyResources(lblhelp, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901776));
+			resources.ApplyResources(lblhelp, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901776));
 			//
 			//cbCustomerType
 			//
@@ -968,10 +968,10 @@ namespace Accountancey
 			cbCustomerType.FormattingEnabled = true;
 			cbCustomerType.FormforDisplay = null;
 			cbCustomerType.Items.AddRange(new object[] {
-				ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901794)),
-				ccComponentResourceManager.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901838))
+				resources.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901794)),
+				resources.GetString(eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901838))
 			});
-			ccComponentResourceManager.ApplyResources(cbCustomerType, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901884));
+			resources.ApplyResources(cbCustomerType, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901884));
 			cbCustomerType.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901916);
 			//
 			//cbCustomerInfo1
@@ -982,7 +982,7 @@ namespace Accountancey
 			cbCustomerInfo1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			cbCustomerInfo1.FormattingEnabled = true;
 			cbCustomerInfo1.FormforDisplay = null;
-			ccComponentResourceManager.ApplyResources(cbCustomerInfo1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901948));
+			resources.ApplyResources(cbCustomerInfo1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901948));
 			cbCustomerInfo1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(901982);
 			//
 			//cbCustomerInfo
@@ -992,7 +992,7 @@ namespace Accountancey
 			cbCustomerInfo.BackColor = System.Drawing.Color.White;
 			cbCustomerInfo.FormattingEnabled = true;
 			cbCustomerInfo.FormforDisplay = null;
-			ccComponentResourceManager.ApplyResources(cbCustomerInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902016));
+			resources.ApplyResources(cbCustomerInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902016));
 			cbCustomerInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902048);
 			cbCustomerInfo.SelectedIndexChanged += new System.EventHandler(cbCustomerInfo_SelectedIndexChanged);
 			cbCustomerInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(cbCustomerInfo_KeyDown);
@@ -1000,49 +1000,49 @@ namespace Accountancey
 			//lSearch
 			//
 			lSearch.Image = Accountancey.Properties.Resources.Search_icon;
-			ccComponentResourceManager.ApplyResources(lSearch, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902080));
+			resources.ApplyResources(lSearch, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902080));
 			lSearch.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902098);
 			lSearch.Click += new System.EventHandler(lSearch_Click);
 			//
 			//lRecNum
 			//
 			lRecNum.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			ccComponentResourceManager.ApplyResources(lRecNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902116));
+			resources.ApplyResources(lRecNum, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902116));
 			lRecNum.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902134);
 			//
 			//label17
 			//
-			ccComponentResourceManager.ApplyResources(label17, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902152));
+			resources.ApplyResources(label17, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902152));
 			label17.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902170);
 			//
 			//label9
 			//
-			ccComponentResourceManager.ApplyResources(label9, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902188));
+			resources.ApplyResources(label9, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902188));
 			label9.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902204);
 			//
 			//btnOkCreat
 			//
-			ccComponentResourceManager.ApplyResources(btnOkCreat, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902220));
+			resources.ApplyResources(btnOkCreat, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902220));
 			btnOkCreat.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902244);
 			btnOkCreat.UseVisualStyleBackColor = true;
 			btnOkCreat.Click += new System.EventHandler(btnOkCreat_Click);
 			//
 			//btnDelete
 			//
-			ccComponentResourceManager.ApplyResources(btnDelete, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902268));
+			resources.ApplyResources(btnDelete, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902268));
 			btnDelete.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902290);
 			btnDelete.UseVisualStyleBackColor = true;
 			btnDelete.Click += new System.EventHandler(btnDelete_Click);
 			//
 			//btnPrint
 			//
-			ccComponentResourceManager.ApplyResources(btnPrint, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902312));
+			resources.ApplyResources(btnPrint, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902312));
 			btnPrint.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902332);
 			btnPrint.UseVisualStyleBackColor = true;
 			//
 			//btnOkPrint
 			//
-			ccComponentResourceManager.ApplyResources(btnOkPrint, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902352));
+			resources.ApplyResources(btnOkPrint, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902352));
 			btnOkPrint.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902376);
 			btnOkPrint.UseVisualStyleBackColor = true;
 			btnOkPrint.Click += new System.EventHandler(btnOkPrint_Click);
@@ -1056,53 +1056,53 @@ namespace Accountancey
 			groupBox4.Controls.Add(label11);
 			groupBox4.Controls.Add(label10);
 			groupBox4.Controls.Add(cbCustomerType);
-			ccComponentResourceManager.ApplyResources(groupBox4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902400));
+			resources.ApplyResources(groupBox4, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902400));
 			groupBox4.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902422);
 			groupBox4.TabStop = false;
 			//
 			//itxtCustomerCode
 			//
 			itxtCustomerCode.Empty = true;
-			ccComponentResourceManager.ApplyResources(itxtCustomerCode, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902444));
+			resources.ApplyResources(itxtCustomerCode, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902444));
 			itxtCustomerCode.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902480);
 			itxtCustomerCode.KeyDown += new System.Windows.Forms.KeyEventHandler(gtxtCustomerCode_KeyDown);
 			itxtCustomerCode.Leave += new System.EventHandler(gtxtCustomerCode_Leave);
 			//
 			//lCustomerCode
 			//
-			ccComponentResourceManager.ApplyResources(lCustomerCode, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902516));
+			resources.ApplyResources(lCustomerCode, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902516));
 			lCustomerCode.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902546);
 			//
 			//gtxtPayFor
 			//
 			gtxtPayFor.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtPayFor, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902576));
+			resources.ApplyResources(gtxtPayFor, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902576));
 			gtxtPayFor.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902600);
 			//
 			//L1
 			//
-			ccComponentResourceManager.ApplyResources(L1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902624));
+			resources.ApplyResources(L1, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902624));
 			L1.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902632);
 			//
 			//L2
 			//
-			ccComponentResourceManager.ApplyResources(L2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902640));
+			resources.ApplyResources(L2, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902640));
 			L2.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902648);
 			//
 			//L3
 			//
-			ccComponentResourceManager.ApplyResources(L3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902656));
+			resources.ApplyResources(L3, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902656));
 			L3.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902664);
 			//
 			//mlCoustusPrice
 			//
-			ccComponentResourceManager.ApplyResources(mlCoustusPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902672));
+			resources.ApplyResources(mlCoustusPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902672));
 			mlCoustusPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902704);
 			mlCoustusPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902736);
 			//
 			//mlPeriodPrice
 			//
-			ccComponentResourceManager.ApplyResources(mlPeriodPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902742));
+			resources.ApplyResources(mlPeriodPrice, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902742));
 			mlPeriodPrice.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902772);
 			mlPeriodPrice.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902802);
 			//
@@ -1110,7 +1110,7 @@ namespace Accountancey
 			//
 			groupBox5.Controls.Add(gtxtPayFor);
 			groupBox5.Controls.Add(L1);
-			ccComponentResourceManager.ApplyResources(groupBox5, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902808));
+			resources.ApplyResources(groupBox5, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902808));
 			groupBox5.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902830);
 			groupBox5.TabStop = false;
 			//
@@ -1122,18 +1122,18 @@ namespace Accountancey
 			groupBox6.Controls.Add(L2);
 			groupBox6.Controls.Add(L3);
 			groupBox6.Controls.Add(mlCoustusPrice);
-			ccComponentResourceManager.ApplyResources(groupBox6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902852));
+			resources.ApplyResources(groupBox6, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902852));
 			groupBox6.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902874);
 			groupBox6.TabStop = false;
 			//
 			//label18
 			//
-			ccComponentResourceManager.ApplyResources(label18, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902896));
+			resources.ApplyResources(label18, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902896));
 			label18.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902914);
 			//
 			//mlPayable
 			//
-			ccComponentResourceManager.ApplyResources(mlPayable, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902932));
+			resources.ApplyResources(mlPayable, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902932));
 			mlPayable.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902954);
 			mlPayable.Value = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902976);
 			//
@@ -1145,7 +1145,7 @@ namespace Accountancey
 				0,
 				0
 			});
-			ccComponentResourceManager.ApplyResources(dateR, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902982));
+			resources.ApplyResources(dateR, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(902982));
 			dateR.MiladiEndDate = new System.DateTime(2014, 5, 10, 23, 59, 59, 0);
 			dateR.MiladiStartDate = new System.DateTime(2014, 5, 10, 0, 0, 0, 0);
 			dateR.Month1 = new decimal(new int[] {
@@ -1166,25 +1166,25 @@ namespace Accountancey
 			//
 			groupBox7.Controls.Add(gtxtDescription);
 			groupBox7.Controls.Add(label20);
-			ccComponentResourceManager.ApplyResources(groupBox7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903010));
+			resources.ApplyResources(groupBox7, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903010));
 			groupBox7.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903032);
 			groupBox7.TabStop = false;
 			//
 			//gtxtDescription
 			//
 			gtxtDescription.Empty = true;
-			ccComponentResourceManager.ApplyResources(gtxtDescription, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903054));
+			resources.ApplyResources(gtxtDescription, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903054));
 			gtxtDescription.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903088);
 			//
 			//label20
 			//
-			ccComponentResourceManager.ApplyResources(label20, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903122));
+			resources.ApplyResources(label20, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903122));
 			label20.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903140);
 			//
 			//btnSearchCustomer
 			//
 			btnSearchCustomer.BackgroundImage = Accountancey.Properties.Resources.Search_icon;
-			ccComponentResourceManager.ApplyResources(btnSearchCustomer, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903158));
+			resources.ApplyResources(btnSearchCustomer, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903158));
 			btnSearchCustomer.Cursor = System.Windows.Forms.Cursors.Hand;
 			btnSearchCustomer.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903196);
 			btnSearchCustomer.TabStop = false;
@@ -1193,7 +1193,7 @@ namespace Accountancey
 			//btnCustomerInfo
 			//
 			btnCustomerInfo.BackgroundImage = Accountancey.Properties.Resources.icon_add;
-			ccComponentResourceManager.ApplyResources(btnCustomerInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903234));
+			resources.ApplyResources(btnCustomerInfo, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903234));
 			btnCustomerInfo.Cursor = System.Windows.Forms.Cursors.Hand;
 			btnCustomerInfo.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903268);
 			btnCustomerInfo.TabStop = false;
@@ -1202,7 +1202,7 @@ namespace Accountancey
 			//btnEditCutomer
 			//
 			btnEditCutomer.BackgroundImage = Accountancey.Properties.Resources.Edit;
-			ccComponentResourceManager.ApplyResources(btnEditCutomer, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903302));
+			resources.ApplyResources(btnEditCutomer, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903302));
 			btnEditCutomer.Cursor = System.Windows.Forms.Cursors.Hand;
 			btnEditCutomer.Name = eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903334);
 			btnEditCutomer.TabStop = false;
@@ -1211,7 +1211,7 @@ namespace Accountancey
 			//FrmRecive
 			//
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-			ccComponentResourceManager.ApplyResources(this, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903366));
+			resources.ApplyResources(this, eYO1TM7iGlKLL86lCw.empvh6dZSo5pSUG8BZ.eF0YZf0gO(903366));
 			Controls.Add(groupBox7);
 			Controls.Add(groupBox6);
 			Controls.Add(groupBox5);
