@@ -48,7 +48,7 @@ namespace Accountancey
         // Set when the invoice on the form may no longer be changed.
         private bool Continual;
         // Whether the messages play a sound.
-        private bool bf;
+        private bool sound;
         // The visible goods lines, over which the costs are shared.
         private int StuffNumber;
         private int InSome;
@@ -147,7 +147,7 @@ namespace Accountancey
             int index = mcbCustomerInfo.FindStringExact(mcbCustomerInfo.Text);
             if (index < 0)
             {
-                PMessage.Show(Event_Type.W_NoCustomer, "مشتری", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_NoCustomer, "مشتری", Buttons.Ok, sound, Images.warning);
                 mcbCustomerInfo.Focus();
                 return false;
             }
@@ -157,7 +157,7 @@ namespace Accountancey
             Cu_CodeBes = customer["Cu_CodeBes"].ToString();
             if (Cu_CodeBed == "" || Cu_CodeBes == "")
             {
-                PMessage.Show(Event_Type.W_CustomerAccount, "مشتری", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_CustomerAccount, "مشتری", Buttons.Ok, sound, Images.warning);
                 return false;
             }
             return true;
@@ -185,7 +185,7 @@ namespace Accountancey
             object last = FactorBis.Last_Arz(customerId);
             if (last == null)
             {
-                PMessage.Show(Event_Type.W_NoArz, "ارز", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_NoArz, "ارز", Buttons.Ok, sound, Images.warning);
                 mtxtArz.Focus();
                 return false;
             }
@@ -404,7 +404,7 @@ namespace Accountancey
             decimal fee;
             if (mcbStuff.SelectedIndex < 0 || !decimal.TryParse(itxtAmount.Text, out amount) || amount <= 0 || !decimal.TryParse(mtxtFee.Value, out fee))
             {
-                PMessage.Show(Event_Type.W_StuffLine, "ردیف کالا", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_StuffLine, "ردیف کالا", Buttons.Ok, sound, Images.warning);
                 return;
             }
             DataGridViewRow line = dgvStuff.Rows[dgvStuff.Rows.Add()];
@@ -442,7 +442,7 @@ namespace Accountancey
             if (line == null || !IsGoods(line) || mcbStuff.SelectedIndex < 0 || !decimal.TryParse(itxtAmount.Text, out amount) || amount <= 0 ||
                 !decimal.TryParse(mtxtFee.Value, out fee))
             {
-                PMessage.Show(Event_Type.W_StuffLine, "ردیف کالا", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_StuffLine, "ردیف کالا", Buttons.Ok, sound, Images.warning);
                 return;
             }
             line.Cells["ColStCode"].Value = mcbStuff.SelectedValue.ToString();
@@ -509,7 +509,7 @@ namespace Accountancey
             DataTable header = FactorBis.Select_Factor(HeaderType, number, preFactor);
             if (header.Rows.Count == 0)
             {
-                PMessage.Show(Event_Type.W_NoFactor, "جستجوی فاکتور", Buttons.Ok, bf, Images.warning);
+                PMessage.Show(Event_Type.W_NoFactor, "جستجوی فاکتور", Buttons.Ok, sound, Images.warning);
                 return;
             }
             DataRow factor = header.Rows[0];

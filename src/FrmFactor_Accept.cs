@@ -46,9 +46,9 @@ namespace Accountancey
             {
                 // Only hour, minute and second are copied and milliseconds are dropped, so two
                 // confirms within the same second get the same DocDate.
-                DocDate = DocDate.AddHours(Convert.ToDouble(DateTime.Now.Hour));
-                DocDate = DocDate.AddMinutes(Convert.ToDouble(DateTime.Now.Minute));
-                DocDate = DocDate.AddSeconds(Convert.ToDouble(DateTime.Now.Second));
+                DocDate = DocDate.AddHours(DateTime.Now.Hour);
+                DocDate = DocDate.AddMinutes(DateTime.Now.Minute);
+                DocDate = DocDate.AddSeconds(DateTime.Now.Second);
             }
 
             new CsGetKeys();
@@ -105,7 +105,7 @@ namespace Accountancey
 
                     if (resultValidation)
                     {
-                        // The duplicate-number check runs only for new invoices, because an edited
+                        // The duplicate-number check counts only for new invoices, because an edited
                         // invoice already owns its number and would always be found.
                         if (!ExistBuyFactor() || flagSearch)
                         {
@@ -589,7 +589,7 @@ namespace Accountancey
                                                     // visible row added during the edit, using the same
                                                     // per-type calls as a new invoice. A saved row is
                                                     // left to the second block, which takes its saved
-                                                    // line back first (both wrote it before).
+                                                    // line back first.
                                                     if (dr.Cells["ColEditClient"].Value.ToString() == "editClient" && dr.Visible && dgvStuff.Rows.IndexOf(dr) >= Temp.Rows.Count)
                                                     {
 
@@ -1250,9 +1250,9 @@ namespace Accountancey
                                             // payable 1000 and fraction 50 give 1050.
                                             double sum = double.Parse(mlPayable.Value) + fraction;
                                             string PersianDate = date6.Year1 + "/" + date6.Month1 + "/" + date6.Day1;
-                                            // Date8 is the day at midnight; the time of day goes
+                                            // MiladiDate is the day at midnight; the time of day goes
                                             // into DocTime instead.
-                                            DateTime Date8 = this.GeneralClass.ShamsiToMiladi(PersianDate);
+                                            DateTime MiladiDate = this.GeneralClass.ShamsiToMiladi(PersianDate);
 
                                             bool ProTime = false;
                                             bool ComTime = false;
@@ -1312,9 +1312,9 @@ namespace Accountancey
                                             else
                                             {
                                                 DocTime = DocTime.AddYears(1899);
-                                                DocTime = DocTime.AddHours(Convert.ToDouble(DateTime.Now.Hour));
-                                                DocTime = DocTime.AddMinutes(Convert.ToDouble(DateTime.Now.Minute));
-                                                DocTime = DocTime.AddSeconds(Convert.ToDouble(DateTime.Now.Second));
+                                                DocTime = DocTime.AddHours(DateTime.Now.Hour);
+                                                DocTime = DocTime.AddMinutes(DateTime.Now.Minute);
+                                                DocTime = DocTime.AddSeconds(DateTime.Now.Second);
                                             }
 
                                             // The 400-slot arrays are replaced by the Get_ results
@@ -1332,21 +1332,21 @@ namespace Accountancey
                                                 // the second amount column, while 111 carries 960
                                                 // and 411 carries 90 in the first, so both columns
                                                 // total 1050.
-                                                tsanad.Insert(int.Parse(lDocumentId.Text), Date8, DocTime, PersianDate, "شماره سند فاکتور فروش" + lFactorNum.Text, 2, false);
+                                                tsanad.Insert(int.Parse(lDocumentId.Text), MiladiDate, DocTime, PersianDate, "شماره سند فاکتور فروش" + lFactorNum.Text, 2, false);
 
                                                 tsanadlist.Insert(int.Parse(lDocumentId.Text), "1", this.Cu_CodeBes, "", 0, sum, "خريدار شماره فاکتور فروش" + lFactorNum.Text + "به شماره ملی:" +
-                                                    gtxtFactorDesc.Text, Date8, PersianDate);
+                                                    gtxtFactorDesc.Text, MiladiDate, PersianDate);
 
-                                                Maliat = double.Parse(mlTax.Value.ToString());
+                                                Maliat = double.Parse(mlTax.Value);
 
-                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "2", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + lFactorNum.Text + " " + mcbCustomerInfo.Text, Date8, PersianDate);
+                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "2", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + lFactorNum.Text + " " + mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
                                                 // The test is on the text: only exactly "0" skips
                                                 // the tax row, and "0.00" still writes a tax row of
                                                 // 0.
                                                 if (mlTax.Value != "0")
                                                 {
-                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", "411", "", double.Parse(mlTax.Value.ToString()), 0, "شماره فاکتور فروش-بابت مبلغ مالیات بر ارزش افزوده" + lFactorNum.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", "411", "", double.Parse(mlTax.Value), 0, "شماره فاکتور فروش-بابت مبلغ مالیات بر ارزش افزوده" + lFactorNum.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 // With a fraction, the payment row carries payedCK
@@ -1356,11 +1356,11 @@ namespace Accountancey
                                                 {
                                                     if (fraction == 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK, 0, "شماره فاکتور فروش-پرداخت طلب" + lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK, 0, "شماره فاکتور فروش-پرداخت طلب" + lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                     else if (fraction != 0)
                                                     {
-                                                           tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK + fraction, 0, "شماره فاکتور فروش-بابت پرداخت طلب" + lFactorNum.Text, Date8, PersianDate);
+                                                           tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK + fraction, 0, "شماره فاکتور فروش-بابت پرداخت طلب" + lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                 }
 
@@ -1372,13 +1372,13 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
                                                         // Sale cash lines match only 'نقد'; the purchase
                                                         // branch also accepts 'نقدی'.
-                                                        if (X == "نقد")
+                                                        if (kind == "نقد")
                                                         {
                                                             string Code = this.CashBis.FetchCode(dr.Cells[this.ColCheckinfo.Index].Value.ToString()).Substring(3, 4);
-                                                            tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش" + lFactorNum.Text, Date8, PersianDate);
+                                                            tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش" + lFactorNum.Text, MiladiDate, PersianDate);
 
                                                         }
 
@@ -1390,7 +1390,7 @@ namespace Accountancey
 
                                                 // Cheque rows pass the cheque's due date and number
                                                 // in the last two arguments, where other rows pass
-                                                // Date8 and PersianDate.
+                                                // MiladiDate and PersianDate.
                                                 foreach (DataGridViewRow dr in this.dgvStuff.Rows)
                                                 {
 
@@ -1400,12 +1400,12 @@ namespace Accountancey
 
                                                         if (kind == "چک" || kind == "چک بانکی")
                                                         {
-                                                            DateTime mideuardate = this.GClass.ShamsiToMiladi(dr.Cells[colCheckdate.Index].Value.ToString());
+                                                            DateTime dueDate = this.GClass.ShamsiToMiladi(dr.Cells[colCheckdate.Index].Value.ToString());
                                                             string chnum = dr.Cells[colCheckshomare.Index].Value.ToString();
 
                                                             string Code = this.CoBankAccBis.FetchCode(dr.Cells[colckbank.Index].Value.ToString()).Substring(3, 4);
                                                             tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش با چک شماره : " + dr.Cells[this.colCheckshomare.Index].Value.ToString() +
-                                                                "گماشته بانکی:" + lFactorNum.Text, mideuardate, chnum);
+                                                                "گماشته بانکی:" + lFactorNum.Text, dueDate, chnum);
 
                                                         }
                                                     }
@@ -1424,7 +1424,7 @@ namespace Accountancey
 
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", 0, double.Parse(Pardakht_Info[1]), "اختلاف خرید و فروش:خریدار" +
                                                         lFactorNum.Text + " " + this.mcbCustomerInfo.Text +
-                                                        "قابل دریافت با چک" + Pardakht_Info[0], Date8, PersianDate);
+                                                        "قابل دریافت با چک" + Pardakht_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 if (Pardakht_Info[0] == "" && Daryaft_Info[0] != "")
@@ -1432,14 +1432,14 @@ namespace Accountancey
                                                     // When only Get_Kharji_Cheque returns a list, the
                                                     // row is numbered 8 rather than 6.
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "8", "", "", 0, Convert.ToDouble(Daryaft_Info[1]), "اختلاف خرید و فروش:خریدار" + lFactorNum.Text + " " +
-                                                    this.mcbCustomerInfo.Text + "قابل پرداخت با چک" + Daryaft_Info[0], Date8, PersianDate);
+                                                    this.mcbCustomerInfo.Text + "قابل پرداخت با چک" + Daryaft_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 if (Pardakht_Info[0] != "" && Daryaft_Info[0] != "")
                                                 {
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", 0, double.Parse(Pardakht_Info[1]) + double.Parse(Daryaft_Info[1]), "اختلاف خرید و فروش:خریدار" + lFactorNum.Text + " " +
                                                         this.mcbCustomerInfo.Text + "قابل دریافت با چک" + Pardakht_Info[0] +
-                                                        "ودر ازای آن قابل پرداخت با چک" + Daryaft_Info[0], Date8, PersianDate);
+                                                        "ودر ازای آن قابل پرداخت با چک" + Daryaft_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 // The customer row for the fraction is written only
@@ -1450,11 +1450,11 @@ namespace Accountancey
                                                     if (payedCK == 0)
                                                     {
                                                         tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", fraction, 0, "شماره فاکتور فروش-مابه التفاوت فروش" +
-                                                            lFactorNum.Text, Date8, PersianDate);
+                                                            lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
 
                                                     tsanadlist.Insert(int.Parse(lDocumentId.Text), "6", "", "", 0, fraction, "اختلاف خرید و فروش مابه التفاوت فاکتور فروش شماره" +
-                                                        lFactorNum.Text, Date8, PersianDate);
+                                                        lFactorNum.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 // The Get_Kharji_Cheque list (Daryaft_Info) gives a
@@ -1464,11 +1464,11 @@ namespace Accountancey
                                                 if (Daryaft_Info[0] != "")
                                                 {
                                                     tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", double.Parse(Pardakht_Info[1]), 0, "چک های قابل دریافت" + Pardakht_Info[0] +
-                                                        "فاکتور فروش شماره" + lFactorNum.Text + " برای" + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        "فاکتور فروش شماره" + lFactorNum.Text + " برای" + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "7", "", "", 0, double.Parse(Pardakht_Info[1]),
                                                         "چک های قابل دریافت" + Pardakht_Info[0] + "فاکتور فروش شماره " +
-                                                        lFactorNum.Text + "برای:" + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        lFactorNum.Text + "برای:" + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                 }
                                             }
 
@@ -1479,9 +1479,9 @@ namespace Accountancey
                                             // row 400 in the first. Both columns then total 1450.
                                             if (ProTime)
                                             {
-                                                this.tsanad.Insert(int.Parse(this.lDocumentId.Text), Date8, DocTime, PersianDate, "شماره سند فاکتور خرید" + this.lFactorNum.Text, 2, false);
+                                                this.tsanad.Insert(int.Parse(this.lDocumentId.Text), MiladiDate, DocTime, PersianDate, "شماره سند فاکتور خرید" + this.lFactorNum.Text, 2, false);
 
-                                                Maliat = double.Parse(this.mlTax.Value.ToString());
+                                                Maliat = double.Parse(this.mlTax.Value);
 
                                                 // Four cases, by payedCK and fraction. With a
                                                 // fraction, the supplier row carries sum minus
@@ -1491,50 +1491,50 @@ namespace Accountancey
                                                 {
                                                     if (fraction == 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                         if (Maliat != 0)
                                                         {
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
 
-                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", this.Cu_CodeBed, "", sum, 0, "خريدار شماره فاکتور خرید" + lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", this.Cu_CodeBed, "", sum, 0, "خريدار شماره فاکتور خرید" + lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
 
-                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK, "خريدار شماره فاکتور خرید" + lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK, "خريدار شماره فاکتور خرید" + lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                     else if (fraction != 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                         if (Maliat != 0)
                                                         {
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
 
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum - fraction, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", fraction, 0, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum - fraction, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", fraction, 0, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", this.Cu_CodeBed, "", 0, payedCK, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", this.Cu_CodeBed, "", 0, payedCK, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                 }
                                                 else if (fraction == 0)
                                                 {
-                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                     if (Maliat != 0)
                                                     {
-                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
 
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
                                                 }
                                                 else if (fraction != 0)
                                                 {
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", 0, sum - Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                     if (Maliat != 0)
                                                     {
-                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, Maliat, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
 
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum - fraction, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", fraction, 0, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBed, "", sum - fraction, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", fraction, 0, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 // Cash rows go to the first amount column here, the
@@ -1543,12 +1543,12 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
-                                                        if (X == "نقد" || X == "نقدی")
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        if (kind == "نقد" || kind == "نقدی")
                                                         {
                                                             string Code = this.CashBis.FetchCode(dr.Cells[this.ColCheckinfo.Index].Value.ToString()).Substring(3, 4);
 
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی نقد فاکتور خرید شماره" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی نقد فاکتور خرید شماره" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
                                                     }
                                                 }
@@ -1557,16 +1557,16 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
 
-                                                        if (X == "چک" || X == "چک بانکی")
+                                                        if (kind == "چک" || kind == "چک بانکی")
                                                         {
-                                                            DateTime mideuardate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
+                                                            DateTime dueDate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
                                                             string checknumber = dr.Cells[this.colCheckshomare.Index].Value.ToString();
 
                                                             string Code = this.CoBankAccBis.FetchCode(dr.Cells[this.colckbank.Index].Value.ToString()).Substring(3, 4);
                                                             tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی چک شماره:" + dr.Cells[this.colCheckshomare.Index].Value.ToString() +
-                                                                "مطابق با فاکتور خرید شماره:" + this.lFactorNum.Text, mideuardate, checknumber);
+                                                                "مطابق با فاکتور خرید شماره:" + this.lFactorNum.Text, dueDate, checknumber);
                                                         }
                                                     }
                                                 }
@@ -1578,7 +1578,7 @@ namespace Accountancey
                                                 if (Pardakht_Info[0] != "")
                                                 {
                                                     tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", "", "", double.Parse(Pardakht_Info[1]), 0, "چک ها:" + Pardakht_Info[0] +
-                                                        "فاکتور خرید شماره " + lFactorNum.Text, Date8, PersianDate);
+                                                        "فاکتور خرید شماره " + lFactorNum.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 // One pair of rows per visible marketer line, each
@@ -1588,17 +1588,16 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
-                                                        if (X == "بازاریاب" || X == "حق بازاریابی")
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        if (kind == "بازاریاب" || kind == "حق بازاریابی")
                                                         {
-                                                            string Code = "";
-                                                            Code = this.CustomerBis.Fetch_ElaborativeCodeCredit_ByInfo_BLL(dr.Cells[this.ColCheckinfo.Index].Value.ToString());
+                                                            string Code = this.CustomerBis.Fetch_ElaborativeCodeCredit_ByInfo_BLL(dr.Cells[this.ColCheckinfo.Index].Value.ToString());
                                                             Code = Code.Substring(3, 4);
                                                             if (mlHageBazariab.Value != "")
                                                             {
                                                                 tsanadlist.Insert(int.Parse(lDocumentId.Text), "6", "", "", Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), 0, "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text + " " +
-                                                                    dr.Cells[this.ColCheckinfo.Index].Value.ToString(), Date8, PersianDate);
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "7", Code, "", 0, Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text, Date8, PersianDate);
+                                                                    dr.Cells[this.ColCheckinfo.Index].Value.ToString(), MiladiDate, PersianDate);
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "7", Code, "", 0, Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), "حق بازاریابی فاکتور خرید شماره" + lFactorNum.Text, MiladiDate, PersianDate);
                                                             }
                                                         }
                                                     }
@@ -1612,28 +1611,28 @@ namespace Accountancey
                                             // while 111 gets 960 and 411 gets 90 in the second.
                                             if (ServComTime)
                                             {
-                                                tsanad.Insert(int.Parse(this.lDocumentId.Text), Date8, DocTime, PersianDate, "شماره سند فاکتور حساب جاری" + lFactorNum.Text, 2, false);
+                                                tsanad.Insert(int.Parse(this.lDocumentId.Text), MiladiDate, DocTime, PersianDate, "شماره سند فاکتور حساب جاری" + lFactorNum.Text, 2, false);
 
-                                                tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", this.Cu_CodeBed, "", sum, 0, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", this.Cu_CodeBed, "", sum, 0, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
 
-                                                Maliat = double.Parse(this.mlTax.Value.ToString());
+                                                Maliat = double.Parse(this.mlTax.Value);
 
-                                                tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, sum - Maliat, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", 0, sum - Maliat, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
                                                 if (mlTax.Value != "0")
                                                 {
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", "411", "", 0, double.Parse(mlTax.Value.ToString()), "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", "411", "", 0, double.Parse(mlTax.Value), "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 if (payedCK != 0)
                                                 {
                                                     if (fraction == 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                     else if (fraction != 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK + fraction, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", this.Cu_CodeBed, "", 0, payedCK + fraction, "بستانکار شماره فاکتور فروش" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                 }
 
@@ -1641,12 +1640,12 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
-                                                        if (X == "نقد" || X == "نقدی")
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        if (kind == "نقد" || kind == "نقدی")
                                                         {
                                                             string Code = this.CashBis.FetchCode(dr.Cells[this.ColCheckinfo.Index].Value.ToString()).Substring(3, 4);
 
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی نقد فاکتور حساب جاری شماره" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی نقد فاکتور حساب جاری شماره" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
                                                     }
                                                 }
@@ -1655,17 +1654,17 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[ColChKind.Index].Value.ToString();
+                                                        string kind = dr.Cells[ColChKind.Index].Value.ToString();
 
-                                                        if (X == "چک" || X == "چک بانکی")
+                                                        if (kind == "چک" || kind == "چک بانکی")
                                                         {
-                                                            DateTime mideuardate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
+                                                            DateTime dueDate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
                                                             string checknum = dr.Cells[this.colCheckshomare.Index].Value.ToString();
 
                                                             string Code = this.CoBankAccBis.FetchCode(dr.Cells[this.colckbank.Index].Value.ToString()).Substring(3, 4);
 
                                                             this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", Code, "", double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), 0, "پرداختی چک شماره:" + dr.Cells[this.colCheckshomare.Index].Value.ToString() +
-                                                                "مطابق با فاکتور فروش شماره:" + this.lFactorNum.Text, mideuardate, checknum);
+                                                                "مطابق با فاکتور فروش شماره:" + this.lFactorNum.Text, dueDate, checknum);
                                                         }
                                                     }
                                                 }
@@ -1674,7 +1673,7 @@ namespace Accountancey
                                                 if (Pardakht_Info[0] != "")
                                                 {
                                                     tsanadlist.Insert(int.Parse(lDocumentId.Text), "6", "", "", double.Parse(Pardakht_Info[1]), 0, "چک ها:" + Pardakht_Info[0] +
-                                                        "شماره فاکتور فروش " + lFactorNum.Text, Date8, PersianDate);
+                                                        "شماره فاکتور فروش " + lFactorNum.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 // Row 7 carries the fraction whenever there is one.
@@ -1683,10 +1682,10 @@ namespace Accountancey
                                                 // already includes the fraction.
                                                 if (fraction != 0)
                                                 {
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "7", "", "", fraction, 0, "بابت مابه التفاوت فاکتور فروش" + this.lFactorNum.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "7", "", "", fraction, 0, "بابت مابه التفاوت فاکتور فروش" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     if (payedCK == 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "8", this.Cu_CodeBed, "", 0, fraction, "بابت مابه التفاوت فاکتور فروش" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "8", this.Cu_CodeBed, "", 0, fraction, "بابت مابه التفاوت فاکتور فروش" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                 }
                                             }
@@ -1695,69 +1694,69 @@ namespace Accountancey
                                             // with the columns swapped.
                                             if (ServProTime)
                                             {
-                                                this.tsanad.Insert(int.Parse(this.lDocumentId.Text), Date8, DocTime, PersianDate, "شماره سند فاکتور حساب جاری" + this.lFactorNum.Text, 2, false);
+                                                this.tsanad.Insert(int.Parse(this.lDocumentId.Text), MiladiDate, DocTime, PersianDate, "شماره سند فاکتور حساب جاری" + this.lFactorNum.Text, 2, false);
 
-                                                Maliat = double.Parse(this.mlTax.Value.ToString());
+                                                Maliat = double.Parse(this.mlTax.Value);
 
                                                 if (payedCK != 0)
                                                 {
                                                     if (fraction == 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                         if (Maliat != 0)
                                                         {
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
 
-                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum, "خريدار شماره فاکتور خرید" + lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum, "خريدار شماره فاکتور خرید" + lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
 
-                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK, 0, "خريدار شماره فاکتور خرید" + lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(lDocumentId.Text), "4", this.Cu_CodeBes, "", payedCK, 0, "خريدار شماره فاکتور خرید" + lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                     else if (fraction != 0)
                                                     {
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                         if (Maliat != 0)
                                                         {
-                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                            this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
 
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
-                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", this.Cu_CodeBes, "", payedCK, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", this.Cu_CodeBes, "", payedCK, 0, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
                                                 }
                                                 else if (fraction == 0)
                                                 {
-                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور فروش" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                     if (Maliat != 0)
                                                     {
-                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
 
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
                                                 }
                                                 else if (fraction != 0)
                                                 {
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "1", "111", "", sum - Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                     if (Maliat != 0)
                                                     {
-                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, Date8, PersianDate);
+                                                        this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "2", "111", "", Maliat, 0, "فروشنده شماره فاکتور خرید" + this.lFactorNum.Text, MiladiDate, PersianDate);
                                                     }
 
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, Date8, PersianDate);
-                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "3", this.Cu_CodeBes, "", 0, sum - fraction, "خريدار شماره فاکتور خرید" + this.lFactorNum.Text + " " + gtxtFactorDesc.Text, MiladiDate, PersianDate);
+                                                    tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "4", "", "", 0, fraction, "خريدار مابه التفاوت فاکتور خرید" + this.lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 foreach (DataGridViewRow dr in this.dgvStuff.Rows)
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
-                                                        if (X == "نقد")
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        if (kind == "نقد")
                                                         {
                                                             string Code = this.CashBis.FetchCode(dr.Cells[this.ColCheckinfo.Index].Value.ToString()).Substring(3, 4);
-                                                            tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش" + lFactorNum.Text, Date8, PersianDate);
+                                                            tsanadlist.Insert(int.Parse(lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش" + lFactorNum.Text, MiladiDate, PersianDate);
                                                         }
                                                     }
                                                 }
@@ -1766,16 +1765,16 @@ namespace Accountancey
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
 
-                                                        if (X == "چک" || X == "چک بانکی")
+                                                        if (kind == "چک" || kind == "چک بانکی")
                                                         {
-                                                            DateTime mideuardate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
+                                                            DateTime dueDate = this.GClass.ShamsiToMiladi(dr.Cells[this.colCheckdate.Index].Value.ToString());
                                                             string checknumber = dr.Cells[this.colCheckshomare.Index].Value.ToString();
 
                                                             string Code = this.CoBankAccBis.FetchCode(dr.Cells[this.colckbank.Index].Value.ToString()).Substring(3, 4);
                                                             tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "5", Code, "", 0, double.Parse(dr.Cells[this.ColAmount.Index].Value.ToString()), "شماره فاکتور فروش با چک شماره : " + dr.Cells[this.colCheckshomare.Index].Value.ToString() +
-                                                                "گماشته بانکی:" + this.lFactorNum.Text, mideuardate, checknumber);
+                                                                "گماشته بانکی:" + this.lFactorNum.Text, dueDate, checknumber);
                                                         }
                                                     }
                                                 }
@@ -1787,20 +1786,20 @@ namespace Accountancey
                                                 {
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", 0, double.Parse(Pardakht_Info[1]), "اختلاف خرید و فروش:خریدار" +
                                                         lFactorNum.Text + " " + this.mcbCustomerInfo.Text +
-                                                        "قابل دریافت با چک" + Pardakht_Info[0], Date8, PersianDate);
+                                                        "قابل دریافت با چک" + Pardakht_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 if (Pardakht_Info[0] == "" && Daryaft_Info[0] != "")
                                                 {
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", 0, double.Parse(Daryaft_Info[1]), "اختلاف خرید و فروش:خریدار" + lFactorNum.Text + " " +
-                                                        this.mcbCustomerInfo.Text + "قابل پرداخت با چک" + Daryaft_Info[0], Date8, PersianDate);
+                                                        this.mcbCustomerInfo.Text + "قابل پرداخت با چک" + Daryaft_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 if (Pardakht_Info[0] != "" && Daryaft_Info[0] != "")
                                                 {
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", 0, double.Parse(Pardakht_Info[1]) + double.Parse(Daryaft_Info[1]), "اختلاف خرید و فروش:خریدار" + lFactorNum.Text + " " +
                                                         this.mcbCustomerInfo.Text + "قابل دریافت با چک" + Pardakht_Info[0] +
-                                                        "ودر ازای آن قابل پرداخت با چک" + Daryaft_Info[0], Date8, PersianDate);
+                                                        "ودر ازای آن قابل پرداخت با چک" + Daryaft_Info[0], MiladiDate, PersianDate);
                                                 }
 
                                                 // The Get_Kharji_Cheque list also gives a balanced
@@ -1810,29 +1809,28 @@ namespace Accountancey
                                                 if (Pardakht_Info[0] != "")
                                                 {
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "6", "", "", double.Parse(Pardakht_Info[1]), 0, "قابل دریافت با چک ها" + Pardakht_Info[0] +
-                                                        "شماره فاکتور:" + lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        "شماره فاکتور:" + lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
 
                                                     this.tsanadlist.Insert(int.Parse(this.lDocumentId.Text), "7", "", "", 0, double.Parse(Pardakht_Info[1]), "قابل پرداخت با چک ها" + Pardakht_Info[0] +
-                                                        "شماره فاکتور:" + lFactorNum.Text + " " + this.mcbCustomerInfo.Text, Date8, PersianDate);
+                                                        "شماره فاکتور:" + lFactorNum.Text + " " + this.mcbCustomerInfo.Text, MiladiDate, PersianDate);
                                                 }
 
                                                 foreach (DataGridViewRow dr in this.dgvStuff.Rows)
                                                 {
                                                     if (dr.Visible)
                                                     {
-                                                        string X = dr.Cells[this.ColChKind.Index].Value.ToString();
+                                                        string kind = dr.Cells[this.ColChKind.Index].Value.ToString();
                                                         // The commission pair here is numbered 8 and 9, with
                                                         // its columns reversed against the purchase branch.
-                                                        if (X == "بازاریاب" || X == "حق بازاریابی")
+                                                        if (kind == "بازاریاب" || kind == "حق بازاریابی")
                                                         {
-                                                            string Code = "";
-                                                            Code = this.CustomerBis.Fetch_ElaborativeCodeCredit_ByInfo_BLL(dr.Cells[this.ColCheckinfo.Index].Value.ToString());
+                                                            string Code = this.CustomerBis.Fetch_ElaborativeCodeCredit_ByInfo_BLL(dr.Cells[this.ColCheckinfo.Index].Value.ToString());
                                                             Code = Code.Substring(3, 4);
                                                             if (mlHageBazariab.Value != "")
                                                             {
                                                                 tsanadlist.Insert(int.Parse(lDocumentId.Text), "8", "", "", 0, Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), "حق بازاریابی فاکتور شماره" + lFactorNum.Text + " " +
-                                                                    dr.Cells[this.ColCheckinfo.Index].Value.ToString(), Date8, PersianDate);
-                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "9", Code, "", Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), 0, "حق بازاریابی فاکتور شماره" + lFactorNum.Text, Date8, PersianDate);
+                                                                    dr.Cells[this.ColCheckinfo.Index].Value.ToString(), MiladiDate, PersianDate);
+                                                                tsanadlist.Insert(int.Parse(lDocumentId.Text), "9", Code, "", Convert.ToDouble(dr.Cells[this.ColAmount.Index].Value), 0, "حق بازاریابی فاکتور شماره" + lFactorNum.Text, MiladiDate, PersianDate);
                                                             }
                                                         }
                                                     }
@@ -1876,7 +1874,7 @@ namespace Accountancey
                             }
 
                             // Reached when the customer text is empty.
-                            PMessage.Show(Event_Type.W_222 , "لطفا اطلاعات فاکتور را کامل تر نمایید" , Buttons.Ok , bf , Images.warning) ;
+                            PMessage.Show(Event_Type.W_222 , "لطفا اطلاعات فاکتور را کامل تر نمایید" , Buttons.Ok , sound , Images.warning) ;
 
                             mcbCustomerInfo.Focus();
                             return false;
@@ -1884,7 +1882,7 @@ namespace Accountancey
 
                         // The number already exists for a new invoice. Factor_TopId runs again and
                         // focus returns to the number box.
-                        PMessage.Show(Event_Type.W_ExistFactorId, "این شماره فاکتور قبلا ثبت شده است" , Buttons.Ok , bf , Images.warning) ;
+                        PMessage.Show(Event_Type.W_ExistFactorId, "این شماره فاکتور قبلا ثبت شده است" , Buttons.Ok , sound , Images.warning) ;
 
                         Factor_TopId();
                         this.itxtFactorNum.Focus();
@@ -1895,7 +1893,7 @@ namespace Accountancey
                 }
                 // Purchase or sale with no invoice number, or a type not listed in the first
                 // check.
-                PMessage.Show(Event_Type.W_InsertFactorNum, "لطفا شماره فاکتور را کامل نمایید" , Buttons.Ok , bf , Images.warning) ;
+                PMessage.Show(Event_Type.W_InsertFactorNum, "لطفا شماره فاکتور را کامل نمایید" , Buttons.Ok , sound , Images.warning) ;
 
                 this.itxtFactorNum.Focus();
                 return false;
