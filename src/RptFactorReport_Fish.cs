@@ -112,23 +112,23 @@ namespace Accountancey
                     {
                         // Subreport 0 takes the config table when the logo shows; an empty table
                         // leaves it without rows.
-                        CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtConfig);
+                        CrFactorReport_Fish1.Subreports[0].SetDataSource(dtConfig);
                     }
                     else if (drrC["logoAdd"].ToString() == "" | Print_Logo == false)
                     {
                         dtSub2 = new DataTable();
-                        CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtSub2);
+                        CrFactorReport_Fish1.Subreports[0].SetDataSource(dtSub2);
                     }
                 }
                 else
                 {
 
                     if (drrC["logoAdd"].ToString() != "")
-                        CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtConfig);
+                        CrFactorReport_Fish1.Subreports[0].SetDataSource(dtConfig);
                     else
                     {
                         dtSub2 = new DataTable();
-                        CrFactorReport_Fish1.Subreports[0].SetDataSource((DataTable)dtSub2);
+                        CrFactorReport_Fish1.Subreports[0].SetDataSource(dtSub2);
                     }
                 }
                 // FootNoteB and Signature are read for every type, but the footnote and the
@@ -178,7 +178,6 @@ namespace Accountancey
                 CrFactorReport_Fish1.ParameterFields["Charge"].CurrentValues.AddValue(Convert.ToDecimal(drt["Charge"]));
                 CrFactorReport_Fish1.ParameterFields["Oghat"].CurrentValues.AddValue(Convert.ToDecimal(drt["Paper_Tax"]));
 
-                MyTools mt = new MyTools();
                 // num2str gets the absolute value and the sign becomes a leading word. Payed =
                 // -1500 gives the negative word, then the words for 1500, then the currency word.
                 decimal Payed = Convert.ToDecimal(drt["Payed"].ToString());

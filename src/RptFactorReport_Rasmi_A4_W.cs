@@ -157,7 +157,7 @@ namespace Accountancey
 
         private void FactNew()
         {
-            DateTime dateTime1 = new DateTime();
+            DateTime factorDate = new DateTime();
             string footNote = "";
             string Ftype = FactorType;
                 // Overwrites the designer's Esc hint with the configured cancel key, which KeyDown
@@ -175,7 +175,7 @@ namespace Accountancey
             DataTableReader rr = new DataTableReader(ff);
             if (rr.Read())
             {
-                dateTime1 = Convert.ToDateTime(rr["FactorDate"]);
+                factorDate = Convert.ToDateTime(rr["FactorDate"]);
             }
             DataTable DT5 = configBis.Select();
             DataTableReader rr4 = new DataTableReader(DT5);
@@ -269,14 +269,14 @@ namespace Accountancey
 
                 // Exchange Rate
               
-                GeneralClass ggg = new GeneralClass();
+                GeneralClass generalClass = new GeneralClass();
                 int factorUnitId;
                 // A null or non-numeric FactorUnitId leaves factorUnitId at 0, so the rate lookup
                 // runs with CurFType = 0.
                 int.TryParse(Convert.ToString(rr2["FactorUnitId"]), out factorUnitId);
                 // Only the parsed int is placed in the SQL text, so nothing but digits and a sign
                 // can reach the query.
-                DataTable ff2 = ggg.Select_With_Sql("Select Rate, Symbol, Label4, Label10, Subrate From TblCurrencyRateConverter where CurFType = " + factorUnitId.ToString());
+                DataTable ff2 = generalClass.Select_With_Sql("Select Rate, Symbol, Label4, Label10, Subrate From TblCurrencyRateConverter where CurFType = " + factorUnitId.ToString());
                 DataTableReader T1 = new DataTableReader(ff2);
                 // With no matching rate row, Rate1, Code, Label4, Label10 and Subrate receive no
                 // value here.
@@ -294,16 +294,15 @@ namespace Accountancey
                     CurrentValues.AddValue((T1["Subrate"].ToString()));
                                        
                 }
-                MyTools M1 = new MyTools();
-                decimal d1 = Convert.ToDecimal(rr2["FactorPrice"].ToString());
+                decimal factorPrice = Convert.ToDecimal(rr2["FactorPrice"].ToString());
                 // Words for a negative amount are built from its magnitude with "منفی " in front.
                 // For example, -1500 gives "منفی " + num2str("1500") + "   ". Every
                 // amount-in-words string ends in three spaces.
-                if (d1 < 0)
+                if (factorPrice < 0)
                 {
-                    d1 = -d1;
+                    factorPrice = -factorPrice;
                     crFactorReport_Rasmi_A4_W1.ParameterFields["FactorPrice1"].
-                        CurrentValues.AddValue("منفی " + MyTools.num2str(d1.ToString()) + "   ");
+                        CurrentValues.AddValue("منفی " + MyTools.num2str(factorPrice.ToString()) + "   ");
                 }
                 else
                 {
@@ -313,11 +312,11 @@ namespace Accountancey
 
                 // Takhfif, Ezafat and Maliat below follow the same negative rule as FactorPrice.
                 // Only the local copy is negated; the numeric parameters above keep their sign.
-                decimal d2 = Convert.ToDecimal(rr2["Takhfif"].ToString());
-                if (d2 < 0)
+                decimal takhfif = Convert.ToDecimal(rr2["Takhfif"].ToString());
+                if (takhfif < 0)
                 {
                     crFactorReport_Rasmi_A4_W1.ParameterFields["Takhfif1"].
-                        CurrentValues.AddValue("منفی " + MyTools.num2str((-d2).ToString()) + "   ");
+                        CurrentValues.AddValue("منفی " + MyTools.num2str((-takhfif).ToString()) + "   ");
                 }
                 else
                 {
@@ -325,11 +324,11 @@ namespace Accountancey
                         CurrentValues.AddValue(MyTools.num2str(rr2["Takhfif"].ToString()) + "   ");
                 }
 
-                decimal d3 = Convert.ToDecimal(rr2["Ezafat"].ToString());
-                if (d3 < 0)
+                decimal ezafat = Convert.ToDecimal(rr2["Ezafat"].ToString());
+                if (ezafat < 0)
                 {
                     crFactorReport_Rasmi_A4_W1.ParameterFields["Ezafat1"].
-                        CurrentValues.AddValue("منفی " + MyTools.num2str((-d3).ToString()) + "   ");
+                        CurrentValues.AddValue("منفی " + MyTools.num2str((-ezafat).ToString()) + "   ");
                 }
                 else
                 {
@@ -337,11 +336,11 @@ namespace Accountancey
                         CurrentValues.AddValue(MyTools.num2str(rr2["Ezafat"].ToString()) + "   ");
                 }
 
-                decimal d4 = Convert.ToDecimal(rr2["Maliat"].ToString());
-                if (d4 < 0)
+                decimal maliat = Convert.ToDecimal(rr2["Maliat"].ToString());
+                if (maliat < 0)
                 {
                     crFactorReport_Rasmi_A4_W1.ParameterFields["Maliat1"].
-                        CurrentValues.AddValue("منفی " + MyTools.num2str((-d4).ToString()) + "   ");
+                        CurrentValues.AddValue("منفی " + MyTools.num2str((-maliat).ToString()) + "   ");
                 }
                 else
                 {
@@ -383,7 +382,7 @@ namespace Accountancey
 
                         // Price1 is the balance fetched as of the invoice date read from the
                         // factor row.
-                        Price1 = t_SarfaslBis.Fetch_Sahamdar_Price_BLL(cols, RR23["T_SahamdarId"].ToString(), RR23["EqGroupId"].ToString(), dateTime1);
+                        Price1 = t_SarfaslBis.Fetch_Sahamdar_Price_BLL(cols, RR23["T_SahamdarId"].ToString(), RR23["EqGroupId"].ToString(), factorDate);
                         // Sell, Return_Buy and PreFactor subtract the invoice's FactorPrice from the
                         // balance, and Buy, Return_Sell and Respite_Customer add it. Any other type
                         // leaves RemPrice1 at 0. For example, Price1 1000 with FactorPrice 200
@@ -433,7 +432,7 @@ namespace Accountancey
 
                         // Same balance rule as the shareholder branch, using the customer id
                         // instead of the shareholder id and column codes.
-                        Price1 = t_SarfaslBis.Fetch_Customer_Price_BLL(RR23["CustomerId"].ToString(), RR23["EqGroupId"].ToString(), dateTime1);
+                        Price1 = t_SarfaslBis.Fetch_Customer_Price_BLL(RR23["CustomerId"].ToString(), RR23["EqGroupId"].ToString(), factorDate);
                         if (FactorType == "Sell" || FactorType == "Return_Buy" || FactorType == "PreFactor")
                         {
                             RemPrice1 = -Convert.ToDecimal(rr2["FactorPrice"]) + Price1;
@@ -548,10 +547,10 @@ namespace Accountancey
                 crFactorReport_Rasmi_A4_W1.ParameterFields["Signature"].
                    CurrentValues.AddValue(false);
             }
-            CsConfig XX = new CsConfig();
+            CsConfig csConfig = new CsConfig();
             // The company name parameter follows the current culture: Arabic text for an Arabic
             // culture, English otherwise.
-            if (XX.IsMyCultureArabic())
+            if (csConfig.IsMyCultureArabic())
                 crFactorReport_Rasmi_A4_W1.ParameterFields["CompanyName"].
                 CurrentValues.AddValue("شركة البرمجيات النموذجية");
             else

@@ -93,39 +93,39 @@ namespace Accountancey
     /// </summary>
     private void FactNew()
     {
-      // Stays DateTime.MinValue when no invoice row is found, and that date is then passed to the
-      // balance lookups further down.
+      // Stays DateTime.MinValue when no invoice row is found; otherwise it is the invoice date passed
+      // to the balance lookups further down.
       DateTime date = default(DateTime);
-      string text = "";
-      string text2 = this.FactorType;
+      string footNote = "";
+      string detailType = this.FactorType;
       this.lblCancel.Text = "اگر مي خواهيد لغو شود " + this.CsGetKeys1.getCancel();
       if (this.PreFactor)
       {
-        text2 = "PreFactor";
+        detailType = "PreFactor";
       }
       // For a pre-invoice the detail rows are looked up under the type "PreFactor", but
       // Factor_select still gets the real FactorType and passes PreFactor as a separate flag.
-      DataTable dataTable = this.DetailBis.SelectByTypeId(this.Factor_Id, text2);
-      this.DetailBis.SelectPaymentByTypeId(this.Factor_Id, text2);
-      DataTable dataTable2 = this.FactorBis.Factor_select(this.Factor_Id, this.FactorType, this.PreFactor);
-      DataTableReader dataTableReader = new DataTableReader(dataTable2);
-      if (dataTableReader.Read())
+      DataTable detailTable = this.DetailBis.SelectByTypeId(this.Factor_Id, detailType);
+      this.DetailBis.SelectPaymentByTypeId(this.Factor_Id, detailType);
+      DataTable factorTable = this.FactorBis.Factor_select(this.Factor_Id, this.FactorType, this.PreFactor);
+      DataTableReader factorReader = new DataTableReader(factorTable);
+      if (factorReader.Read())
       {
-        date = Convert.ToDateTime(dataTableReader["Factor_Date"]);
+        date = Convert.ToDateTime(factorReader["Factor_Date"]);
       }
-      DataTable dataTable3 = this.ConfigBis.Select();
-      DataTableReader dataTableReader2 = new DataTableReader(dataTable3);
-      if (dataTableReader2.Read())
+      DataTable configTable = this.ConfigBis.Select();
+      DataTableReader configReader = new DataTableReader(configTable);
+      if (configReader.Read())
       {
-        text = dataTableReader2["Config_Vojooh_Hoghooghi_Desc"].ToString();
+        footNote = configReader["Config_Vojooh_Hoghooghi_Desc"].ToString();
         // The footnote is the configured legal text, then a line break, then this invoice's own
         // description, when its row was found. It is printed only on sales invoices (see the
         // FactorFoot step).
-        if (dataTable2.Rows.Count > 0)
+        if (factorTable.Rows.Count > 0)
         {
-          text = text + "\r\n" + dataTableReader["Factor_Other_Desc"].ToString();
+          footNote = footNote + "\r\n" + factorReader["Factor_Other_Desc"].ToString();
         }
-        if (Convert.ToBoolean(dataTableReader2["Config_Print_Logo"]))
+        if (Convert.ToBoolean(configReader["Config_Print_Logo"]))
 	      {
 		      this.Print_Logo = true;
 	      }
@@ -133,7 +133,7 @@ namespace Accountancey
 	      {
 		      this.Print_Logo = false;
 	      }
-        if (Convert.ToBoolean(dataTableReader2["Config_Print_Pony"]))
+        if (Convert.ToBoolean(configReader["Config_Print_Pony"]))
 	      {
 		      this.Print_Pony = true;
 	      }
@@ -145,17 +145,17 @@ namespace Accountancey
         // caller set, but the footnote step also checks for Sale.
         if (this.FactorType == "Sale")
         {
-          this.FootNoteB = Convert.ToBoolean(dataTableReader2["Config_Print_Footnote"]);
+          this.FootNoteB = Convert.ToBoolean(configReader["Config_Print_Footnote"]);
         }
-        this.Signature = Convert.ToBoolean(dataTableReader2["Config_Print_Signature"]);
+        this.Signature = Convert.ToBoolean(configReader["Config_Print_Signature"]);
       }
-      this.crFactorReport_Rasmi_A5_W1.SetDataSource(dataTable);
+      this.crFactorReport_Rasmi_A5_W1.SetDataSource(detailTable);
       this.crystalReportViewer1.ReportSource = this.crFactorReport_Rasmi_A5_W1;
-      DataTable dataTable4 = this.DetailBis.SelectFraction(this.Factor_Id);
-      DataTableReader dataTableReader3 = new DataTableReader(dataTable4);
+      DataTable fractionTable = this.DetailBis.SelectFraction(this.Factor_Id);
+      DataTableReader fractionReader = new DataTableReader(fractionTable);
       // The slider parameters only say whether any fraction or increase rows exist for this
       // invoice: "بلی" if at least one row is found, otherwise "خیر".
-      if (dataTableReader3.Read())
+      if (fractionReader.Read())
       {
         this.crFactorReport_Rasmi_A5_W1.ParameterFields["Fraction_slider"].CurrentValues.AddValue("بلی");
       }
@@ -163,9 +163,9 @@ namespace Accountancey
       {
         this.crFactorReport_Rasmi_A5_W1.ParameterFields["Fraction_slider"].CurrentValues.AddValue("خیر");
       }
-      DataTable dataTable5 = this.DetailBis.SelectIncreases(this.Factor_Id);
-      DataTableReader dataTableReader4 = new DataTableReader(dataTable5);
-      if (dataTableReader4.Read())
+      DataTable increasesTable = this.DetailBis.SelectIncreases(this.Factor_Id);
+      DataTableReader increasesReader = new DataTableReader(increasesTable);
+      if (increasesReader.Read())
       {
         this.crFactorReport_Rasmi_A5_W1.ParameterFields["Increases_slider"].CurrentValues.AddValue("بلی");
       }
@@ -173,86 +173,85 @@ namespace Accountancey
       {
         this.crFactorReport_Rasmi_A5_W1.ParameterFields["Increases_slider"].CurrentValues.AddValue("خیر");
       }
-      DataTable dataTable6 = this.FactorBis.Factor_select(this.Factor_Id, this.FactorType, this.PreFactor);
-      DataTableReader dataTableReader5 = new DataTableReader(dataTable6);
-      if (dataTableReader5.Read())
+      DataTable headerTable = this.FactorBis.Factor_select(this.Factor_Id, this.FactorType, this.PreFactor);
+      DataTableReader headerReader = new DataTableReader(headerTable);
+      if (headerReader.Read())
       {
-	      this.CuType = dataTableReader5["Cu_Type"].ToString();
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["CU_Name"].CurrentValues.AddValue(dataTableReader5["CU_Name"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Adress"].CurrentValues.AddValue(dataTableReader5["Cu_Adress"].ToString() + " - " + dataTableReader5["Cu_Telephone"].ToString() + " - " + dataTableReader5["Cu_Mobile"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Sum_Price"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Sum_Price"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Off"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Off"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Vat"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Vat"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Avarez"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Avarez"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Other_Price"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Other_Price"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Jam_Avarez"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Jam_Avarez"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["FactorFinalPrice"].CurrentValues.AddValue(Convert.ToDecimal(dataTableReader5["Factor_Final_Price"]));
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Date"].CurrentValues.AddValue(dataTableReader5["Shamsi_Date"].ToString());
+	      this.CuType = headerReader["Cu_Type"].ToString();
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["CU_Name"].CurrentValues.AddValue(headerReader["CU_Name"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Adress"].CurrentValues.AddValue(headerReader["Cu_Adress"].ToString() + " - " + headerReader["Cu_Telephone"].ToString() + " - " + headerReader["Cu_Mobile"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Sum_Price"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Sum_Price"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Off"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Off"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Vat"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Vat"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Avarez"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Avarez"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Other_Price"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Other_Price"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Jam_Avarez"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Jam_Avarez"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["FactorFinalPrice"].CurrentValues.AddValue(Convert.ToDecimal(headerReader["Factor_Final_Price"]));
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Date"].CurrentValues.AddValue(headerReader["Shamsi_Date"].ToString());
 	      GeneralClass generalClass = new GeneralClass();
 	      // Tax-area details come from the customer's ZarMal_ID link. If the customer has no
 	      // linked row, these five parameters get no value here. Cu_Id goes through
 	      // Convert.ToInt32, so only a number is placed in the query text.
-	      DataTable dataTable7 = generalClass.Select_With_Sql("Select z.* from TblZaribMaliyat z inner join TblCustomer c on z.ZarMal_ID = c.ZarMal_ID where c.Cu_Id=" + Convert.ToInt32(dataTableReader5["Cu_Id"]).ToString());
-	      DataTableReader dataTableReader6 = new DataTableReader(dataTable7);
-	      if (dataTableReader6.Read())
+	      DataTable taxAreaTable = generalClass.Select_With_Sql("Select z.* from TblZaribMaliyat z inner join TblCustomer c on z.ZarMal_ID = c.ZarMal_ID where c.Cu_Id=" + Convert.ToInt32(headerReader["Cu_Id"]).ToString());
+	      DataTableReader taxAreaReader = new DataTableReader(taxAreaTable);
+	      if (taxAreaReader.Read())
 		      {
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["S_Id"].CurrentValues.AddValue(dataTableReader6["S_Id"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Country_Name"].CurrentValues.AddValue(dataTableReader6["Country_Name"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sute_Name"].CurrentValues.AddValue(dataTableReader6["Sute_Name"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Shahr_Name"].CurrentValues.AddValue(dataTableReader6["Shahr_Name"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["ZarMal_Code"].CurrentValues.AddValue(dataTableReader6["ZarMal_Code"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["S_Id"].CurrentValues.AddValue(taxAreaReader["S_Id"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Country_Name"].CurrentValues.AddValue(taxAreaReader["Country_Name"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sute_Name"].CurrentValues.AddValue(taxAreaReader["Sute_Name"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Shahr_Name"].CurrentValues.AddValue(taxAreaReader["Shahr_Name"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["ZarMal_Code"].CurrentValues.AddValue(taxAreaReader["ZarMal_Code"].ToString());
 	      }
-	      MyTools myTools = new MyTools();
 	      // Amounts in words are built from the absolute value with "منفی " put in front. For
 	      // example, -1500 is written as "منفی " plus the words for 1500 plus " ریال ". The
 	      // non-negative branch passes the raw column text to num2str instead of the parsed
 	      // decimal.
-	      decimal d = Convert.ToDecimal(dataTableReader5["Factor_Arzesh_Afzoode"].ToString());
-	      if (d < 0m)
+	      decimal arzeshAfzoode = Convert.ToDecimal(headerReader["Factor_Arzesh_Afzoode"].ToString());
+	      if (arzeshAfzoode < 0m)
 	      {
-		      d = -d;
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Arzesh_Afzoode"].CurrentValues.AddValue("منفی " + MyTools.num2str(d.ToString()) + " ریال ");
+		      arzeshAfzoode = -arzeshAfzoode;
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Arzesh_Afzoode"].CurrentValues.AddValue("منفی " + MyTools.num2str(arzeshAfzoode.ToString()) + " ریال ");
 	      }
 	      else
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Arzesh_Afzoode"].CurrentValues.AddValue(MyTools.num2str(dataTableReader5["Factor_Arzesh_Afzoode"].ToString()) + " ریال");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Arzesh_Afzoode"].CurrentValues.AddValue(MyTools.num2str(headerReader["Factor_Arzesh_Afzoode"].ToString()) + " ریال");
 	      }
-	      decimal d2 = Convert.ToDecimal(dataTableReader5["Factor_Avarez"].ToString());
-	      if (d2 < 0m)
+	      decimal avarez = Convert.ToDecimal(headerReader["Factor_Avarez"].ToString());
+	      if (avarez < 0m)
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Avarez"].CurrentValues.AddValue("منفی " + MyTools.num2str((-d2).ToString()) + " ریال ");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Avarez"].CurrentValues.AddValue("منفی " + MyTools.num2str((-avarez).ToString()) + " ریال ");
 	      }
 	      else
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Avarez"].CurrentValues.AddValue(MyTools.num2str(dataTableReader5["Factor_Avarez"].ToString()) + " ریال");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Avarez"].CurrentValues.AddValue(MyTools.num2str(headerReader["Factor_Avarez"].ToString()) + " ریال");
 	      }
-	      decimal d3 = Convert.ToDecimal(dataTableReader5["Factor_Mashmoul_Maliyat"].ToString());
-	      if (d3 < 0m)
+	      decimal mashmoulMaliyat = Convert.ToDecimal(headerReader["Factor_Mashmoul_Maliyat"].ToString());
+	      if (mashmoulMaliyat < 0m)
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Mashmoul_Maliyat"].CurrentValues.AddValue("منفی " + MyTools.num2str((-d3).ToString()) + " ریال ");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Mashmoul_Maliyat"].CurrentValues.AddValue("منفی " + MyTools.num2str((-mashmoulMaliyat).ToString()) + " ریال ");
 	      }
 	      else
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Mashmoul_Maliyat"].CurrentValues.AddValue(MyTools.num2str(dataTableReader5["Factor_Mashmoul_Maliyat"].ToString()) + " ریال");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Mashmoul_Maliyat"].CurrentValues.AddValue(MyTools.num2str(headerReader["Factor_Mashmoul_Maliyat"].ToString()) + " ریال");
 	      }
-	      // d4, the Factor_Jam_Avarez total, is also reused below as the invoice amount that is
+	      // jamAvarez, the Factor_Jam_Avarez total, is also reused below as the invoice amount that is
 	      // added to or taken from the account balance.
-	      decimal d4 = Convert.ToDecimal(dataTableReader5["Factor_Jam_Avarez"].ToString());
-	      if (d4 < 0m)
+	      decimal jamAvarez = Convert.ToDecimal(headerReader["Factor_Jam_Avarez"].ToString());
+	      if (jamAvarez < 0m)
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Jam_Avarez"].CurrentValues.AddValue("منفی " + MyTools.num2str((-d4).ToString()) + " ریال ");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Jam_Avarez"].CurrentValues.AddValue("منفی " + MyTools.num2str((-jamAvarez).ToString()) + " ریال ");
 	      }
 	      else
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Jam_Avarez"].CurrentValues.AddValue(MyTools.num2str(dataTableReader5["Factor_Jam_Avarez"].ToString()) + " ریال");
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["str_Factor_Jam_Avarez"].CurrentValues.AddValue(MyTools.num2str(headerReader["Factor_Jam_Avarez"].ToString()) + " ریال");
 	      }
-	      if (Convert.ToBoolean(dataTableReader5["Payment_Factor_Complete"]))
+	      if (Convert.ToBoolean(headerReader["Payment_Factor_Complete"]))
 	      {
 		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Payment"].CurrentValues.AddValue("تکمیل");
 	      }
 	      else
 	      {
-		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Payment"].CurrentValues.AddValue("تنظیم نشده است " + dataTableReader5["Payment_desc"].ToString());
+		      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Payment"].CurrentValues.AddValue("تنظیم نشده است " + headerReader["Payment_desc"].ToString());
 	      }
 	      // Shareholders read their tax and registration numbers and balance from the
 	      // shareholder tables. Everyone else reads them from the customer table.
@@ -260,36 +259,36 @@ namespace Accountancey
 	      {
 		      T_SahamdarBis t_SahamdarBis = new T_SahamdarBis(Main.DatabaseName);
 		      T_SahamdarSarmaye_SarfaslBis t_SahamdarSarmaye_SarfaslBis = new T_SahamdarSarmaye_SarfaslBis(Main.DatabaseName);
-		      DataTable dataTable8 = t_SahamdarBis.Sahamdar_SelBis(Convert.ToInt32(dataTableReader5["Cu_Id"]));
-		      DataTableReader dataTableReader7 = new DataTableReader(dataTable8);
-		      if (dataTableReader7.Read())
+		      DataTable shareholderTable = t_SahamdarBis.Sahamdar_SelBis(Convert.ToInt32(headerReader["Cu_Id"]));
+		      DataTableReader shareholderReader = new DataTableReader(shareholderTable);
+		      if (shareholderReader.Read())
 		      {
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Maliyat_Shomare"].CurrentValues.AddValue(dataTableReader7["Maliyat_Shomare"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sabt_Shomare"].CurrentValues.AddValue(dataTableReader7["Sabt_Shomare"].ToString());
-			      decimal value = 0m;
-			      decimal value2 = 0m;
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Maliyat_Shomare"].CurrentValues.AddValue(shareholderReader["Maliyat_Shomare"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sabt_Shomare"].CurrentValues.AddValue(shareholderReader["Sabt_Shomare"].ToString());
+			      decimal balance = 0m;
+			      decimal finalPrice = 0m;
 			      // The shareholder balance is read for the capital column code, the shareholder's
 			      // Sarmaye_Code and Folder_Code, as of the invoice date.
 			      string strCol = t_SahamdarSarmaye_SarfaslBis.Fetch_Col_Code();
-			      value = this.ts.Fetch_Sahamdar_Price_BLL(strCol, dataTableReader7["Sarmaye_Code"].ToString(), dataTableReader7["Folder_Code"].ToString(), date);
+			      balance = this.ts.Fetch_Sahamdar_Price_BLL(strCol, shareholderReader["Sarmaye_Code"].ToString(), shareholderReader["Folder_Code"].ToString(), date);
 			      // Final_Price is the balance after this invoice. Return types subtract the total
 			      // and sale types add it. With a total of 200 and a balance of 1000, a Return
 			      // gives 800 and a Sale gives 1200. For any other FactorType it stays 0.
 			      if (this.FactorType == "Return" || this.FactorType == "Cheque_Return" || this.FactorType == "OpeningReturn")
 			      {
-				      value2 = -d4 + value;
+				      finalPrice = -jamAvarez + balance;
 			      }
 			      else
 			      {
 				      if (this.FactorType == "Sale" || this.FactorType == "Cheque" || this.FactorType == "Opening")
 				      {
-					      value2 = d4 + value;
+					      finalPrice = jamAvarez + balance;
 				      }
 			      }
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Customer_Price"].CurrentValues.AddValue(value);
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Final_Price"].CurrentValues.AddValue(value2);
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Code"].CurrentValues.AddValue(dataTableReader7["Sarmaye_Code"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Folder_Code"].CurrentValues.AddValue(dataTableReader7["Folder_Code"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Customer_Price"].CurrentValues.AddValue(balance);
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Final_Price"].CurrentValues.AddValue(finalPrice);
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Code"].CurrentValues.AddValue(shareholderReader["Sarmaye_Code"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Folder_Code"].CurrentValues.AddValue(shareholderReader["Folder_Code"].ToString());
 			      // Shareholders have no share unit, registered capital or registration time, so
 			      // empty strings are sent to keep those parameters filled.
 			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Vahed_Sahm"].CurrentValues.AddValue("");
@@ -299,37 +298,37 @@ namespace Accountancey
 	      }
 	      else
 	      {
-		      DataTable dataTable9 = this.CustomerBis.Customet_SelectBis(Convert.ToInt32(dataTableReader5["Cu_Id"]));
-		      DataTableReader dataTableReader8 = new DataTableReader(dataTable9);
-		      if (dataTableReader8.Read())
+		      DataTable customerTable = this.CustomerBis.Customet_SelectBis(Convert.ToInt32(headerReader["Cu_Id"]));
+		      DataTableReader customerReader = new DataTableReader(customerTable);
+		      if (customerReader.Read())
 		      {
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Maliyat_Shomare"].CurrentValues.AddValue(dataTableReader8["Maliyat_Shomare"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sabt_Shomare"].CurrentValues.AddValue(dataTableReader8["Sabt_Shomare"].ToString());
-			      decimal value3 = 0m;
-			      decimal value4 = 0m;
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Maliyat_Shomare"].CurrentValues.AddValue(customerReader["Maliyat_Shomare"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sabt_Shomare"].CurrentValues.AddValue(customerReader["Sabt_Shomare"].ToString());
+			      decimal balance = 0m;
+			      decimal finalPrice = 0m;
 			      // The customer balance is keyed by Cu_Code and Group_Code as of the invoice
 			      // date. The same return and sale rule as for shareholders then gives
 			      // Final_Price.
-			      value3 = this.ts.Fetch_Customer_Price_BLL(dataTableReader8["Cu_Code"].ToString(), dataTableReader8["Group_Code"].ToString(), date);
+			      balance = this.ts.Fetch_Customer_Price_BLL(customerReader["Cu_Code"].ToString(), customerReader["Group_Code"].ToString(), date);
 			      if (this.FactorType == "Return" || this.FactorType == "Cheque_Return" || this.FactorType == "OpeningReturn")
 			      {
-				      value4 = -d4 + value3;
+				      finalPrice = -jamAvarez + balance;
 			      }
 			      else
 			      {
 				      if (this.FactorType == "Sale" || this.FactorType == "Cheque" || this.FactorType == "Opening")
 				      {
-					      value4 = d4 + value3;
+					      finalPrice = jamAvarez + balance;
 				      }
 			      }
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Customer_Price"].CurrentValues.AddValue(value3);
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Final_Price"].CurrentValues.AddValue(value4);
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Customer_Price"].CurrentValues.AddValue(balance);
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Final_Price"].CurrentValues.AddValue(finalPrice);
 			      // For ordinary customers the report's Sarmaye_Code parameter carries Cu_Code.
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Code"].CurrentValues.AddValue(dataTableReader8["Cu_Code"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Folder_Code"].CurrentValues.AddValue(dataTableReader8["Folder_Code"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Vahed_Sahm"].CurrentValues.AddValue(dataTableReader8["VahedName"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Sabt"].CurrentValues.AddValue(dataTableReader8["Cu_Sarmaye_SabtName"].ToString());
-			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Time_Sabt"].CurrentValues.AddValue(dataTableReader8["TimeSabtName"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Code"].CurrentValues.AddValue(customerReader["Cu_Code"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Folder_Code"].CurrentValues.AddValue(customerReader["Folder_Code"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Vahed_Sahm"].CurrentValues.AddValue(customerReader["VahedName"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Sarmaye_Sabt"].CurrentValues.AddValue(customerReader["Cu_Sarmaye_SabtName"].ToString());
+			      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Time_Sabt"].CurrentValues.AddValue(customerReader["TimeSabtName"].ToString());
 		      }
 	      }
       }
@@ -349,26 +348,26 @@ namespace Accountancey
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Other_Price"].CurrentValues.AddValue(0);
 	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Factor_Jam_Avarez"].CurrentValues.AddValue(0);
       }
-      DataTable dataTable10 = this.ConfigBis.Config_SelNameBis();
-      DataTableReader dataTableReader9 = new DataTableReader(dataTable10);
-      if (dataTableReader9.Read())
+      DataTable companyTable = this.ConfigBis.Config_SelNameBis();
+      DataTableReader companyReader = new DataTableReader(companyTable);
+      if (companyReader.Read())
       {
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Company_Name"].CurrentValues.AddValue(dataTableReader9["Company_Name"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Company_EName"].CurrentValues.AddValue(dataTableReader9["Company_EName"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Email"].CurrentValues.AddValue(dataTableReader9["Config_Email"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add"].CurrentValues.AddValue(dataTableReader9["Config_Add"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add1"].CurrentValues.AddValue(dataTableReader9["Config_Add1"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add2"].CurrentValues.AddValue(dataTableReader9["Config_Add2"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel1"].CurrentValues.AddValue(dataTableReader9["Config_Tel1"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel2"].CurrentValues.AddValue(dataTableReader9["Config_Tel2"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel3"].CurrentValues.AddValue(dataTableReader9["Config_Tel3"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Fax"].CurrentValues.AddValue(dataTableReader9["Config_Fax"].ToString());
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Mobile"].CurrentValues.AddValue(dataTableReader9["Config_Mobile"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Company_Name"].CurrentValues.AddValue(companyReader["Company_Name"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Company_EName"].CurrentValues.AddValue(companyReader["Company_EName"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Email"].CurrentValues.AddValue(companyReader["Config_Email"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add"].CurrentValues.AddValue(companyReader["Config_Add"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add1"].CurrentValues.AddValue(companyReader["Config_Add1"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Add2"].CurrentValues.AddValue(companyReader["Config_Add2"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel1"].CurrentValues.AddValue(companyReader["Config_Tel1"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel2"].CurrentValues.AddValue(companyReader["Config_Tel2"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Tel3"].CurrentValues.AddValue(companyReader["Config_Tel3"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Fax"].CurrentValues.AddValue(companyReader["Config_Fax"].ToString());
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["Config_Mobile"].CurrentValues.AddValue(companyReader["Config_Mobile"].ToString());
       }
       // The footnote and signature appear only on sales invoices, whatever the config flags say.
       if (this.FactorType == "Sale" && this.FootNoteB)
       {
-	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["FactorFoot"].CurrentValues.AddValue(text);
+	      this.crFactorReport_Rasmi_A5_W1.ParameterFields["FactorFoot"].CurrentValues.AddValue(footNote);
       }
       else
       {

@@ -70,8 +70,7 @@ namespace Accountancey.Reports
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Always null, so no request-specific cache key is supplied.
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
