@@ -14,7 +14,7 @@ namespace Accountancey
         private void btnOk_Click(object sender, System.EventArgs e)
         {
             var ip = t1.Text + "." + t2.Text + "." + t3.Text + "." + t4.Text;
-            var rs = IsConnectedToُServer(ip);
+            var rs = IsConnectedToServer(ip);
             if (rs)
             {
                 CsConfig pg = new CsConfig();
@@ -65,9 +65,8 @@ namespace Accountancey
         /// True only when an echo reply arrives within 3000 ms; any exception, such as a malformed
         /// address, is swallowed and reported as false.
         /// </summary>
-        public static bool IsConnectedToُServer(string ipread)
+        public static bool IsConnectedToServer(string ipread)
         {
-            bool pingable = false;
             Ping pinger = new Ping();
             try
             {
@@ -85,7 +84,7 @@ namespace Accountancey
             {
                 pinger.Dispose();
             }
-            return pingable;
+            return false;
         }
 
         /// <summary>

@@ -21,11 +21,11 @@ namespace Accountancey
         public FrmStartWizardEdit()
         {
             InitializeComponent();
-            DataTable row = Data.Select("Select DataSource, DatabaseName From CloseSyncClientDB Where ID = 1");
-            if (row.Rows.Count > 0)
+            DataTable table = Data.Select("Select DataSource, DatabaseName From CloseSyncClientDB Where ID = 1");
+            if (table.Rows.Count > 0)
             {
-                txtDataSource.Text = row.Rows[0]["DataSource"].ToString();
-                txtDatabaseName.Text = row.Rows[0]["DatabaseName"].ToString();
+                txtDataSource.Text = table.Rows[0]["DataSource"].ToString();
+                txtDatabaseName.Text = table.Rows[0]["DatabaseName"].ToString();
             }
         }
 

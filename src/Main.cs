@@ -203,13 +203,13 @@ namespace Accountancey
                     XmlElement rootElement = SyncLog.DocumentElement;
 
                     int RepeatTimes = Convert.ToInt32(rootElement.Attributes["RepeatTimes"].Value);
-                    DateTime SuncLohLatRunningTime = DateTime.Parse(rootElement.Attributes["LastRunningTime"].Value);
+                    DateTime SyncLogLastRunningTime = DateTime.Parse(rootElement.Attributes["LastRunningTime"].Value);
 
-                    SuncLohLatRunningTime = SuncLohLatRunningTime.AddMinutes(RepeatTimes);
+                    SyncLogLastRunningTime = SyncLogLastRunningTime.AddMinutes(RepeatTimes);
 
                     // A RepeatTimes of zero or less turns timed sync off. Example: a last run at
                     // 10:00 with RepeatTimes 30 is due from 10:30.
-                    if (DateTime.Now >= SuncLohLatRunningTime && RepeatTimes > 0)
+                    if (DateTime.Now >= SyncLogLastRunningTime && RepeatTimes > 0)
                     {
                         // An error is shown as a menu sync's is: Mono would end this window's modal
                         // loop with it, where Windows hands it to Application.ThreadException.

@@ -84,19 +84,19 @@ namespace Accountancey
         }
         public void Change_Database_COLLATE_To_Arabic()
         {
-            var clientConn = new SqlConnection(GlobalResources.Get_Connection_String());
+            var serverConnection = new SqlConnection(GlobalResources.Get_Connection_String());
             // The collation change needs exclusive access. It runs from master, first forcing
             // single-user mode with open transactions rolled back, then restores multi-user.
             var Query = "USE [MASTER] ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " set single_user with rollback immediate " + "ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " Collate Arabic_CI_AS " + "ALTER DATABASE " + QuoteIdentifier(DatabaseName) + " set multi_user";
-            var Cmd = new SqlCommand(Query, clientConn);
-            clientConn.Open();
+            var Cmd = new SqlCommand(Query, serverConnection);
+            serverConnection.Open();
             try
             {
                 Cmd.ExecuteNonQuery();
             }
             finally
             {
-                clientConn.Close();
+                serverConnection.Close();
             }
         }
         public void Change_User_Default_SchemaToDBO()
