@@ -436,8 +436,6 @@ namespace Accountancey
             resources.ApplyResources(cellExDate, "cellExDate");
             cellExDate.Name = "cellExDate";
             cellExDate.ReadOnly = true;
-            // Mended: the bank column shows the draft's bank account (it bound DraftExpireDate, which
-            // a draft does not have, so the column stayed empty).
             CellBank_Info.DataPropertyName = "DraftBankInfo";
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleCenter;
             CellBank_Info.DefaultCellStyle = dataGridViewCellStyle4;

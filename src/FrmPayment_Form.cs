@@ -30,7 +30,7 @@ namespace Accountancey
 
         // Set when the payment on the form may no longer be changed.
         private bool Continual;
-        // The lines of the four grids.
+        // The number of lines of the four grids.
         private int check_Fill;
         // A saved payment opened for editing, and its row version.
         private bool Edit_Mode;

@@ -52,7 +52,7 @@ namespace BusinessLayer
         public object SelectEndBuyPriceByDate(string stCode, DateTime date)
         {
             return Scalar("Select Coalesce((Select Fee From Factor_B Where Stuff_SubType = @p0 And Factor_Type = @p2 And Detail_Date <= @p1 " +
-                          "Order By Detail_Date Desc, Factor_B_Id Desc Limit 1), 0)", stCode, date, "خريد");
+                          "Order By Detail_Date Desc, Factor_B_Id Desc Limit 1), 0)", stCode, date, FactorTypeWords.Buy);
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace BusinessLayer
                           "Sum(Case When f.Factor_Type = @p3 Then f.Factor_Final_Price Else 0 End) As \"جمع خرید\" " +
                           "From Factor f Inner Join TblCustomer c On c.Cu_Id = f.Cu_Id " +
                           "Where f.Factor_Date >= @p0 And f.Factor_Date < @p1 And Not f.Pre_Factor " +
-                          "Group By c.Cu_Id, c.Cu_Name Order By c.Cu_Name", from, to, "فروش", "خريد");
+                          "Group By c.Cu_Id, c.Cu_Name Order By c.Cu_Name", from, to, FactorTypeWords.Sale, FactorTypeWords.Buy);
         }
 
         /// <summary>

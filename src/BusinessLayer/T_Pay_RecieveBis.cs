@@ -28,24 +28,24 @@ namespace BusinessLayer
             return Convert.ToInt32(Scalar("Select Coalesce(Max(Pay_Num), 0) + 1 From Pay_Recieve Where Pay_Kind = @p0", Kind));
         }
 
-        public void Insert(int id, string customerType, string customerName, decimal amount, string persianDate, bool flag, string payFor,
+        public void Insert(int id, string customerType, string customerName, decimal amount, string persianDate, bool payFlag, string payFor,
                            string description, DateTime date, string customerCode, int customerId)
         {
             Execute("Insert Into Pay_Recieve (Pay_Kind, Pay_Num, Cu_Type, Cu_Name, Amount, Persian_Date, Pay_Flag, Pay_For, Pay_Desc, Pay_Date, Cu_Code, Cu_Id) " +
                     "Values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
-                    Kind, id, customerType, customerName, amount, persianDate, flag, payFor, description, date, customerCode, customerId);
+                    Kind, id, customerType, customerName, amount, persianDate, payFlag, payFor, description, date, customerCode, customerId);
         }
 
         /// <summary>
         /// Rewrites the row read with this version: 0 when done, 1 when another user changed or
         /// deleted it meanwhile.
         /// </summary>
-        public int Update(int id, string customerType, string customerName, decimal amount, string persianDate, bool flag, int concurrency,
+        public int Update(int id, string customerType, string customerName, decimal amount, string persianDate, bool payFlag, int concurrency,
                           string description, DateTime date, string customerCode, int customerId)
         {
             return Execute("Update Pay_Recieve Set Cu_Type = @p3, Cu_Name = @p4, Amount = @p5, Persian_Date = @p6, Pay_Flag = @p7, Pay_Desc = @p8, " +
                            "Pay_Date = @p9, Cu_Code = @p10, Cu_Id = @p11, Row_Version = Row_Version + 1 Where Pay_Kind = @p0 And Pay_Num = @p1 And Row_Version = @p2",
-                           Kind, id, concurrency, customerType, customerName, amount, persianDate, flag, description, date, customerCode, customerId) == 1 ? 0 : 1;
+                           Kind, id, concurrency, customerType, customerName, amount, persianDate, payFlag, description, date, customerCode, customerId) == 1 ? 0 : 1;
         }
 
         public void UpdateIsFor(int id, string payFor)
