@@ -1,4 +1,4 @@
-// Namespaces that frmFactorPay.cs imports and takes nothing from: they only have to exist.
+// Namespaces that FrmFactorPay.Designer.cs imports and takes nothing from: they only have to exist.
 namespace BusinessLayer.Base
 {
 }

@@ -1,7 +1,7 @@
 namespace Accountancey
 {
     /// <summary>
-    /// The controls of the payment-methods form, as its designer part (frmFactorPay.cs) creates them.
+    /// The controls of the payment-methods form, as its designer part (FrmFactorPay.Designer.cs) creates them.
     /// </summary>
     partial class FrmFactorPay
     {
