@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Installs what is missing (Mono, Xvfb, PostgreSQL), starts PostgreSQL on 127.0.0.1:5432, creates
+# Installs what is missing (Mono, Xvfb, PostgreSQL, ping), starts PostgreSQL on 127.0.0.1:5432, creates
 # the program's database and the tests' database from src/Database/schema.sql, builds, and runs
 # the tests under Xvfb.
 set -euo pipefail
@@ -9,6 +9,7 @@ missing=""
 command -v mono >/dev/null || missing="$missing mono-complete"
 command -v xvfb-run >/dev/null || missing="$missing xvfb xauth"
 command -v pg_ctlcluster >/dev/null || missing="$missing postgresql"
+command -v ping >/dev/null || missing="$missing iputils-ping"
 if [ -n "$missing" ]; then
     $sudo apt-get update
     DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y $missing
